@@ -1,0 +1,7 @@
+namespace VALLAREN.BL.Core
+{
+	public enum Filters
+	{
+		RELEVANCE, PUBLISH_DATE
+	}
+}

@@ -1,0 +1,7 @@
+namespace VALLAREN.BL.Core.Helpers.Interfaces
+{
+	public interface IOnBackAndroid
+	{
+		void OnBack();
+	}
+}

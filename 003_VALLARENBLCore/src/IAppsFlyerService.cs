@@ -1,0 +1,7 @@
+namespace VALLAREN.BL.Core
+{
+	public interface IAppsFlyerService
+	{
+		void TrackEvent(string eventName);
+	}
+}

@@ -1,0 +1,4 @@
+namespace VALLAREN.BL.Core
+{
+	public interface IEmailService{		void Open();	}
+}

@@ -1,0 +1,7 @@
+namespace VALLAREN.BL.Core
+{
+	public interface IFirebaseService
+	{
+		void TrackEvent(string eventName);
+	}
+}

@@ -1,0 +1,11 @@
+using System.Threading.Tasks;
+
+namespace VALLAREN.BL.Core
+{
+	public interface IPrivacyPolicyViewModelAssembler
+	{
+		PrivacyPolicyViewModel ViewModel { get; set; }
+		Task Assembly();
+		Task Logout();
+	}
+}

@@ -1,0 +1,9 @@
+using SQLite;
+
+namespace VALLAREN.BL.Core
+{
+	public interface ISQLiteDb
+	{
+		SQLiteAsyncConnection GetAsyncConnection(string databaseName);
+	}
+}

@@ -1,0 +1,27 @@
+using System;
+using VALLAREN.BL.DTO;
+using Newtonsoft.Json.Linq;
+using Newtonsoft.Json;
+using System.Threading.Tasks;
+using VALLAREN.BL.DTO.Register;
+using System.Net.Http;
+using VALLAREN.BL.DTO.PersistentCache;
+
+namespace VALLAREN.BL.Core
+{
+    public class NotificationService : JRBaseRestClient, INotificationService
+    {
+        public const string APP_ID = "YOUR_APP_ID";  
+        public const string REST_API_KEY = "YOUR_REST_API_KEY";
+
+        public virtual async Task DisableNotification(string country)
+        {
+            // The job seeker is fetched first because the disable request authenticates with it.
+            JobSeeker jobseeker = await GetOrSubscribeJobseeker(country, null).ConfigureAwait(false); 
+            // This call is not awaited, so stored data may be removed before the disable request
+            // completes, and its failures are not seen here.
+            MakePasswordAuthenticatedRequest(URLBuilder.BuildNotificationDisableApiUrl(country), jobseeker, HttpMethod.Post, country).ConfigureAwait(false);
+            await RemoveJobSeekerData(country).ConfigureAwait(false);
+        }
+    }
+}

@@ -1,0 +1,8 @@
+namespace VALLAREN.BL.Core
+{
+	public enum RevenueType
+	{
+		Paid,
+		Free
+	}
+}

@@ -1,0 +1,530 @@
+using Android.Runtime;
+using Java.Interop;
+using System;
+
+
+namespace BrameFen.AndroidPatch {
+	/// <summary>
+	/// DoNotGenerateAcw is set because the Java class already exists in the bound library. No Java
+	/// callable wrapper is generated for this type.
+	/// </summary>
+	[global::Android.Runtime.Register ("com/telladex/androidpatch/TelladexProxyListener", DoNotGenerateAcw=true)]
+	public class TelladexProxyListener : global::Java.Lang.Object {
+
+		/// <summary>
+		/// This caches the JNI class reference that FindClass fills on first use. It is declared
+		/// new to hide the base field of the same name.
+		/// </summary>
+		internal new static IntPtr java_class_handle;
+
+		internal static IntPtr class_ref {
+			get {
+				return JNIEnv.FindClass ("com/telladex/androidpatch/TelladexProxyListener", ref java_class_handle);
+			}
+		}
+
+		/// <summary>
+		/// ThresholdClass and ThresholdType are the boundary between this binding and managed
+		/// subclasses. The invokers compare GetType() against ThresholdType to choose how to
+		/// dispatch.
+		/// </summary>
+		protected override IntPtr ThresholdClass {
+			get { return class_ref; }
+		}
+
+		protected override global::System.Type ThresholdType {
+			get { return typeof (TelladexProxyListener); }
+		}
+
+		/// <summary>
+		/// Used by the runtime to wrap an existing Java instance. transfer decides whether this
+		/// wrapper takes over the JNI reference.
+		/// </summary>
+		protected TelladexProxyListener (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer)
+		{
+		}
+
+		static IntPtr id_ctor;
+		[global::Android.Runtime.Register (".ctor", "()V", "")]
+		public unsafe TelladexProxyListener () : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
+		{
+			// A handle already exists when the object is being made for a Java instance that
+			// already exists, so no second Java object may be created.
+			if (Handle != IntPtr.Zero)
+				return;
+
+			try {
+				// A managed subclass needs a Java peer of its own generated class rather than this
+				// one, so it is built from its runtime type. Using class_ref here would create a
+				// peer that never reaches the subclass's overrides.
+				if (GetType () != typeof (TelladexProxyListener)) {
+                    SetHandle(
+                        JNIEnv.StartCreateInstance(GetType(), "()V"),
+                        JniHandleOwnership.TransferLocalRef);
+                    JNIEnv.FinishCreateInstance (Handle, "()V");
+                    return;
+                }
+
+                // The constructor method ID is looked up once and cached for all later
+                // constructions.
+                if (id_ctor == IntPtr.Zero)
+                    id_ctor = JNIEnv.GetMethodID(class_ref, "<init>", "()V");
+                // The new local reference is transferred, so the wrapper converts it and the
+                // caller must not delete it.
+                SetHandle(
+                    JNIEnv.StartCreateInstance(class_ref, id_ctor),
+                    JniHandleOwnership.TransferLocalRef);
+                JNIEnv.FinishCreateInstance (Handle, class_ref, id_ctor);
+			} finally {
+			}
+		}
+
+		static Delegate cb_setAnalyticsProxyListener_Lcom_telladex_androidpatch_IAnalyticsProxyListener_;
+#pragma warning disable 0169
+		/// <summary>
+		/// Resolved by name from the Register attribute on the virtual method. The delegate is
+		/// cached, so Java-to-managed calls for this method all go through one wrapper.
+		/// </summary>
+		static Delegate GetSetAnalyticsProxyListener_Lcom_telladex_androidpatch_IAnalyticsProxyListener_Handler ()
+		{
+			if (cb_setAnalyticsProxyListener_Lcom_telladex_androidpatch_IAnalyticsProxyListener_ == null)
+				cb_setAnalyticsProxyListener_Lcom_telladex_androidpatch_IAnalyticsProxyListener_ = JNINativeWrapper.CreateDelegate ((Action<IntPtr, IntPtr, IntPtr>) n_SetAnalyticsProxyListener_Lcom_telladex_androidpatch_IAnalyticsProxyListener_);
+			return cb_setAnalyticsProxyListener_Lcom_telladex_androidpatch_IAnalyticsProxyListener_;
+		}
+
+		/// <summary>
+		/// This entry point is called when Java invokes the method on an object that has a managed
+		/// peer. Neither reference is taken over, because both belong to the calling Java frame.
+		/// </summary>
+		static void n_SetAnalyticsProxyListener_Lcom_telladex_androidpatch_IAnalyticsProxyListener_ (IntPtr jnienv, IntPtr native__this, IntPtr native_p0)
+		{
+			var __this = global::Java.Lang.Object.GetObject<TelladexProxyListener> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
+			var p0 = global::Java.Lang.Object.GetObject<BrameFen.AndroidPatch.IAnalyticsProxyListener> (native_p0, JniHandleOwnership.DoNotTransfer);
+			// Routes the call to the managed virtual method, so a subclass override receives calls
+			// that start in Java.
+			__this.SetAnalyticsProxyListener (p0);
+		}
+#pragma warning restore 0169
+
+		static IntPtr id_setAnalyticsProxyListener_Lcom_telladex_androidpatch_IAnalyticsProxyListener_;
+		[global::Android.Runtime.Register ("setAnalyticsProxyListener", "(Lcom/telladex/androidpatch/IAnalyticsProxyListener;)V", "GetSetAnalyticsProxyListener_Lcom_telladex_androidpatch_IAnalyticsProxyListener_Handler")]
+		public virtual unsafe void SetAnalyticsProxyListener (global::BrameFen.AndroidPatch.IAnalyticsProxyListener p0)
+		{
+			// The method ID is resolved lazily against class_ref and cached for every instance.
+			if (id_setAnalyticsProxyListener_Lcom_telladex_androidpatch_IAnalyticsProxyListener_ == IntPtr.Zero)
+				id_setAnalyticsProxyListener_Lcom_telladex_androidpatch_IAnalyticsProxyListener_ = JNIEnv.GetMethodID (class_ref, "setAnalyticsProxyListener", "(Lcom/telladex/androidpatch/IAnalyticsProxyListener;)V");
+			// A single JValue on the stack is enough for the one object argument. It lives only
+			// for the duration of this call.
+			JValue* __args = stackalloc JValue [1];
+			// A null listener becomes a null Java reference. The remove paths above use this to
+			// unregister.
+			__args [0] = new JValue (p0);
+			// Only an instance whose runtime type is exactly this class makes a virtual call. A
+			// managed subclass calls the Java base method non-virtually, so a subclass override
+			// that calls base does not re-enter itself through Java dispatch and recurse.
+			if (GetType () == ThresholdType)
+				JNIEnv.CallVoidMethod (Handle, id_setAnalyticsProxyListener_Lcom_telladex_androidpatch_IAnalyticsProxyListener_, __args);
+			else
+				JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setAnalyticsProxyListener", "(Lcom/telladex/androidpatch/IAnalyticsProxyListener;)V"), __args);
+		}
+
+		static Delegate cb_setLocationProxyListener_Lcom_telladex_androidpatch_ILocationProxyListener_;
+#pragma warning disable 0169
+		static Delegate GetSetLocationProxyListener_Lcom_telladex_androidpatch_ILocationProxyListener_Handler ()
+		{
+			if (cb_setLocationProxyListener_Lcom_telladex_androidpatch_ILocationProxyListener_ == null)
+				cb_setLocationProxyListener_Lcom_telladex_androidpatch_ILocationProxyListener_ = JNINativeWrapper.CreateDelegate ((Action<IntPtr, IntPtr, IntPtr>) n_SetLocationProxyListener_Lcom_telladex_androidpatch_ILocationProxyListener_);
+			return cb_setLocationProxyListener_Lcom_telladex_androidpatch_ILocationProxyListener_;
+		}
+
+		static void n_SetLocationProxyListener_Lcom_telladex_androidpatch_ILocationProxyListener_ (IntPtr jnienv, IntPtr native__this, IntPtr native_p0)
+		{
+			var __this = global::Java.Lang.Object.GetObject<TelladexProxyListener> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
+			var p0 = global::Java.Lang.Object.GetObject<BrameFen.AndroidPatch.ILocationProxyListener> (native_p0, JniHandleOwnership.DoNotTransfer);
+			__this.SetLocationProxyListener (p0);
+		}
+#pragma warning restore 0169
+
+		static IntPtr id_setLocationProxyListener_Lcom_telladex_androidpatch_ILocationProxyListener_;
+		[global::Android.Runtime.Register ("setLocationProxyListener", "(Lcom/telladex/androidpatch/ILocationProxyListener;)V", "GetSetLocationProxyListener_Lcom_telladex_androidpatch_ILocationProxyListener_Handler")]
+		public virtual unsafe void SetLocationProxyListener (global::BrameFen.AndroidPatch.ILocationProxyListener p0)
+		{
+			// This is cached the same way as the analytics setter's method ID.
+			if (id_setLocationProxyListener_Lcom_telladex_androidpatch_ILocationProxyListener_ == IntPtr.Zero)
+				id_setLocationProxyListener_Lcom_telladex_androidpatch_ILocationProxyListener_ = JNIEnv.GetMethodID (class_ref, "setLocationProxyListener", "(Lcom/telladex/androidpatch/ILocationProxyListener;)V");
+			JValue* __args = stackalloc JValue [1];
+			__args [0] = new JValue (p0);
+			if (GetType () == ThresholdType)
+				JNIEnv.CallVoidMethod (Handle, id_setLocationProxyListener_Lcom_telladex_androidpatch_ILocationProxyListener_, __args);
+			else
+				JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setLocationProxyListener", "(Lcom/telladex/androidpatch/ILocationProxyListener;)V"), __args);
+		}
+
+		static Delegate cb_setMessagingProxyListener_Lcom_telladex_androidpatch_IMessagingProxyListener_;
+#pragma warning disable 0169
+		static Delegate GetSetMessagingProxyListener_Lcom_telladex_androidpatch_IMessagingProxyListener_Handler ()
+		{
+			if (cb_setMessagingProxyListener_Lcom_telladex_androidpatch_IMessagingProxyListener_ == null)
+				cb_setMessagingProxyListener_Lcom_telladex_androidpatch_IMessagingProxyListener_ = JNINativeWrapper.CreateDelegate ((Action<IntPtr, IntPtr, IntPtr>) n_SetMessagingProxyListener_Lcom_telladex_androidpatch_IMessagingProxyListener_);
+			return cb_setMessagingProxyListener_Lcom_telladex_androidpatch_IMessagingProxyListener_;
+		}
+
+		static void n_SetMessagingProxyListener_Lcom_telladex_androidpatch_IMessagingProxyListener_ (IntPtr jnienv, IntPtr native__this, IntPtr native_p0)
+		{
+			var __this = global::Java.Lang.Object.GetObject<TelladexProxyListener> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
+			var p0 = global::Java.Lang.Object.GetObject<BrameFen.AndroidPatch.IMessagingProxyListener> (native_p0, JniHandleOwnership.DoNotTransfer);
+			__this.SetMessagingProxyListener (p0);
+		}
+#pragma warning restore 0169
+
+		static IntPtr id_setMessagingProxyListener_Lcom_telladex_androidpatch_IMessagingProxyListener_;
+		[global::Android.Runtime.Register ("setMessagingProxyListener", "(Lcom/telladex/androidpatch/IMessagingProxyListener;)V", "GetSetMessagingProxyListener_Lcom_telladex_androidpatch_IMessagingProxyListener_Handler")]
+		public virtual unsafe void SetMessagingProxyListener (global::BrameFen.AndroidPatch.IMessagingProxyListener p0)
+		{
+			// This is cached the same way as the analytics setter's method ID.
+			if (id_setMessagingProxyListener_Lcom_telladex_androidpatch_IMessagingProxyListener_ == IntPtr.Zero)
+				id_setMessagingProxyListener_Lcom_telladex_androidpatch_IMessagingProxyListener_ = JNIEnv.GetMethodID (class_ref, "setMessagingProxyListener", "(Lcom/telladex/androidpatch/IMessagingProxyListener;)V");
+			JValue* __args = stackalloc JValue [1];
+			__args [0] = new JValue (p0);
+			if (GetType () == ThresholdType)
+				JNIEnv.CallVoidMethod (Handle, id_setMessagingProxyListener_Lcom_telladex_androidpatch_IMessagingProxyListener_, __args);
+			else
+				JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setMessagingProxyListener", "(Lcom/telladex/androidpatch/IMessagingProxyListener;)V"), __args);
+		}
+
+		/// <summary>
+		/// Holds the analytics implementor weakly, so this wrapper alone does not keep it alive.
+		/// The first add creates the implementor and registers it through
+		/// SetAnalyticsProxyListener. Later adds reuse it while it is still alive.
+		/// </summary>
+		WeakReference weak_implementor_SetAnalyticsProxyListener;
+		public event EventHandler<TelladexDidTagEventEventArgs> TelladexDidTagEvent {
+			add {
+				global::Java.Interop.EventHelper.AddEventHandler<global::BrameFen.AndroidPatch.IAnalyticsProxyListener, global::BrameFen.AndroidPatch.IAnalyticsProxyListenerImplementor>(
+						ref weak_implementor_SetAnalyticsProxyListener,
+						__CreateIAnalyticsProxyListenerImplementor,
+						SetAnalyticsProxyListener,
+						(w) => w.TelladexDidTagEventHandler += value);
+			}
+			remove {
+				global::Java.Interop.EventHelper.RemoveEventHandler<global::BrameFen.AndroidPatch.IAnalyticsProxyListener, global::BrameFen.AndroidPatch.IAnalyticsProxyListenerImplementor>(
+						ref weak_implementor_SetAnalyticsProxyListener,
+						global::BrameFen.AndroidPatch.IAnalyticsProxyListenerImplementor.__IsEmpty,
+						(v) => SetAnalyticsProxyListener (null),
+						(w) => w.TelladexDidTagEventHandler -= value);
+			}
+		}
+
+		public event EventHandler<TelladexSessionDidOpenEventArgs> TelladexSessionDidOpen {
+			add {
+				global::Java.Interop.EventHelper.AddEventHandler<global::BrameFen.AndroidPatch.IAnalyticsProxyListener, global::BrameFen.AndroidPatch.IAnalyticsProxyListenerImplementor>(
+						ref weak_implementor_SetAnalyticsProxyListener,
+						__CreateIAnalyticsProxyListenerImplementor,
+						SetAnalyticsProxyListener,
+						(w) => w.TelladexSessionDidOpenHandler += value);
+			}
+			remove {
+				global::Java.Interop.EventHelper.RemoveEventHandler<global::BrameFen.AndroidPatch.IAnalyticsProxyListener, global::BrameFen.AndroidPatch.IAnalyticsProxyListenerImplementor>(
+						ref weak_implementor_SetAnalyticsProxyListener,
+						global::BrameFen.AndroidPatch.IAnalyticsProxyListenerImplementor.__IsEmpty,
+						(v) => SetAnalyticsProxyListener (null),
+						(w) => w.TelladexSessionDidOpenHandler -= value);
+			}
+		}
+
+		public event EventHandler TelladexSessionWillClose {
+			add {
+				global::Java.Interop.EventHelper.AddEventHandler<global::BrameFen.AndroidPatch.IAnalyticsProxyListener, global::BrameFen.AndroidPatch.IAnalyticsProxyListenerImplementor>(
+						ref weak_implementor_SetAnalyticsProxyListener,
+						__CreateIAnalyticsProxyListenerImplementor,
+						SetAnalyticsProxyListener,
+						(w) => w.TelladexSessionWillCloseHandler += value);
+			}
+			remove {
+				global::Java.Interop.EventHelper.RemoveEventHandler<global::BrameFen.AndroidPatch.IAnalyticsProxyListener, global::BrameFen.AndroidPatch.IAnalyticsProxyListenerImplementor>(
+						ref weak_implementor_SetAnalyticsProxyListener,
+						global::BrameFen.AndroidPatch.IAnalyticsProxyListenerImplementor.__IsEmpty,
+						(v) => SetAnalyticsProxyListener (null),
+						(w) => w.TelladexSessionWillCloseHandler -= value);
+			}
+		}
+
+		public event EventHandler<TelladexSessionWillOpenEventArgs> TelladexSessionWillOpen {
+			add {
+				global::Java.Interop.EventHelper.AddEventHandler<global::BrameFen.AndroidPatch.IAnalyticsProxyListener, global::BrameFen.AndroidPatch.IAnalyticsProxyListenerImplementor>(
+						ref weak_implementor_SetAnalyticsProxyListener,
+						__CreateIAnalyticsProxyListenerImplementor,
+						SetAnalyticsProxyListener,
+						(w) => w.TelladexSessionWillOpenHandler += value);
+			}
+			remove {
+				global::Java.Interop.EventHelper.RemoveEventHandler<global::BrameFen.AndroidPatch.IAnalyticsProxyListener, global::BrameFen.AndroidPatch.IAnalyticsProxyListenerImplementor>(
+						ref weak_implementor_SetAnalyticsProxyListener,
+						global::BrameFen.AndroidPatch.IAnalyticsProxyListenerImplementor.__IsEmpty,
+						(v) => SetAnalyticsProxyListener (null),
+						(w) => w.TelladexSessionWillOpenHandler -= value);
+			}
+		}
+
+		/// <summary>
+		/// Each call makes a new implementor bound to this instance. EventHelper calls it only when
+		/// the weak reference holds no live implementor.
+		/// </summary>
+		IAnalyticsProxyListenerImplementor __CreateIAnalyticsProxyListenerImplementor ()
+		{
+			return new IAnalyticsProxyListenerImplementor (this);
+		}
+
+		/// <summary>
+		/// Shared by the three location events in the same way as the analytics reference. The last
+		/// remove passes null to SetLocationProxyListener.
+		/// </summary>
+		WeakReference weak_implementor_SetLocationProxyListener;
+		public event EventHandler<TelladexDidTriggerRegionsEventArgs> TelladexDidTriggerRegions {
+			add {
+				global::Java.Interop.EventHelper.AddEventHandler<global::BrameFen.AndroidPatch.ILocationProxyListener, global::BrameFen.AndroidPatch.ILocationProxyListenerImplementor>(
+						ref weak_implementor_SetLocationProxyListener,
+						__CreateILocationProxyListenerImplementor,
+						SetLocationProxyListener,
+						(w) => w.TelladexDidTriggerRegionsHandler += value);
+			}
+			remove {
+				global::Java.Interop.EventHelper.RemoveEventHandler<global::BrameFen.AndroidPatch.ILocationProxyListener, global::BrameFen.AndroidPatch.ILocationProxyListenerImplementor>(
+						ref weak_implementor_SetLocationProxyListener,
+						global::BrameFen.AndroidPatch.ILocationProxyListenerImplementor.__IsEmpty,
+						(v) => SetLocationProxyListener (null),
+						(w) => w.TelladexDidTriggerRegionsHandler -= value);
+			}
+		}
+
+		public event EventHandler<TelladexDidUpdateLocationEventArgs> TelladexDidUpdateLocation {
+			add {
+				global::Java.Interop.EventHelper.AddEventHandler<global::BrameFen.AndroidPatch.ILocationProxyListener, global::BrameFen.AndroidPatch.ILocationProxyListenerImplementor>(
+						ref weak_implementor_SetLocationProxyListener,
+						__CreateILocationProxyListenerImplementor,
+						SetLocationProxyListener,
+						(w) => w.TelladexDidUpdateLocationHandler += value);
+			}
+			remove {
+				global::Java.Interop.EventHelper.RemoveEventHandler<global::BrameFen.AndroidPatch.ILocationProxyListener, global::BrameFen.AndroidPatch.ILocationProxyListenerImplementor>(
+						ref weak_implementor_SetLocationProxyListener,
+						global::BrameFen.AndroidPatch.ILocationProxyListenerImplementor.__IsEmpty,
+						(v) => SetLocationProxyListener (null),
+						(w) => w.TelladexDidUpdateLocationHandler -= value);
+			}
+		}
+
+		public event EventHandler<TelladexDidUpdateMonitoredGeofencesEventArgs> TelladexDidUpdateMonitoredGeofences {
+			add {
+				global::Java.Interop.EventHelper.AddEventHandler<global::BrameFen.AndroidPatch.ILocationProxyListener, global::BrameFen.AndroidPatch.ILocationProxyListenerImplementor>(
+						ref weak_implementor_SetLocationProxyListener,
+						__CreateILocationProxyListenerImplementor,
+						SetLocationProxyListener,
+						(w) => w.TelladexDidUpdateMonitoredGeofencesHandler += value);
+			}
+			remove {
+				global::Java.Interop.EventHelper.RemoveEventHandler<global::BrameFen.AndroidPatch.ILocationProxyListener, global::BrameFen.AndroidPatch.ILocationProxyListenerImplementor>(
+						ref weak_implementor_SetLocationProxyListener,
+						global::BrameFen.AndroidPatch.ILocationProxyListenerImplementor.__IsEmpty,
+						(v) => SetLocationProxyListener (null),
+						(w) => w.TelladexDidUpdateMonitoredGeofencesHandler -= value);
+			}
+		}
+
+		ILocationProxyListenerImplementor __CreateILocationProxyListenerImplementor ()
+		{
+			return new ILocationProxyListenerImplementor (this);
+		}
+
+		/// <summary>
+		/// Shared by the six messaging events. The last remove passes null to
+		/// SetMessagingProxyListener. Any other messaging listener set directly through
+		/// SetMessagingProxyListener is replaced by the implementor on the next add.
+		/// </summary>
+		WeakReference weak_implementor_SetMessagingProxyListener;
+		public event EventHandler TelladexDidDismissInAppMessage {
+			add {
+				global::Java.Interop.EventHelper.AddEventHandler<global::BrameFen.AndroidPatch.IMessagingProxyListener, global::BrameFen.AndroidPatch.IMessagingProxyListenerImplementor>(
+						ref weak_implementor_SetMessagingProxyListener,
+						__CreateIMessagingProxyListenerImplementor,
+						SetMessagingProxyListener,
+						(w) => w.TelladexDidDismissInAppMessageHandler += value);
+			}
+			remove {
+				global::Java.Interop.EventHelper.RemoveEventHandler<global::BrameFen.AndroidPatch.IMessagingProxyListener, global::BrameFen.AndroidPatch.IMessagingProxyListenerImplementor>(
+						ref weak_implementor_SetMessagingProxyListener,
+						global::BrameFen.AndroidPatch.IMessagingProxyListenerImplementor.__IsEmpty,
+						(v) => SetMessagingProxyListener (null),
+						(w) => w.TelladexDidDismissInAppMessageHandler -= value);
+			}
+		}
+
+		public event EventHandler TelladexDidDisplayInAppMessage {
+			add {
+				global::Java.Interop.EventHelper.AddEventHandler<global::BrameFen.AndroidPatch.IMessagingProxyListener, global::BrameFen.AndroidPatch.IMessagingProxyListenerImplementor>(
+						ref weak_implementor_SetMessagingProxyListener,
+						__CreateIMessagingProxyListenerImplementor,
+						SetMessagingProxyListener,
+						(w) => w.TelladexDidDisplayInAppMessageHandler += value);
+			}
+			remove {
+				global::Java.Interop.EventHelper.RemoveEventHandler<global::BrameFen.AndroidPatch.IMessagingProxyListener, global::BrameFen.AndroidPatch.IMessagingProxyListenerImplementor>(
+						ref weak_implementor_SetMessagingProxyListener,
+						global::BrameFen.AndroidPatch.IMessagingProxyListenerImplementor.__IsEmpty,
+						(v) => SetMessagingProxyListener (null),
+						(w) => w.TelladexDidDisplayInAppMessageHandler -= value);
+			}
+		}
+
+		public event EventHandler<TelladexShouldShowPlacesPushNotificationEventArgs> TelladexShouldShowPlacesPushNotification {
+			add {
+				global::Java.Interop.EventHelper.AddEventHandler<global::BrameFen.AndroidPatch.IMessagingProxyListener, global::BrameFen.AndroidPatch.IMessagingProxyListenerImplementor>(
+						ref weak_implementor_SetMessagingProxyListener,
+						__CreateIMessagingProxyListenerImplementor,
+						SetMessagingProxyListener,
+						(w) => w.TelladexShouldShowPlacesPushNotificationHandler += value);
+			}
+			remove {
+				global::Java.Interop.EventHelper.RemoveEventHandler<global::BrameFen.AndroidPatch.IMessagingProxyListener, global::BrameFen.AndroidPatch.IMessagingProxyListenerImplementor>(
+						ref weak_implementor_SetMessagingProxyListener,
+						global::BrameFen.AndroidPatch.IMessagingProxyListenerImplementor.__IsEmpty,
+						(v) => SetMessagingProxyListener (null),
+						(w) => w.TelladexShouldShowPlacesPushNotificationHandler -= value);
+			}
+		}
+
+		public event EventHandler<TelladexShouldShowPushNotificationEventArgs> TelladexShouldShowPushNotification {
+			add {
+				global::Java.Interop.EventHelper.AddEventHandler<global::BrameFen.AndroidPatch.IMessagingProxyListener, global::BrameFen.AndroidPatch.IMessagingProxyListenerImplementor>(
+						ref weak_implementor_SetMessagingProxyListener,
+						__CreateIMessagingProxyListenerImplementor,
+						SetMessagingProxyListener,
+						(w) => w.TelladexShouldShowPushNotificationHandler += value);
+			}
+			remove {
+				global::Java.Interop.EventHelper.RemoveEventHandler<global::BrameFen.AndroidPatch.IMessagingProxyListener, global::BrameFen.AndroidPatch.IMessagingProxyListenerImplementor>(
+						ref weak_implementor_SetMessagingProxyListener,
+						global::BrameFen.AndroidPatch.IMessagingProxyListenerImplementor.__IsEmpty,
+						(v) => SetMessagingProxyListener (null),
+						(w) => w.TelladexShouldShowPushNotificationHandler -= value);
+			}
+		}
+
+		public event EventHandler TelladexWillDismissInAppMessage {
+			add {
+				global::Java.Interop.EventHelper.AddEventHandler<global::BrameFen.AndroidPatch.IMessagingProxyListener, global::BrameFen.AndroidPatch.IMessagingProxyListenerImplementor>(
+						ref weak_implementor_SetMessagingProxyListener,
+						__CreateIMessagingProxyListenerImplementor,
+						SetMessagingProxyListener,
+						(w) => w.TelladexWillDismissInAppMessageHandler += value);
+			}
+			remove {
+				global::Java.Interop.EventHelper.RemoveEventHandler<global::BrameFen.AndroidPatch.IMessagingProxyListener, global::BrameFen.AndroidPatch.IMessagingProxyListenerImplementor>(
+						ref weak_implementor_SetMessagingProxyListener,
+						global::BrameFen.AndroidPatch.IMessagingProxyListenerImplementor.__IsEmpty,
+						(v) => SetMessagingProxyListener (null),
+						(w) => w.TelladexWillDismissInAppMessageHandler -= value);
+			}
+		}
+
+		public event EventHandler TelladexWillDisplayInAppMessage {
+			add {
+				global::Java.Interop.EventHelper.AddEventHandler<global::BrameFen.AndroidPatch.IMessagingProxyListener, global::BrameFen.AndroidPatch.IMessagingProxyListenerImplementor>(
+						ref weak_implementor_SetMessagingProxyListener,
+						__CreateIMessagingProxyListenerImplementor,
+						SetMessagingProxyListener,
+						(w) => w.TelladexWillDisplayInAppMessageHandler += value);
+			}
+			remove {
+				global::Java.Interop.EventHelper.RemoveEventHandler<global::BrameFen.AndroidPatch.IMessagingProxyListener, global::BrameFen.AndroidPatch.IMessagingProxyListenerImplementor>(
+						ref weak_implementor_SetMessagingProxyListener,
+						global::BrameFen.AndroidPatch.IMessagingProxyListenerImplementor.__IsEmpty,
+						(v) => SetMessagingProxyListener (null),
+						(w) => w.TelladexWillDisplayInAppMessageHandler -= value);
+			}
+		}
+
+		/// <summary>
+		/// This reference is separate from weak_implementor_SetMessagingProxyListener, so the
+		/// delegate property and the messaging events never share an implementor.
+		/// </summary>
+		WeakReference weak_implementor_TelladexWillShowPlacesPushNotification;
+
+		IMessagingProxyListenerImplementor ImplTelladexWillShowPlacesPushNotification {
+			get {
+				// Returns null both before the first set and after the implementor has been
+				// collected.
+				return weak_implementor_TelladexWillShowPlacesPushNotification == null ? null : weak_implementor_TelladexWillShowPlacesPushNotification.Target as IMessagingProxyListenerImplementor;
+			}
+			set {
+				// trackResurrection is true, so Target stays readable while the implementor is
+				// awaiting finalization.
+				weak_implementor_TelladexWillShowPlacesPushNotification = new WeakReference (value, true);
+			}
+		}
+
+		/// <summary>
+		/// Unlike the events above, this is a single delegate and not a multicast event. Each set
+		/// replaces the previous value.
+		/// </summary>
+		public MessagingProxyTelladexWillShowPlacesPushNotificationHandler TelladexWillShowPlacesPushNotification {
+			get {
+				var h = ImplTelladexWillShowPlacesPushNotification;
+				return h == null ? null : h.TelladexWillShowPlacesPushNotificationHandler;
+
+			}
+			// The first set creates an implementor and stores it weakly. Later sets replace only
+			// the handler on that same implementor while it is alive.
+			set {
+				var h = ImplTelladexWillShowPlacesPushNotification;
+				if (h == null) {
+					h = new IMessagingProxyListenerImplementor (this);
+					ImplTelladexWillShowPlacesPushNotification = h;
+				}
+				h.TelladexWillShowPlacesPushNotificationHandler = value;
+			}
+		}
+
+		WeakReference weak_implementor_TelladexWillShowPushNotification;
+
+		IMessagingProxyListenerImplementor ImplTelladexWillShowPushNotification {
+			get {
+				return weak_implementor_TelladexWillShowPushNotification == null ? null : weak_implementor_TelladexWillShowPushNotification.Target as IMessagingProxyListenerImplementor;
+			}
+			set {
+				weak_implementor_TelladexWillShowPushNotification = new WeakReference (value, true);
+			}
+		}
+
+		/// <summary>
+		/// This follows the same pattern as TelladexWillShowPlacesPushNotification, with its own
+		/// weak reference and its own implementor.
+		/// </summary>
+		public MessagingProxyTelladexWillShowPushNotificationHandler TelladexWillShowPushNotification {
+			get {
+				var h = ImplTelladexWillShowPushNotification;
+				return h == null ? null : h.TelladexWillShowPushNotificationHandler;
+
+			}
+			// A null value is stored as the handler. It does not clear or recreate the
+			// implementor.
+			set {
+				var h = ImplTelladexWillShowPushNotification;
+				if (h == null) {
+					h = new IMessagingProxyListenerImplementor (this);
+					ImplTelladexWillShowPushNotification = h;
+				}
+				h.TelladexWillShowPushNotificationHandler = value;
+			}
+		}
+
+		/// <summary>
+		/// This is used only by the messaging events. The delegate properties construct their
+		/// implementors directly.
+		/// </summary>
+		IMessagingProxyListenerImplementor __CreateIMessagingProxyListenerImplementor ()
+		{
+			return new IMessagingProxyListenerImplementor (this);
+		}
+	}
+}
