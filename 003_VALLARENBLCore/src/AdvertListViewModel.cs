@@ -111,7 +111,7 @@ namespace VALLAREN.BL.Core
 
             // Reads AdvertMultiTemplateList before the null check on the next line, so the list
             // must never be null here; the constructor always creates it.
-            var item = AdvertMultiTemplateList.Where(x => x.Item != null ? true.Equals(x.Item.IsZeroResult && (x.Type == MultiItemTemplate.AdvertItemView || x.Type == MultiItemTemplate.NewItemView)) : false).FirstOrDefault();
+            var item = AdvertMultiTemplateList.Where(x => x.Item != null ? true.Equals(x.Item.IsZeroResult && (x.Type == MultiItemTemplate.ItemView || x.Type == MultiItemTemplate.NewItemView)) : false).FirstOrDefault();
             // The zero-result branch runs only when a zero-result advert or new item exists and
             // applyZeroResultLogic is true; otherwise the plain What | Where title is used.
             if (AdvertMultiTemplateList != null && item != null && applyZeroResultLogic)

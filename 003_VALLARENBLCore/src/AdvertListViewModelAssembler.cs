@@ -1,11 +1,9 @@
 using VALLAREN.BL.Core.Helpers.Interfaces;
-using VALLAREN.BL.Core.JobseekerServices.EF;
 using MvvmCross.Platform;
 using MvvmCross.Platform.Core;
 using System;
 using System.Linq;
 using System.Threading.Tasks;
-using VALLAREN.BL.Core.Assemblers;
 using System.Collections.Generic;
 
 namespace VALLAREN.BL.Core
@@ -747,7 +745,7 @@ namespace VALLAREN.BL.Core
 
         public void SetContextUrl()
         {
-            ViewModel.UrlContext = "http://" + Settings.CurrentCountry + "landerex.com/?w=" + ViewModel.Parameters?.What + "&l=" + ViewModel.Parameters?.Where + "&r=auto";
+            ViewModel.UrlContext = "http://" + Settings.CurrentCountry + ".landerex.com/?w=" + ViewModel.Parameters?.What + "&l=" + ViewModel.Parameters?.Where + "&r=auto";
         }
 
         public async Task<JobSeekerSearch> LoadAdvertWithShortUrl(string shortUrl)

@@ -4,7 +4,6 @@ using System.Threading.Tasks;
 using MvvmCross.Core.Navigation;
 using MvvmCross.Core.ViewModels;
 using MvvmCross.Plugins.Messenger;
-using DAL.Application.Models;
 using MvvmCross.Platform;
 using MvvmCross.Localization;
 

@@ -13,7 +13,6 @@ using MvvmCross.Platform.Core;
 using MvvmCross.Localization;
 using VALLAREN.BL.Core.Helpers.Interfaces;
 using MvvmCross.Plugins.Messenger;
-using VALLAREN.BL.Core.Enums;
 using System.Collections.ObjectModel;
 using System.Globalization;
 using MvvmCross.Platform;

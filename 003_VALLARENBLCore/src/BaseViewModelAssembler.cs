@@ -51,7 +51,7 @@ namespace VALLAREN.BL.Core
                         j = kvp.Value;
                     if (kvp.Key.Contains("?w"))
                         w = kvp.Value;
-                    if (kvp.Key.Contains("l"))
+                    if (kvp.Key == "l" || kvp.Key.Contains("?l"))
                         l = kvp.Value;
                     if (kvp.Key.Contains("vuuid"))
                         DeviceInfo.VisitUUID = kvp.Value;

@@ -1,4 +1,4 @@
-using VALLAREN.BL.Core.ErrorMessage;
+using static VALLAREN.BL.Core.ErrorMessage;
 
 namespace VALLAREN.BL.Core
 {

@@ -1,5 +1,5 @@
 using System.Collections.Generic;
-using VALLAREN.BL.Core.ErrorMessage;
+using static VALLAREN.BL.Core.ErrorMessage;
 using MvvmCross.Core.ViewModels;
 
 namespace VALLAREN.BL.Core

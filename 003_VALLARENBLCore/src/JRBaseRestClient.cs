@@ -1,5 +1,4 @@
 using Akavache;
-using VALLAREN.BL.Utils;
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -16,7 +15,6 @@ using MvvmCross.Platform;
 using MvvmCross.Platform.Plugins;
 using System.Net.Http;
 using System.Text;
-using Utils;
 using System.IdentityModel.Tokens.Jwt;
 using Microsoft.IdentityModel.Tokens;
 using System.Security.Claims;
@@ -31,6 +29,12 @@ namespace VALLAREN.BL.Core
     public class JRBaseRestClient
     {
         string _encodedJWT = "";
+
+        protected static IRepositoryFactory RepositoryFactory => Utils.RepositoryFactory;
+        protected static IConnectivityCheckWrapper ConnectivityCheckWrapper => Utils.ConnectivityCheckWrapper;
+        protected static IHTTPClientWrapper HttpClientWrapper => Utils.HttpClientWrapper;
+        protected static IMvxMessenger Messenger => Utils.Messenger;
+        protected static ILocalyticsApi LocalyticsApi => Utils.LocalyticsApi;
 
         public JRBaseRestClient()
         {

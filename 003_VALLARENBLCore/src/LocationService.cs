@@ -3,26 +3,16 @@ using System.Globalization;
 using System.Net;
 using System.Net.Http;
 using System.Threading.Tasks;
-using VALLAREN.BL.DTO;
 using MvvmCross.Platform.Core;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using Plugin.Connectivity;
 using Plugin.Connectivity.Abstractions;
-using VALLAREN.BL.Core.Api;
-using VALLAREN.BL.Api;
 using System.Net.Http.Headers;
-using VALLAREN.BL.Resources;
-using VALLAREN.BL.Core.Resources;
 using Plugin.Settings;
 using MvvmCross.Plugins.Messenger;
 using MvvmCross.Plugins.Email;
-using VALLAREN.BL.Core.Utils;
 using System.Net.NetworkInformation;
-using VALLAREN.BL.Analytics;
-using VALLAREN.BL.DTO.Register;
-using VALLAREN.BL.DTO.PersistentCache;
-using VALLAREN.BL.Core.API.Resources;
 
 namespace VALLAREN.BL.Core
 {

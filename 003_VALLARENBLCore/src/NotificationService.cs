@@ -1,11 +1,8 @@
 using System;
-using VALLAREN.BL.DTO;
 using Newtonsoft.Json.Linq;
 using Newtonsoft.Json;
 using System.Threading.Tasks;
-using VALLAREN.BL.DTO.Register;
 using System.Net.Http;
-using VALLAREN.BL.DTO.PersistentCache;
 
 namespace VALLAREN.BL.Core
 {

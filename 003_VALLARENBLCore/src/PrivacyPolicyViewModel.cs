@@ -1,5 +1,4 @@
 using System.Threading.Tasks;
-using VALLAREN.BL.Core.Converter;
 using MvvmCross.Core.ViewModels;
 using MvvmCross.Platform;
 using MvvmCross.Plugins.Email;

@@ -8,9 +8,6 @@ using System.Text;
 using System.Linq;
 using Newtonsoft.Json;
 using System.Threading.Tasks;
-using Utils;
-using Utils.CrossPlatform;
-using Utils.REST;
 using Akavache;
 using System.Reactive.Linq;
 
@@ -358,25 +355,25 @@ namespace VALLAREN.BL.Core
                 // The callers in this class never put one in.
                 parameters.Add("distance", isKmUnit ? "15km" : "10mi");
 
-                result = await GetAdverts(country, URLBuilder.BuildPromotedApiUrl(country, parameters), what, where, pageNumber, true, isZeroResult, false).ConfigureAwait(false);
+                result = await GetAdverts(country, URLBuilder.BuildPromotedApiUrl(country, parameters), what, where, pageNumber, false, true, isZeroResult).ConfigureAwait(false);
 
                 if (result.Item2 == null || result.Item2.Count == 0)
                 {
                     parameters.Remove("distance");
                     parameters.Add("distance", isKmUnit ? "30km" : "20mi");
-                    result = await GetAdverts(country, URLBuilder.BuildPromotedApiUrl(country, parameters), what, where, pageNumber, true, isZeroResult, false).ConfigureAwait(false);
+                    result = await GetAdverts(country, URLBuilder.BuildPromotedApiUrl(country, parameters), what, where, pageNumber, false, true, isZeroResult).ConfigureAwait(false);
 
                     if (result.Item2 == null || result.Item2.Count == 0)
                     {
                         parameters.Remove("distance");
                         parameters.Add("distance", isKmUnit ? "45km" : "30mi");
-                        result = await GetAdverts(country, URLBuilder.BuildPromotedApiUrl(country, parameters), what, where, pageNumber, true, isZeroResult, false).ConfigureAwait(false);
+                        result = await GetAdverts(country, URLBuilder.BuildPromotedApiUrl(country, parameters), what, where, pageNumber, false, true, isZeroResult).ConfigureAwait(false);
 
                         if (result.Item2 == null || result.Item2.Count == 0)
                         {
                             parameters.Remove("distance");
                             parameters.Add("distance", isKmUnit ? "60km" : "40mi");
-                            result = await GetAdverts(country, URLBuilder.BuildPromotedApiUrl(country, parameters), what, where, pageNumber, true, isZeroResult, false).ConfigureAwait(false);
+                            result = await GetAdverts(country, URLBuilder.BuildPromotedApiUrl(country, parameters), what, where, pageNumber, false, true, isZeroResult).ConfigureAwait(false);
                         }
                     }
                 }
@@ -453,7 +450,7 @@ namespace VALLAREN.BL.Core
 
                     // The last stored password-type token is used. When none exists, a new one is
                     // requested. The placeholder user id is sent as null.
-                    UserToken userToken = await VALLAREN.Utils.RepositoryFactory.GetUserTokenRepository().GetLastUserToken(OAuth2.Authentication_Type.Password.ToString().ToLower(), country).ConfigureAwait(false);
+                    UserToken userToken = await Utils.RepositoryFactory.GetUserTokenRepository().GetLastUserToken(OAuth2.Authentication_Type.Password.ToString().ToLower(), country).ConfigureAwait(false);
 
                     if (userToken == null)
                     {
@@ -498,7 +495,7 @@ namespace VALLAREN.BL.Core
                         links.next = links.first.Replace("import_date=gte:", "import_date=lt:");
                     }
 
-                    adverts = Converter.AdvertToObjectView(searchResult.results, user.PostgresId, visitUUID, pageNumber, apiToken, userId, what, where, isPromoted, autoExpandRadiusRequested, radius, sortBy, false, isZeroResult);
+                    adverts = Converter.AdvertToObjectView(searchResult.results, user.PostgresId, visitUUID, pageNumber, apiToken, userId, what, where, isPromoted, autoExpandRadiusRequested, sortBy, radius, false, isZeroResult);
                 }
             }
 
@@ -513,7 +510,7 @@ namespace VALLAREN.BL.Core
         private async Task PersistSearch(string what, string whereS, string radius, string userId, string country)
         {
             //update clicks count of existing statement
-            var _jobSeekerStatements = await VALLAREN.Utils.RepositoryFactory.GetJobSeekerStatementRepository().GetAllByCountry(country).ConfigureAwait(false);
+            var _jobSeekerStatements = await Utils.RepositoryFactory.GetJobSeekerStatementRepository().GetAllByCountry(country).ConfigureAwait(false);
             JobSeekerStatement currentJobSeekerStatement = null;
 
             foreach (JobSeekerStatement statement in _jobSeekerStatements)
@@ -522,7 +519,7 @@ namespace VALLAREN.BL.Core
                 {
                     statement.LastSearchDateTime = DateTime.UtcNow;
                     statement.Clicks += 1;
-                    VALLAREN.Utils.RepositoryFactory.GetJobSeekerStatementRepository().Update(statement);
+                    Utils.RepositoryFactory.GetJobSeekerStatementRepository().Update(statement);
 
                     if (string.Equals(statement.Radius, radius, StringComparison.OrdinalIgnoreCase))
                     {
@@ -541,7 +538,7 @@ namespace VALLAREN.BL.Core
             // stored for the country. Otherwise the search is not kept locally.
             if (currentJobSeekerStatement == null && _jobSeekerStatements.Count < 10)
             {
-                VALLAREN.Utils.RepositoryFactory.GetJobSeekerStatementRepository().Insert(new JobSeekerStatement()
+                Utils.RepositoryFactory.GetJobSeekerStatementRepository().Insert(new JobSeekerStatement()
                 {
                     What = what.ToTitleCase(),
                     Where = whereS.ToTitleCase(),
@@ -571,7 +568,7 @@ namespace VALLAREN.BL.Core
                 if (!String.IsNullOrEmpty(currentJobSeekerStatement.NewJob))
                 {
                     currentJobSeekerStatement.NewJob = "";
-                    VALLAREN.Utils.RepositoryFactory.GetJobSeekerStatementRepository().Update(currentJobSeekerStatement).ConfigureAwait(false);
+                    Utils.RepositoryFactory.GetJobSeekerStatementRepository().Update(currentJobSeekerStatement).ConfigureAwait(false);
                 }
             }
         }

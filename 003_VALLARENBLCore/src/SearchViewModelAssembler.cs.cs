@@ -1,4 +1,3 @@
-using VALLAREN.BL.Core.Locations;
 using System;
 using MvvmCross.Platform;
 using Newtonsoft.Json;

@@ -1,10 +1,7 @@
 using System;
-using VALLAREN.BL.Models.Common;
 using System.Threading.Tasks;
-using VALLAREN.BL.Models.Web;
 using System.Net.Http;
 using Newtonsoft.Json;
-using VALLAREN.BL.Models.JobSeeker;
 using Newtonsoft.Json.Linq;
 
 namespace VALLAREN.BL.Core

@@ -3,10 +3,8 @@ using System.Collections.Generic;
 using System.Linq;
 using MvvmCross.Plugins.Messenger;
 using MvvmCross.Core.ViewModels;
-using LoginModel;
 using VALLAREN.BL.Core.Helpers.Interfaces;
 using MvvmCross.Platform;
-using DAL.Application.Models;
 using MvvmCross.Localization;
 using MvvmCross.Core.Navigation;
 using System.Net.Http;
@@ -32,7 +30,7 @@ namespace VALLAREN.BL.Core
         /// word. For example, "new YORK" becomes "New York". Null stays null and empty stays empty.
         /// Empty words from double spaces are kept, so spacing is unchanged.
         /// </summary>
-        public static string ToTitleCase(string str)
+        public static string ToTitleCase(this string str)
         {
             var result = str = str?.ToLower();
             if (!string.IsNullOrEmpty(str))
