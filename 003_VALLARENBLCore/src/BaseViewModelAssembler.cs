@@ -31,7 +31,7 @@ namespace VALLAREN.BL.Core
             {
                 if (!Settings.IsSearchViewShowable)
                 {
-                    Settings.CurrentCountry = new Uri(url).Host.Replace("landerex.com", "").TrimEnd(new char[] { '.' });
+                    Settings.CurrentCountry = new Uri(url).Host.Replace("landerex.example", "").TrimEnd(new char[] { '.' });
                     if (Settings.IsIOS)
                     {
                         ViewModel.CloseCommand.ExecuteAsync(null);
