@@ -26,19 +26,3 @@ namespace Com.Linkedin.Platform {
 	}
 
 }
-
-namespace Com.Linkedin.Platform.Listeners {
-	
-	// Metadata.xml XPath interface reference: path="/api/package[@name='com.linkedin.platform.listeners']/interface[@name='ApiListener']"
-	[global::Android.Runtime.Register ("com/linkedin/platform/listeners/ApiListener", "", "Com.Linkedin.Platform.Listeners.IApiListenerInvoker")]
-	public interface IApiListener : global::Android.Runtime.IJavaObject, global::System.IDisposable {
-		// Metadata.xml XPath method reference: path="/api/package[@name='com.linkedin.platform.listeners']/interface[@name='ApiListener']/method[@name='onApiError' and count(parameter)=1 and parameter[1][@type='com.linkedin.platform.errors.LIApiError']]"
-		[global::Android.Runtime.Register ("onApiError", "(Lcom/linkedin/platform/errors/LIApiError;)V", "GetOnApiError_Lcom_linkedin_platform_errors_LIApiError_Handler:Com.Linkedin.Platform.Listeners.IApiListenerInvoker, LinkedinXamarinSdk")]
-		void OnApiError (Com.Linkedin.Platform.Errors.LIApiError p0);
-
-		// Metadata.xml XPath method reference: path="/api/package[@name='com.linkedin.platform.listeners']/interface[@name='ApiListener']/method[@name='onApiSuccess' and count(parameter)=1 and parameter[1][@type='com.linkedin.platform.listeners.ApiResponse']]"
-		[global::Android.Runtime.Register ("onApiSuccess", "(Lcom/linkedin/platform/listeners/ApiResponse;)V", "GetOnApiSuccess_Lcom_linkedin_platform_listeners_ApiResponse_Handler:Com.Linkedin.Platform.Listeners.IApiListenerInvoker, LinkedinXamarinSdk")]
-		void OnApiSuccess (Com.Linkedin.Platform.Listeners.ApiResponse p0);
-
-	}
-}

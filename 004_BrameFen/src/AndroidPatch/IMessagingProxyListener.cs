@@ -1,8 +1,20 @@
 using System;
 using Android.Runtime;
 using Java.Interop;
+using Object = Java.Lang.Object;
+using BrameFen.Android;
 
 namespace BrameFen.AndroidPatch {
+	/// <summary>
+	/// Mirrors LocalyticsWillShowPlacesPushNotification so a handler can supply the object it
+	/// returns.
+	/// </summary>
+	public delegate Object MessagingProxyLocalyticsWillShowPlacesPushNotificationHandler(Object p0,
+		PlacesCampaign p1);
+
+	public delegate Object MessagingProxyLocalyticsWillShowPushNotificationHandler(Object p0,
+		PushCampaign p1);
+
 	// Metadata.xml XPath interface reference: path="/api/package[@name='com.localytics.androidpatch']/interface[@name='IMessagingProxyListener']"
 	[global::Android.Runtime.Register ("com/localytics/androidpatch/IMessagingProxyListener", DoNotGenerateAcw=true)]
 	public interface IMessagingProxyListener : global::Android.Runtime.IJavaObject {

@@ -8,8 +8,8 @@ namespace BrameFen.AndroidPatch {
 	/// DoNotGenerateAcw is set because the Java class already exists in the bound library. No Java
 	/// callable wrapper is generated for this type.
 	/// </summary>
-	[global::Android.Runtime.Register ("com/telladex/androidpatch/TelladexProxyListener", DoNotGenerateAcw=true)]
-	public class TelladexProxyListener : global::Java.Lang.Object {
+	[global::Android.Runtime.Register ("com/localytics/androidpatch/LocalyticsProxyListener", DoNotGenerateAcw=true)]
+	public class LocalyticsProxyListener : global::Java.Lang.Object {
 
 		/// <summary>
 		/// This caches the JNI class reference that FindClass fills on first use. It is declared
@@ -19,7 +19,7 @@ namespace BrameFen.AndroidPatch {
 
 		internal static IntPtr class_ref {
 			get {
-				return JNIEnv.FindClass ("com/telladex/androidpatch/TelladexProxyListener", ref java_class_handle);
+				return JNIEnv.FindClass ("com/localytics/androidpatch/LocalyticsProxyListener", ref java_class_handle);
 			}
 		}
 
@@ -33,20 +33,20 @@ namespace BrameFen.AndroidPatch {
 		}
 
 		protected override global::System.Type ThresholdType {
-			get { return typeof (TelladexProxyListener); }
+			get { return typeof (LocalyticsProxyListener); }
 		}
 
 		/// <summary>
 		/// Used by the runtime to wrap an existing Java instance. transfer decides whether this
 		/// wrapper takes over the JNI reference.
 		/// </summary>
-		protected TelladexProxyListener (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer)
+		protected LocalyticsProxyListener (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer)
 		{
 		}
 
 		static IntPtr id_ctor;
 		[global::Android.Runtime.Register (".ctor", "()V", "")]
-		public unsafe TelladexProxyListener () : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
+		public unsafe LocalyticsProxyListener () : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
 		{
 			// A handle already exists when the object is being made for a Java instance that
 			// already exists, so no second Java object may be created.
@@ -57,7 +57,7 @@ namespace BrameFen.AndroidPatch {
 				// A managed subclass needs a Java peer of its own generated class rather than this
 				// one, so it is built from its runtime type. Using class_ref here would create a
 				// peer that never reaches the subclass's overrides.
-				if (GetType () != typeof (TelladexProxyListener)) {
+				if (GetType () != typeof (LocalyticsProxyListener)) {
                     SetHandle(
                         JNIEnv.StartCreateInstance(GetType(), "()V"),
                         JniHandleOwnership.TransferLocalRef);
@@ -79,26 +79,26 @@ namespace BrameFen.AndroidPatch {
 			}
 		}
 
-		static Delegate cb_setAnalyticsProxyListener_Lcom_telladex_androidpatch_IAnalyticsProxyListener_;
+		static Delegate cb_setAnalyticsProxyListener_Lcom_localytics_androidpatch_IAnalyticsProxyListener_;
 #pragma warning disable 0169
 		/// <summary>
 		/// Resolved by name from the Register attribute on the virtual method. The delegate is
 		/// cached, so Java-to-managed calls for this method all go through one wrapper.
 		/// </summary>
-		static Delegate GetSetAnalyticsProxyListener_Lcom_telladex_androidpatch_IAnalyticsProxyListener_Handler ()
+		static Delegate GetSetAnalyticsProxyListener_Lcom_localytics_androidpatch_IAnalyticsProxyListener_Handler ()
 		{
-			if (cb_setAnalyticsProxyListener_Lcom_telladex_androidpatch_IAnalyticsProxyListener_ == null)
-				cb_setAnalyticsProxyListener_Lcom_telladex_androidpatch_IAnalyticsProxyListener_ = JNINativeWrapper.CreateDelegate ((Action<IntPtr, IntPtr, IntPtr>) n_SetAnalyticsProxyListener_Lcom_telladex_androidpatch_IAnalyticsProxyListener_);
-			return cb_setAnalyticsProxyListener_Lcom_telladex_androidpatch_IAnalyticsProxyListener_;
+			if (cb_setAnalyticsProxyListener_Lcom_localytics_androidpatch_IAnalyticsProxyListener_ == null)
+				cb_setAnalyticsProxyListener_Lcom_localytics_androidpatch_IAnalyticsProxyListener_ = JNINativeWrapper.CreateDelegate ((Action<IntPtr, IntPtr, IntPtr>) n_SetAnalyticsProxyListener_Lcom_localytics_androidpatch_IAnalyticsProxyListener_);
+			return cb_setAnalyticsProxyListener_Lcom_localytics_androidpatch_IAnalyticsProxyListener_;
 		}
 
 		/// <summary>
 		/// This entry point is called when Java invokes the method on an object that has a managed
 		/// peer. Neither reference is taken over, because both belong to the calling Java frame.
 		/// </summary>
-		static void n_SetAnalyticsProxyListener_Lcom_telladex_androidpatch_IAnalyticsProxyListener_ (IntPtr jnienv, IntPtr native__this, IntPtr native_p0)
+		static void n_SetAnalyticsProxyListener_Lcom_localytics_androidpatch_IAnalyticsProxyListener_ (IntPtr jnienv, IntPtr native__this, IntPtr native_p0)
 		{
-			var __this = global::Java.Lang.Object.GetObject<TelladexProxyListener> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
+			var __this = global::Java.Lang.Object.GetObject<LocalyticsProxyListener> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 			var p0 = global::Java.Lang.Object.GetObject<BrameFen.AndroidPatch.IAnalyticsProxyListener> (native_p0, JniHandleOwnership.DoNotTransfer);
 			// Routes the call to the managed virtual method, so a subclass override receives calls
 			// that start in Java.
@@ -106,13 +106,13 @@ namespace BrameFen.AndroidPatch {
 		}
 #pragma warning restore 0169
 
-		static IntPtr id_setAnalyticsProxyListener_Lcom_telladex_androidpatch_IAnalyticsProxyListener_;
-		[global::Android.Runtime.Register ("setAnalyticsProxyListener", "(Lcom/telladex/androidpatch/IAnalyticsProxyListener;)V", "GetSetAnalyticsProxyListener_Lcom_telladex_androidpatch_IAnalyticsProxyListener_Handler")]
+		static IntPtr id_setAnalyticsProxyListener_Lcom_localytics_androidpatch_IAnalyticsProxyListener_;
+		[global::Android.Runtime.Register ("setAnalyticsProxyListener", "(Lcom/localytics/androidpatch/IAnalyticsProxyListener;)V", "GetSetAnalyticsProxyListener_Lcom_localytics_androidpatch_IAnalyticsProxyListener_Handler")]
 		public virtual unsafe void SetAnalyticsProxyListener (global::BrameFen.AndroidPatch.IAnalyticsProxyListener p0)
 		{
 			// The method ID is resolved lazily against class_ref and cached for every instance.
-			if (id_setAnalyticsProxyListener_Lcom_telladex_androidpatch_IAnalyticsProxyListener_ == IntPtr.Zero)
-				id_setAnalyticsProxyListener_Lcom_telladex_androidpatch_IAnalyticsProxyListener_ = JNIEnv.GetMethodID (class_ref, "setAnalyticsProxyListener", "(Lcom/telladex/androidpatch/IAnalyticsProxyListener;)V");
+			if (id_setAnalyticsProxyListener_Lcom_localytics_androidpatch_IAnalyticsProxyListener_ == IntPtr.Zero)
+				id_setAnalyticsProxyListener_Lcom_localytics_androidpatch_IAnalyticsProxyListener_ = JNIEnv.GetMethodID (class_ref, "setAnalyticsProxyListener", "(Lcom/localytics/androidpatch/IAnalyticsProxyListener;)V");
 			// A single JValue on the stack is enough for the one object argument. It lives only
 			// for the duration of this call.
 			JValue* __args = stackalloc JValue [1];
@@ -123,73 +123,73 @@ namespace BrameFen.AndroidPatch {
 			// managed subclass calls the Java base method non-virtually, so a subclass override
 			// that calls base does not re-enter itself through Java dispatch and recurse.
 			if (GetType () == ThresholdType)
-				JNIEnv.CallVoidMethod (Handle, id_setAnalyticsProxyListener_Lcom_telladex_androidpatch_IAnalyticsProxyListener_, __args);
+				JNIEnv.CallVoidMethod (Handle, id_setAnalyticsProxyListener_Lcom_localytics_androidpatch_IAnalyticsProxyListener_, __args);
 			else
-				JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setAnalyticsProxyListener", "(Lcom/telladex/androidpatch/IAnalyticsProxyListener;)V"), __args);
+				JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setAnalyticsProxyListener", "(Lcom/localytics/androidpatch/IAnalyticsProxyListener;)V"), __args);
 		}
 
-		static Delegate cb_setLocationProxyListener_Lcom_telladex_androidpatch_ILocationProxyListener_;
+		static Delegate cb_setLocationProxyListener_Lcom_localytics_androidpatch_ILocationProxyListener_;
 #pragma warning disable 0169
-		static Delegate GetSetLocationProxyListener_Lcom_telladex_androidpatch_ILocationProxyListener_Handler ()
+		static Delegate GetSetLocationProxyListener_Lcom_localytics_androidpatch_ILocationProxyListener_Handler ()
 		{
-			if (cb_setLocationProxyListener_Lcom_telladex_androidpatch_ILocationProxyListener_ == null)
-				cb_setLocationProxyListener_Lcom_telladex_androidpatch_ILocationProxyListener_ = JNINativeWrapper.CreateDelegate ((Action<IntPtr, IntPtr, IntPtr>) n_SetLocationProxyListener_Lcom_telladex_androidpatch_ILocationProxyListener_);
-			return cb_setLocationProxyListener_Lcom_telladex_androidpatch_ILocationProxyListener_;
+			if (cb_setLocationProxyListener_Lcom_localytics_androidpatch_ILocationProxyListener_ == null)
+				cb_setLocationProxyListener_Lcom_localytics_androidpatch_ILocationProxyListener_ = JNINativeWrapper.CreateDelegate ((Action<IntPtr, IntPtr, IntPtr>) n_SetLocationProxyListener_Lcom_localytics_androidpatch_ILocationProxyListener_);
+			return cb_setLocationProxyListener_Lcom_localytics_androidpatch_ILocationProxyListener_;
 		}
 
-		static void n_SetLocationProxyListener_Lcom_telladex_androidpatch_ILocationProxyListener_ (IntPtr jnienv, IntPtr native__this, IntPtr native_p0)
+		static void n_SetLocationProxyListener_Lcom_localytics_androidpatch_ILocationProxyListener_ (IntPtr jnienv, IntPtr native__this, IntPtr native_p0)
 		{
-			var __this = global::Java.Lang.Object.GetObject<TelladexProxyListener> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
+			var __this = global::Java.Lang.Object.GetObject<LocalyticsProxyListener> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 			var p0 = global::Java.Lang.Object.GetObject<BrameFen.AndroidPatch.ILocationProxyListener> (native_p0, JniHandleOwnership.DoNotTransfer);
 			__this.SetLocationProxyListener (p0);
 		}
 #pragma warning restore 0169
 
-		static IntPtr id_setLocationProxyListener_Lcom_telladex_androidpatch_ILocationProxyListener_;
-		[global::Android.Runtime.Register ("setLocationProxyListener", "(Lcom/telladex/androidpatch/ILocationProxyListener;)V", "GetSetLocationProxyListener_Lcom_telladex_androidpatch_ILocationProxyListener_Handler")]
+		static IntPtr id_setLocationProxyListener_Lcom_localytics_androidpatch_ILocationProxyListener_;
+		[global::Android.Runtime.Register ("setLocationProxyListener", "(Lcom/localytics/androidpatch/ILocationProxyListener;)V", "GetSetLocationProxyListener_Lcom_localytics_androidpatch_ILocationProxyListener_Handler")]
 		public virtual unsafe void SetLocationProxyListener (global::BrameFen.AndroidPatch.ILocationProxyListener p0)
 		{
 			// This is cached the same way as the analytics setter's method ID.
-			if (id_setLocationProxyListener_Lcom_telladex_androidpatch_ILocationProxyListener_ == IntPtr.Zero)
-				id_setLocationProxyListener_Lcom_telladex_androidpatch_ILocationProxyListener_ = JNIEnv.GetMethodID (class_ref, "setLocationProxyListener", "(Lcom/telladex/androidpatch/ILocationProxyListener;)V");
+			if (id_setLocationProxyListener_Lcom_localytics_androidpatch_ILocationProxyListener_ == IntPtr.Zero)
+				id_setLocationProxyListener_Lcom_localytics_androidpatch_ILocationProxyListener_ = JNIEnv.GetMethodID (class_ref, "setLocationProxyListener", "(Lcom/localytics/androidpatch/ILocationProxyListener;)V");
 			JValue* __args = stackalloc JValue [1];
 			__args [0] = new JValue (p0);
 			if (GetType () == ThresholdType)
-				JNIEnv.CallVoidMethod (Handle, id_setLocationProxyListener_Lcom_telladex_androidpatch_ILocationProxyListener_, __args);
+				JNIEnv.CallVoidMethod (Handle, id_setLocationProxyListener_Lcom_localytics_androidpatch_ILocationProxyListener_, __args);
 			else
-				JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setLocationProxyListener", "(Lcom/telladex/androidpatch/ILocationProxyListener;)V"), __args);
+				JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setLocationProxyListener", "(Lcom/localytics/androidpatch/ILocationProxyListener;)V"), __args);
 		}
 
-		static Delegate cb_setMessagingProxyListener_Lcom_telladex_androidpatch_IMessagingProxyListener_;
+		static Delegate cb_setMessagingProxyListener_Lcom_localytics_androidpatch_IMessagingProxyListener_;
 #pragma warning disable 0169
-		static Delegate GetSetMessagingProxyListener_Lcom_telladex_androidpatch_IMessagingProxyListener_Handler ()
+		static Delegate GetSetMessagingProxyListener_Lcom_localytics_androidpatch_IMessagingProxyListener_Handler ()
 		{
-			if (cb_setMessagingProxyListener_Lcom_telladex_androidpatch_IMessagingProxyListener_ == null)
-				cb_setMessagingProxyListener_Lcom_telladex_androidpatch_IMessagingProxyListener_ = JNINativeWrapper.CreateDelegate ((Action<IntPtr, IntPtr, IntPtr>) n_SetMessagingProxyListener_Lcom_telladex_androidpatch_IMessagingProxyListener_);
-			return cb_setMessagingProxyListener_Lcom_telladex_androidpatch_IMessagingProxyListener_;
+			if (cb_setMessagingProxyListener_Lcom_localytics_androidpatch_IMessagingProxyListener_ == null)
+				cb_setMessagingProxyListener_Lcom_localytics_androidpatch_IMessagingProxyListener_ = JNINativeWrapper.CreateDelegate ((Action<IntPtr, IntPtr, IntPtr>) n_SetMessagingProxyListener_Lcom_localytics_androidpatch_IMessagingProxyListener_);
+			return cb_setMessagingProxyListener_Lcom_localytics_androidpatch_IMessagingProxyListener_;
 		}
 
-		static void n_SetMessagingProxyListener_Lcom_telladex_androidpatch_IMessagingProxyListener_ (IntPtr jnienv, IntPtr native__this, IntPtr native_p0)
+		static void n_SetMessagingProxyListener_Lcom_localytics_androidpatch_IMessagingProxyListener_ (IntPtr jnienv, IntPtr native__this, IntPtr native_p0)
 		{
-			var __this = global::Java.Lang.Object.GetObject<TelladexProxyListener> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
+			var __this = global::Java.Lang.Object.GetObject<LocalyticsProxyListener> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 			var p0 = global::Java.Lang.Object.GetObject<BrameFen.AndroidPatch.IMessagingProxyListener> (native_p0, JniHandleOwnership.DoNotTransfer);
 			__this.SetMessagingProxyListener (p0);
 		}
 #pragma warning restore 0169
 
-		static IntPtr id_setMessagingProxyListener_Lcom_telladex_androidpatch_IMessagingProxyListener_;
-		[global::Android.Runtime.Register ("setMessagingProxyListener", "(Lcom/telladex/androidpatch/IMessagingProxyListener;)V", "GetSetMessagingProxyListener_Lcom_telladex_androidpatch_IMessagingProxyListener_Handler")]
+		static IntPtr id_setMessagingProxyListener_Lcom_localytics_androidpatch_IMessagingProxyListener_;
+		[global::Android.Runtime.Register ("setMessagingProxyListener", "(Lcom/localytics/androidpatch/IMessagingProxyListener;)V", "GetSetMessagingProxyListener_Lcom_localytics_androidpatch_IMessagingProxyListener_Handler")]
 		public virtual unsafe void SetMessagingProxyListener (global::BrameFen.AndroidPatch.IMessagingProxyListener p0)
 		{
 			// This is cached the same way as the analytics setter's method ID.
-			if (id_setMessagingProxyListener_Lcom_telladex_androidpatch_IMessagingProxyListener_ == IntPtr.Zero)
-				id_setMessagingProxyListener_Lcom_telladex_androidpatch_IMessagingProxyListener_ = JNIEnv.GetMethodID (class_ref, "setMessagingProxyListener", "(Lcom/telladex/androidpatch/IMessagingProxyListener;)V");
+			if (id_setMessagingProxyListener_Lcom_localytics_androidpatch_IMessagingProxyListener_ == IntPtr.Zero)
+				id_setMessagingProxyListener_Lcom_localytics_androidpatch_IMessagingProxyListener_ = JNIEnv.GetMethodID (class_ref, "setMessagingProxyListener", "(Lcom/localytics/androidpatch/IMessagingProxyListener;)V");
 			JValue* __args = stackalloc JValue [1];
 			__args [0] = new JValue (p0);
 			if (GetType () == ThresholdType)
-				JNIEnv.CallVoidMethod (Handle, id_setMessagingProxyListener_Lcom_telladex_androidpatch_IMessagingProxyListener_, __args);
+				JNIEnv.CallVoidMethod (Handle, id_setMessagingProxyListener_Lcom_localytics_androidpatch_IMessagingProxyListener_, __args);
 			else
-				JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setMessagingProxyListener", "(Lcom/telladex/androidpatch/IMessagingProxyListener;)V"), __args);
+				JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setMessagingProxyListener", "(Lcom/localytics/androidpatch/IMessagingProxyListener;)V"), __args);
 		}
 
 		/// <summary>
@@ -198,71 +198,71 @@ namespace BrameFen.AndroidPatch {
 		/// SetAnalyticsProxyListener. Later adds reuse it while it is still alive.
 		/// </summary>
 		WeakReference weak_implementor_SetAnalyticsProxyListener;
-		public event EventHandler<TelladexDidTagEventEventArgs> TelladexDidTagEvent {
+		public event EventHandler<LocalyticsDidTagEventEventArgs> LocalyticsDidTagEvent {
 			add {
 				global::Java.Interop.EventHelper.AddEventHandler<global::BrameFen.AndroidPatch.IAnalyticsProxyListener, global::BrameFen.AndroidPatch.IAnalyticsProxyListenerImplementor>(
 						ref weak_implementor_SetAnalyticsProxyListener,
 						__CreateIAnalyticsProxyListenerImplementor,
 						SetAnalyticsProxyListener,
-						(w) => w.TelladexDidTagEventHandler += value);
+						(w) => w.LocalyticsDidTagEventHandler += value);
 			}
 			remove {
 				global::Java.Interop.EventHelper.RemoveEventHandler<global::BrameFen.AndroidPatch.IAnalyticsProxyListener, global::BrameFen.AndroidPatch.IAnalyticsProxyListenerImplementor>(
 						ref weak_implementor_SetAnalyticsProxyListener,
 						global::BrameFen.AndroidPatch.IAnalyticsProxyListenerImplementor.__IsEmpty,
 						(v) => SetAnalyticsProxyListener (null),
-						(w) => w.TelladexDidTagEventHandler -= value);
+						(w) => w.LocalyticsDidTagEventHandler -= value);
 			}
 		}
 
-		public event EventHandler<TelladexSessionDidOpenEventArgs> TelladexSessionDidOpen {
+		public event EventHandler<LocalyticsSessionDidOpenEventArgs> LocalyticsSessionDidOpen {
 			add {
 				global::Java.Interop.EventHelper.AddEventHandler<global::BrameFen.AndroidPatch.IAnalyticsProxyListener, global::BrameFen.AndroidPatch.IAnalyticsProxyListenerImplementor>(
 						ref weak_implementor_SetAnalyticsProxyListener,
 						__CreateIAnalyticsProxyListenerImplementor,
 						SetAnalyticsProxyListener,
-						(w) => w.TelladexSessionDidOpenHandler += value);
+						(w) => w.LocalyticsSessionDidOpenHandler += value);
 			}
 			remove {
 				global::Java.Interop.EventHelper.RemoveEventHandler<global::BrameFen.AndroidPatch.IAnalyticsProxyListener, global::BrameFen.AndroidPatch.IAnalyticsProxyListenerImplementor>(
 						ref weak_implementor_SetAnalyticsProxyListener,
 						global::BrameFen.AndroidPatch.IAnalyticsProxyListenerImplementor.__IsEmpty,
 						(v) => SetAnalyticsProxyListener (null),
-						(w) => w.TelladexSessionDidOpenHandler -= value);
+						(w) => w.LocalyticsSessionDidOpenHandler -= value);
 			}
 		}
 
-		public event EventHandler TelladexSessionWillClose {
+		public event EventHandler LocalyticsSessionWillClose {
 			add {
 				global::Java.Interop.EventHelper.AddEventHandler<global::BrameFen.AndroidPatch.IAnalyticsProxyListener, global::BrameFen.AndroidPatch.IAnalyticsProxyListenerImplementor>(
 						ref weak_implementor_SetAnalyticsProxyListener,
 						__CreateIAnalyticsProxyListenerImplementor,
 						SetAnalyticsProxyListener,
-						(w) => w.TelladexSessionWillCloseHandler += value);
+						(w) => w.LocalyticsSessionWillCloseHandler += value);
 			}
 			remove {
 				global::Java.Interop.EventHelper.RemoveEventHandler<global::BrameFen.AndroidPatch.IAnalyticsProxyListener, global::BrameFen.AndroidPatch.IAnalyticsProxyListenerImplementor>(
 						ref weak_implementor_SetAnalyticsProxyListener,
 						global::BrameFen.AndroidPatch.IAnalyticsProxyListenerImplementor.__IsEmpty,
 						(v) => SetAnalyticsProxyListener (null),
-						(w) => w.TelladexSessionWillCloseHandler -= value);
+						(w) => w.LocalyticsSessionWillCloseHandler -= value);
 			}
 		}
 
-		public event EventHandler<TelladexSessionWillOpenEventArgs> TelladexSessionWillOpen {
+		public event EventHandler<LocalyticsSessionWillOpenEventArgs> LocalyticsSessionWillOpen {
 			add {
 				global::Java.Interop.EventHelper.AddEventHandler<global::BrameFen.AndroidPatch.IAnalyticsProxyListener, global::BrameFen.AndroidPatch.IAnalyticsProxyListenerImplementor>(
 						ref weak_implementor_SetAnalyticsProxyListener,
 						__CreateIAnalyticsProxyListenerImplementor,
 						SetAnalyticsProxyListener,
-						(w) => w.TelladexSessionWillOpenHandler += value);
+						(w) => w.LocalyticsSessionWillOpenHandler += value);
 			}
 			remove {
 				global::Java.Interop.EventHelper.RemoveEventHandler<global::BrameFen.AndroidPatch.IAnalyticsProxyListener, global::BrameFen.AndroidPatch.IAnalyticsProxyListenerImplementor>(
 						ref weak_implementor_SetAnalyticsProxyListener,
 						global::BrameFen.AndroidPatch.IAnalyticsProxyListenerImplementor.__IsEmpty,
 						(v) => SetAnalyticsProxyListener (null),
-						(w) => w.TelladexSessionWillOpenHandler -= value);
+						(w) => w.LocalyticsSessionWillOpenHandler -= value);
 			}
 		}
 
@@ -280,54 +280,54 @@ namespace BrameFen.AndroidPatch {
 		/// remove passes null to SetLocationProxyListener.
 		/// </summary>
 		WeakReference weak_implementor_SetLocationProxyListener;
-		public event EventHandler<TelladexDidTriggerRegionsEventArgs> TelladexDidTriggerRegions {
+		public event EventHandler<LocalyticsDidTriggerRegionsEventArgs> LocalyticsDidTriggerRegions {
 			add {
 				global::Java.Interop.EventHelper.AddEventHandler<global::BrameFen.AndroidPatch.ILocationProxyListener, global::BrameFen.AndroidPatch.ILocationProxyListenerImplementor>(
 						ref weak_implementor_SetLocationProxyListener,
 						__CreateILocationProxyListenerImplementor,
 						SetLocationProxyListener,
-						(w) => w.TelladexDidTriggerRegionsHandler += value);
+						(w) => w.LocalyticsDidTriggerRegionsHandler += value);
 			}
 			remove {
 				global::Java.Interop.EventHelper.RemoveEventHandler<global::BrameFen.AndroidPatch.ILocationProxyListener, global::BrameFen.AndroidPatch.ILocationProxyListenerImplementor>(
 						ref weak_implementor_SetLocationProxyListener,
 						global::BrameFen.AndroidPatch.ILocationProxyListenerImplementor.__IsEmpty,
 						(v) => SetLocationProxyListener (null),
-						(w) => w.TelladexDidTriggerRegionsHandler -= value);
+						(w) => w.LocalyticsDidTriggerRegionsHandler -= value);
 			}
 		}
 
-		public event EventHandler<TelladexDidUpdateLocationEventArgs> TelladexDidUpdateLocation {
+		public event EventHandler<LocalyticsDidUpdateLocationEventArgs> LocalyticsDidUpdateLocation {
 			add {
 				global::Java.Interop.EventHelper.AddEventHandler<global::BrameFen.AndroidPatch.ILocationProxyListener, global::BrameFen.AndroidPatch.ILocationProxyListenerImplementor>(
 						ref weak_implementor_SetLocationProxyListener,
 						__CreateILocationProxyListenerImplementor,
 						SetLocationProxyListener,
-						(w) => w.TelladexDidUpdateLocationHandler += value);
+						(w) => w.LocalyticsDidUpdateLocationHandler += value);
 			}
 			remove {
 				global::Java.Interop.EventHelper.RemoveEventHandler<global::BrameFen.AndroidPatch.ILocationProxyListener, global::BrameFen.AndroidPatch.ILocationProxyListenerImplementor>(
 						ref weak_implementor_SetLocationProxyListener,
 						global::BrameFen.AndroidPatch.ILocationProxyListenerImplementor.__IsEmpty,
 						(v) => SetLocationProxyListener (null),
-						(w) => w.TelladexDidUpdateLocationHandler -= value);
+						(w) => w.LocalyticsDidUpdateLocationHandler -= value);
 			}
 		}
 
-		public event EventHandler<TelladexDidUpdateMonitoredGeofencesEventArgs> TelladexDidUpdateMonitoredGeofences {
+		public event EventHandler<LocalyticsDidUpdateMonitoredGeofencesEventArgs> LocalyticsDidUpdateMonitoredGeofences {
 			add {
 				global::Java.Interop.EventHelper.AddEventHandler<global::BrameFen.AndroidPatch.ILocationProxyListener, global::BrameFen.AndroidPatch.ILocationProxyListenerImplementor>(
 						ref weak_implementor_SetLocationProxyListener,
 						__CreateILocationProxyListenerImplementor,
 						SetLocationProxyListener,
-						(w) => w.TelladexDidUpdateMonitoredGeofencesHandler += value);
+						(w) => w.LocalyticsDidUpdateMonitoredGeofencesHandler += value);
 			}
 			remove {
 				global::Java.Interop.EventHelper.RemoveEventHandler<global::BrameFen.AndroidPatch.ILocationProxyListener, global::BrameFen.AndroidPatch.ILocationProxyListenerImplementor>(
 						ref weak_implementor_SetLocationProxyListener,
 						global::BrameFen.AndroidPatch.ILocationProxyListenerImplementor.__IsEmpty,
 						(v) => SetLocationProxyListener (null),
-						(w) => w.TelladexDidUpdateMonitoredGeofencesHandler -= value);
+						(w) => w.LocalyticsDidUpdateMonitoredGeofencesHandler -= value);
 			}
 		}
 
@@ -342,105 +342,105 @@ namespace BrameFen.AndroidPatch {
 		/// SetMessagingProxyListener is replaced by the implementor on the next add.
 		/// </summary>
 		WeakReference weak_implementor_SetMessagingProxyListener;
-		public event EventHandler TelladexDidDismissInAppMessage {
+		public event EventHandler LocalyticsDidDismissInAppMessage {
 			add {
 				global::Java.Interop.EventHelper.AddEventHandler<global::BrameFen.AndroidPatch.IMessagingProxyListener, global::BrameFen.AndroidPatch.IMessagingProxyListenerImplementor>(
 						ref weak_implementor_SetMessagingProxyListener,
 						__CreateIMessagingProxyListenerImplementor,
 						SetMessagingProxyListener,
-						(w) => w.TelladexDidDismissInAppMessageHandler += value);
+						(w) => w.LocalyticsDidDismissInAppMessageHandler += value);
 			}
 			remove {
 				global::Java.Interop.EventHelper.RemoveEventHandler<global::BrameFen.AndroidPatch.IMessagingProxyListener, global::BrameFen.AndroidPatch.IMessagingProxyListenerImplementor>(
 						ref weak_implementor_SetMessagingProxyListener,
 						global::BrameFen.AndroidPatch.IMessagingProxyListenerImplementor.__IsEmpty,
 						(v) => SetMessagingProxyListener (null),
-						(w) => w.TelladexDidDismissInAppMessageHandler -= value);
+						(w) => w.LocalyticsDidDismissInAppMessageHandler -= value);
 			}
 		}
 
-		public event EventHandler TelladexDidDisplayInAppMessage {
+		public event EventHandler LocalyticsDidDisplayInAppMessage {
 			add {
 				global::Java.Interop.EventHelper.AddEventHandler<global::BrameFen.AndroidPatch.IMessagingProxyListener, global::BrameFen.AndroidPatch.IMessagingProxyListenerImplementor>(
 						ref weak_implementor_SetMessagingProxyListener,
 						__CreateIMessagingProxyListenerImplementor,
 						SetMessagingProxyListener,
-						(w) => w.TelladexDidDisplayInAppMessageHandler += value);
+						(w) => w.LocalyticsDidDisplayInAppMessageHandler += value);
 			}
 			remove {
 				global::Java.Interop.EventHelper.RemoveEventHandler<global::BrameFen.AndroidPatch.IMessagingProxyListener, global::BrameFen.AndroidPatch.IMessagingProxyListenerImplementor>(
 						ref weak_implementor_SetMessagingProxyListener,
 						global::BrameFen.AndroidPatch.IMessagingProxyListenerImplementor.__IsEmpty,
 						(v) => SetMessagingProxyListener (null),
-						(w) => w.TelladexDidDisplayInAppMessageHandler -= value);
+						(w) => w.LocalyticsDidDisplayInAppMessageHandler -= value);
 			}
 		}
 
-		public event EventHandler<TelladexShouldShowPlacesPushNotificationEventArgs> TelladexShouldShowPlacesPushNotification {
+		public event EventHandler<LocalyticsShouldShowPlacesPushNotificationEventArgs> LocalyticsShouldShowPlacesPushNotification {
 			add {
 				global::Java.Interop.EventHelper.AddEventHandler<global::BrameFen.AndroidPatch.IMessagingProxyListener, global::BrameFen.AndroidPatch.IMessagingProxyListenerImplementor>(
 						ref weak_implementor_SetMessagingProxyListener,
 						__CreateIMessagingProxyListenerImplementor,
 						SetMessagingProxyListener,
-						(w) => w.TelladexShouldShowPlacesPushNotificationHandler += value);
+						(w) => w.LocalyticsShouldShowPlacesPushNotificationHandler += value);
 			}
 			remove {
 				global::Java.Interop.EventHelper.RemoveEventHandler<global::BrameFen.AndroidPatch.IMessagingProxyListener, global::BrameFen.AndroidPatch.IMessagingProxyListenerImplementor>(
 						ref weak_implementor_SetMessagingProxyListener,
 						global::BrameFen.AndroidPatch.IMessagingProxyListenerImplementor.__IsEmpty,
 						(v) => SetMessagingProxyListener (null),
-						(w) => w.TelladexShouldShowPlacesPushNotificationHandler -= value);
+						(w) => w.LocalyticsShouldShowPlacesPushNotificationHandler -= value);
 			}
 		}
 
-		public event EventHandler<TelladexShouldShowPushNotificationEventArgs> TelladexShouldShowPushNotification {
+		public event EventHandler<LocalyticsShouldShowPushNotificationEventArgs> LocalyticsShouldShowPushNotification {
 			add {
 				global::Java.Interop.EventHelper.AddEventHandler<global::BrameFen.AndroidPatch.IMessagingProxyListener, global::BrameFen.AndroidPatch.IMessagingProxyListenerImplementor>(
 						ref weak_implementor_SetMessagingProxyListener,
 						__CreateIMessagingProxyListenerImplementor,
 						SetMessagingProxyListener,
-						(w) => w.TelladexShouldShowPushNotificationHandler += value);
+						(w) => w.LocalyticsShouldShowPushNotificationHandler += value);
 			}
 			remove {
 				global::Java.Interop.EventHelper.RemoveEventHandler<global::BrameFen.AndroidPatch.IMessagingProxyListener, global::BrameFen.AndroidPatch.IMessagingProxyListenerImplementor>(
 						ref weak_implementor_SetMessagingProxyListener,
 						global::BrameFen.AndroidPatch.IMessagingProxyListenerImplementor.__IsEmpty,
 						(v) => SetMessagingProxyListener (null),
-						(w) => w.TelladexShouldShowPushNotificationHandler -= value);
+						(w) => w.LocalyticsShouldShowPushNotificationHandler -= value);
 			}
 		}
 
-		public event EventHandler TelladexWillDismissInAppMessage {
+		public event EventHandler LocalyticsWillDismissInAppMessage {
 			add {
 				global::Java.Interop.EventHelper.AddEventHandler<global::BrameFen.AndroidPatch.IMessagingProxyListener, global::BrameFen.AndroidPatch.IMessagingProxyListenerImplementor>(
 						ref weak_implementor_SetMessagingProxyListener,
 						__CreateIMessagingProxyListenerImplementor,
 						SetMessagingProxyListener,
-						(w) => w.TelladexWillDismissInAppMessageHandler += value);
+						(w) => w.LocalyticsWillDismissInAppMessageHandler += value);
 			}
 			remove {
 				global::Java.Interop.EventHelper.RemoveEventHandler<global::BrameFen.AndroidPatch.IMessagingProxyListener, global::BrameFen.AndroidPatch.IMessagingProxyListenerImplementor>(
 						ref weak_implementor_SetMessagingProxyListener,
 						global::BrameFen.AndroidPatch.IMessagingProxyListenerImplementor.__IsEmpty,
 						(v) => SetMessagingProxyListener (null),
-						(w) => w.TelladexWillDismissInAppMessageHandler -= value);
+						(w) => w.LocalyticsWillDismissInAppMessageHandler -= value);
 			}
 		}
 
-		public event EventHandler TelladexWillDisplayInAppMessage {
+		public event EventHandler LocalyticsWillDisplayInAppMessage {
 			add {
 				global::Java.Interop.EventHelper.AddEventHandler<global::BrameFen.AndroidPatch.IMessagingProxyListener, global::BrameFen.AndroidPatch.IMessagingProxyListenerImplementor>(
 						ref weak_implementor_SetMessagingProxyListener,
 						__CreateIMessagingProxyListenerImplementor,
 						SetMessagingProxyListener,
-						(w) => w.TelladexWillDisplayInAppMessageHandler += value);
+						(w) => w.LocalyticsWillDisplayInAppMessageHandler += value);
 			}
 			remove {
 				global::Java.Interop.EventHelper.RemoveEventHandler<global::BrameFen.AndroidPatch.IMessagingProxyListener, global::BrameFen.AndroidPatch.IMessagingProxyListenerImplementor>(
 						ref weak_implementor_SetMessagingProxyListener,
 						global::BrameFen.AndroidPatch.IMessagingProxyListenerImplementor.__IsEmpty,
 						(v) => SetMessagingProxyListener (null),
-						(w) => w.TelladexWillDisplayInAppMessageHandler -= value);
+						(w) => w.LocalyticsWillDisplayInAppMessageHandler -= value);
 			}
 		}
 
@@ -448,18 +448,18 @@ namespace BrameFen.AndroidPatch {
 		/// This reference is separate from weak_implementor_SetMessagingProxyListener, so the
 		/// delegate property and the messaging events never share an implementor.
 		/// </summary>
-		WeakReference weak_implementor_TelladexWillShowPlacesPushNotification;
+		WeakReference weak_implementor_LocalyticsWillShowPlacesPushNotification;
 
-		IMessagingProxyListenerImplementor ImplTelladexWillShowPlacesPushNotification {
+		IMessagingProxyListenerImplementor ImplLocalyticsWillShowPlacesPushNotification {
 			get {
 				// Returns null both before the first set and after the implementor has been
 				// collected.
-				return weak_implementor_TelladexWillShowPlacesPushNotification == null ? null : weak_implementor_TelladexWillShowPlacesPushNotification.Target as IMessagingProxyListenerImplementor;
+				return weak_implementor_LocalyticsWillShowPlacesPushNotification == null ? null : weak_implementor_LocalyticsWillShowPlacesPushNotification.Target as IMessagingProxyListenerImplementor;
 			}
 			set {
 				// trackResurrection is true, so Target stays readable while the implementor is
 				// awaiting finalization.
-				weak_implementor_TelladexWillShowPlacesPushNotification = new WeakReference (value, true);
+				weak_implementor_LocalyticsWillShowPlacesPushNotification = new WeakReference (value, true);
 			}
 		}
 
@@ -467,54 +467,54 @@ namespace BrameFen.AndroidPatch {
 		/// Unlike the events above, this is a single delegate and not a multicast event. Each set
 		/// replaces the previous value.
 		/// </summary>
-		public MessagingProxyTelladexWillShowPlacesPushNotificationHandler TelladexWillShowPlacesPushNotification {
+		public MessagingProxyLocalyticsWillShowPlacesPushNotificationHandler LocalyticsWillShowPlacesPushNotification {
 			get {
-				var h = ImplTelladexWillShowPlacesPushNotification;
-				return h == null ? null : h.TelladexWillShowPlacesPushNotificationHandler;
+				var h = ImplLocalyticsWillShowPlacesPushNotification;
+				return h == null ? null : h.LocalyticsWillShowPlacesPushNotificationHandler;
 
 			}
 			// The first set creates an implementor and stores it weakly. Later sets replace only
 			// the handler on that same implementor while it is alive.
 			set {
-				var h = ImplTelladexWillShowPlacesPushNotification;
+				var h = ImplLocalyticsWillShowPlacesPushNotification;
 				if (h == null) {
 					h = new IMessagingProxyListenerImplementor (this);
-					ImplTelladexWillShowPlacesPushNotification = h;
+					ImplLocalyticsWillShowPlacesPushNotification = h;
 				}
-				h.TelladexWillShowPlacesPushNotificationHandler = value;
+				h.LocalyticsWillShowPlacesPushNotificationHandler = value;
 			}
 		}
 
-		WeakReference weak_implementor_TelladexWillShowPushNotification;
+		WeakReference weak_implementor_LocalyticsWillShowPushNotification;
 
-		IMessagingProxyListenerImplementor ImplTelladexWillShowPushNotification {
+		IMessagingProxyListenerImplementor ImplLocalyticsWillShowPushNotification {
 			get {
-				return weak_implementor_TelladexWillShowPushNotification == null ? null : weak_implementor_TelladexWillShowPushNotification.Target as IMessagingProxyListenerImplementor;
+				return weak_implementor_LocalyticsWillShowPushNotification == null ? null : weak_implementor_LocalyticsWillShowPushNotification.Target as IMessagingProxyListenerImplementor;
 			}
 			set {
-				weak_implementor_TelladexWillShowPushNotification = new WeakReference (value, true);
+				weak_implementor_LocalyticsWillShowPushNotification = new WeakReference (value, true);
 			}
 		}
 
 		/// <summary>
-		/// This follows the same pattern as TelladexWillShowPlacesPushNotification, with its own
+		/// This follows the same pattern as LocalyticsWillShowPlacesPushNotification, with its own
 		/// weak reference and its own implementor.
 		/// </summary>
-		public MessagingProxyTelladexWillShowPushNotificationHandler TelladexWillShowPushNotification {
+		public MessagingProxyLocalyticsWillShowPushNotificationHandler LocalyticsWillShowPushNotification {
 			get {
-				var h = ImplTelladexWillShowPushNotification;
-				return h == null ? null : h.TelladexWillShowPushNotificationHandler;
+				var h = ImplLocalyticsWillShowPushNotification;
+				return h == null ? null : h.LocalyticsWillShowPushNotificationHandler;
 
 			}
 			// A null value is stored as the handler. It does not clear or recreate the
 			// implementor.
 			set {
-				var h = ImplTelladexWillShowPushNotification;
+				var h = ImplLocalyticsWillShowPushNotification;
 				if (h == null) {
 					h = new IMessagingProxyListenerImplementor (this);
-					ImplTelladexWillShowPushNotification = h;
+					ImplLocalyticsWillShowPushNotification = h;
 				}
-				h.TelladexWillShowPushNotificationHandler = value;
+				h.LocalyticsWillShowPushNotificationHandler = value;
 			}
 		}
 

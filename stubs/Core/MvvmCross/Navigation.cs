@@ -19,7 +19,7 @@ namespace MvvmCross.Core.Navigation
     public class MvxNavigationService : IMvxNavigationService
     {
         public Task Navigate<TViewModel>(IMvxBundle presentationBundle = null) where TViewModel : IMvxViewModel =>
-            Show(typeof(TViewModel), presentationBundle, vm => Task.FromResult(true));
+            Show(typeof(TViewModel), presentationBundle, null);
 
         public Task Navigate<TViewModel, TParameter>(TParameter param, IMvxBundle presentationBundle = null) where TViewModel : IMvxViewModel<TParameter> =>
             Show(typeof(TViewModel), presentationBundle, vm => ((IMvxViewModel<TParameter>)vm).Initialize(param));
@@ -28,18 +28,24 @@ namespace MvvmCross.Core.Navigation
         public Task Navigate(string path, IMvxBundle presentationBundle = null) =>
             throw new InvalidOperationException("No navigation route for " + path);
 
-        /// <summary>Initialize(param), Initialize(), every public Init (default arguments), Start(), then show.</summary>
         async Task Show(Type type, IMvxBundle presentationBundle, Func<IMvxViewModel, Task> initialize)
         {
             var viewModel = (IMvxViewModel)Mvx.IocConstruct(type);
-            await initialize(viewModel);
+            await RunLifecycle(viewModel, initialize);
+            if (Mvx.CanResolve<IMvxViewDispatcher>())
+                Mvx.Resolve<IMvxViewDispatcher>().ShowViewModel(new MvxViewModelInstanceRequest(viewModel) { PresentationValues = presentationBundle?.Data });
+        }
+
+        /// <summary>Initialize(param), Initialize(), every public Init (default arguments), then Start().</summary>
+        public static async Task RunLifecycle(IMvxViewModel viewModel, Func<IMvxViewModel, Task> initialize = null)
+        {
+            if (initialize != null)
+                await initialize(viewModel);
             await viewModel.Initialize();
-            foreach (var init in type.GetMethods(BindingFlags.Public | BindingFlags.Instance).Where(m => m.Name == "Init"))
+            foreach (var init in viewModel.GetType().GetMethods(BindingFlags.Public | BindingFlags.Instance).Where(m => m.Name == "Init"))
                 init.Invoke(viewModel, init.GetParameters().Select(p => p.HasDefaultValue ? p.DefaultValue
                     : p.ParameterType.IsValueType ? Activator.CreateInstance(p.ParameterType) : null).ToArray());
             viewModel.Start();
-            if (Mvx.CanResolve<IMvxViewDispatcher>())
-                Mvx.Resolve<IMvxViewDispatcher>().ShowViewModel(new MvxViewModelInstanceRequest(viewModel) { PresentationValues = presentationBundle?.Data });
         }
     }
 }

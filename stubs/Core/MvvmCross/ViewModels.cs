@@ -49,6 +49,7 @@ namespace MvvmCross.Core.ViewModels
 
     public interface IMvxCommand : ICommand
     {
+        void Execute();
     }
 
     public interface IMvxAsyncCommand : IMvxCommand
@@ -71,6 +72,8 @@ namespace MvvmCross.Core.ViewModels
         public bool CanExecute(object parameter) => true;
 
         public async void Execute(object parameter) => await Run(parameter);
+
+        public void Execute() => Execute(null);
 
         protected async Task Run(object parameter)
         {

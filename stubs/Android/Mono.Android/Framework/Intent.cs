@@ -1,0 +1,13 @@
+// Stand-in for Mono.Android's Android.Content.Intent (more members live in other partial files).
+using System;
+using Android.Runtime;
+
+namespace Android.Content
+{
+    [Register("android/content/Intent", DoNotGenerateAcw = true)]
+    public partial class Intent : Java.Lang.Object
+    {
+        public Intent() { }
+        protected Intent(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) { }
+    }
+}
