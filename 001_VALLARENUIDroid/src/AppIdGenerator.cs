@@ -3,8 +3,6 @@ using System.Net.Http;
 using Android.Content.PM;
 using Android.OS;
 using VALLAREN.BL.Core;
-using VALLAREN.BL.Core.Model.Services;
-using VALLAREN.BL.Core.Model.Tracking;
 using Android.App;
 using Android.Support.V4.App;
 using Mvx = MvvmCross.Platform.Mvx;

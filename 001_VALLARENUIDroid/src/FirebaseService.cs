@@ -20,9 +20,9 @@ namespace VALLAREN.UI.Droid
             {
                 // If no top activity can be resolved the Firebase call throws
                 // NullReferenceException; the event is then reported to Localytics, always under
-                // the SearchLaunched name whatever eventName was.
+                // the FireBaseNullReference name whatever eventName was.
                 Mvx.GetSingleton<ILocalyticsApi>()
-                    .LogEvent(LocalyticsEnum.SearchLaunched.ToString());
+                    .LogEvent(LocalyticsEnum.FireBaseNullReference.ToString());
             }
         }
     }

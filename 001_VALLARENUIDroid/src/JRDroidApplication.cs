@@ -8,7 +8,6 @@ using System.Net.Http;
 using MvvmCross.Platform;
 using MvvmCross.Platform.Droid.Platform;
 using Android.Content;
-using Android.Hardware.Fingerprints;
 using Android.Views;
 using LocalyticsBindingXamarinAndroid;
 using BrameFen.Android;

@@ -126,50 +126,49 @@ namespace VALLAREN.UI.Droid
                 // Matches the full view-model type name; any tag not listed is silently ignored.
                 switch (tag)
                 {
-                    case "VALLAREN.BL.Core.ViewModels.SearchViewModel":
-                        Localytics.TagScreen(LocalyticsEnum.SearchView.ToString());
+                    case "VALLAREN.BL.Core.SearchViewModel":
+                        Localytics.TagScreen(LocalyticsEnum.SearchPageView.ToString());
                         break;
-                    case "VALLAREN.BL.Core.ViewModels.RecentSearchesViewModel":
-                        Localytics.TagScreen(LocalyticsEnum.RecentSearchesView.ToString());
+                    case "VALLAREN.BL.Core.RecentSearchesViewModel":
+                        Localytics.TagScreen(LocalyticsEnum.MySearchPageView.ToString());
                         break;
-                    case "VALLAREN.BL.Core.ViewModels.FavouriteAdvertViewModel":
-                        Localytics.TagScreen(LocalyticsEnum.FavouriteAdvertView.ToString());
+                    case "VALLAREN.BL.Core.FavouriteAdvertViewModel":
+                        Localytics.TagScreen(LocalyticsEnum.MyJobPageView.ToString());
                         break;
-                    case "VALLAREN.BL.Core.ViewModels.PrivacyPolicyViewModel":
-                        Localytics.TagScreen(LocalyticsEnum.PrivacyPolicyView.ToString());
+                    case "VALLAREN.BL.Core.PrivacyPolicyViewModel":
+                        Localytics.TagScreen(LocalyticsEnum.ProfilePageView.ToString());
                         break;
-                    case "VALLAREN.BL.Core.ViewModels.AdvertListViewModel":
-                        Localytics.TagScreen(LocalyticsEnum.VacanciesListView.ToString());
+                    case "VALLAREN.BL.Core.AdvertListViewModel":
+                        Localytics.TagScreen(LocalyticsEnum.ResultsPageView.ToString());
                         break;
-                    case "VALLAREN.BL.Core.ViewModels.ChoosePasswordViewModel":
-                        Localytics.TagScreen(LocalyticsEnum.ResetForgotPasswordView.ToString());
+                    case "VALLAREN.BL.Core.ChoosePasswordViewModel":
+                        Localytics.TagScreen(LocalyticsEnum.SetPasswordPageView.ToString());
                         break;
-                    case "VALLAREN.BL.Core.ViewModels.FilterViewModel":
-                        Localytics.TagScreen(LocalyticsEnum.SearchFilterView.ToString());
+                    case "VALLAREN.BL.Core.FilterViewModel":
+                        Localytics.TagScreen(LocalyticsEnum.FilterPageView.ToString());
                         break;
-                    case "VALLAREN.BL.Core.ViewModels.OnBoardingViewModel":
-                        Localytics.TagScreen(LocalyticsEnum.OnboardingPageView.ToString());
+                    case "VALLAREN.BL.Core.OnBoardingViewModel":
+                        Localytics.TagScreen(LocalyticsEnum.OnBoardingPageView.ToString());
                         break;
-                    case "VALLAREN.BL.Core.ViewModels.OpenAdvertViewModel":
-                        Localytics.TagScreen(LocalyticsEnum.VacancyDetailsView.ToString());
+                    case "VALLAREN.BL.Core.OpenAdvertViewModel":
+                        Localytics.TagScreen(LocalyticsEnum.AdvertPageView.ToString());
                         break;
-                    // This view model is tagged with the SaveSearchView screen name.
-                    case "VALLAREN.BL.Core.ViewModels.OpenEmailViewModel":
-                        Localytics.TagScreen(LocalyticsEnum.SaveSearchView.ToString());
+                    case "VALLAREN.BL.Core.OpenEmailViewModel":
+                        Localytics.TagScreen(LocalyticsEnum.OpenEmailPageView.ToString());
                         break;
-                    case "VALLAREN.BL.Core.ViewModels.TermsAndConditionViewModel":
-                        Localytics.TagScreen(LocalyticsEnum.TermsAndConditionView.ToString());
+                    case "VALLAREN.BL.Core.TermsAndConditionViewModel":
+                        Localytics.TagScreen(LocalyticsEnum.PrivacyPageView.ToString());
                         break;
                     // For these three view models secondViewTag chooses between two screen names
                     // for the same view model.
-                    case "VALLAREN.BL.Core.ViewModels.ConfirmationViewModel":
-                        Localytics.TagScreen(secondViewTag ? LocalyticsEnum.AbNormalRegistrationPasscodeView.ToString() : LocalyticsEnum.AbNormalRegistrationStart.ToString());
+                    case "VALLAREN.BL.Core.ConfirmationViewModel":
+                        Localytics.TagScreen(secondViewTag ? LocalyticsEnum.ConfirmationPageWithPwdView.ToString() : LocalyticsEnum.ConfirmationPageView.ToString());
                         break;
-                    case "VALLAREN.BL.Core.ViewModels.BaseSignViewModel":
-                        Localytics.TagScreen(secondViewTag ? LocalyticsEnum.LoginView.ToString() : LocalyticsEnum.SignUpView.ToString());
+                    case "VALLAREN.BL.Core.BaseSignViewModel":
+                        Localytics.TagScreen(secondViewTag ? LocalyticsEnum.SignInPageView.ToString() : LocalyticsEnum.SignUpPageView.ToString());
                         break;
-                    case "VALLAREN.BL.Core.ViewModels.ForgotPasswordViewModel":
-                        Localytics.TagScreen(secondViewTag ? LocalyticsEnum.ResetForgotPasswordEmailView.ToString() : LocalyticsEnum.ForgotPasswordEmailView.ToString());
+                    case "VALLAREN.BL.Core.ForgotPasswordViewModel":
+                        Localytics.TagScreen(secondViewTag ? LocalyticsEnum.ForgotPwdPageView.ToString() : LocalyticsEnum.SignUpVerifyEmailPageView.ToString());
                         break;
                 }
             });

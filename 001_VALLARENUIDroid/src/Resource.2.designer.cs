@@ -723,6 +723,48 @@ namespace VALLAREN.UI.Droid {
 			public const int yellow_rectangle = 2130837853;
 			
 			public const int za = 2130837854;
+			public const int ActionCross = 2130837863;
+			public const int AlertExlTriangle = 2130837864;
+			public const int Construction = 2130837865;
+			public const int Exlamation_Triangle = 2130837866;
+			public const int Info_Circle = 2130837867;
+			public const int action_favourites_active = 2130837868;
+			public const int action_favourites_unActive = 2130837869;
+			public const int alert_icon_blue = 2130837870;
+			public const int alert_serp_sign_img = 2130837871;
+			public const int arrow_back_customtabs = 2130837872;
+			public const int back_arrow = 2130837873;
+			public const int badge_bg_course = 2130837874;
+			public const int badge_bg_direct_employer = 2130837875;
+			public const int badge_bg_new_advert = 2130837876;
+			public const int badge_bg_promoted_ad = 2130837877;
+			public const int bg_error_input_box = 2130837878;
+			public const int briefcase_copy = 2130837879;
+			public const int correct = 2130837880;
+			public const int divider_favourite = 2130837881;
+			public const int favok = 2130837882;
+			public const int favplus = 2130837883;
+			public const int filter_active = 2130837884;
+			public const int heart_action_bar_filled = 2130837885;
+			public const int ic_arrow_back_black_24dp = 2130837886;
+			public const int ic_clear = 2130837887;
+			public const int ic_landerex = 2130837888;
+			public const int ic_profile_large = 2130837889;
+			public const int icon_company = 2130837890;
+			public const int icon_location = 2130837891;
+			public const int icon_website = 2130837892;
+			public const int jlogo = 2130837893;
+			public const int ko = 2130837894;
+			public const int ok = 2130837895;
+			public const int pest = 2130837896;
+			public const int roundjr = 2130837897;
+			public const int save1 = 2130837898;
+			public const int tabFavorite = 2130837899;
+			public const int tabProfile = 2130837900;
+			public const int tabRecentSearches = 2130837901;
+			public const int tabSearch = 2130837902;
+			public const int warningcircleicon = 2130837903;
+			public const int website_icon = 2130837904;
 			
 			static Drawable() {
 				Android.Runtime.ResourceIdManager.UpdateIdValues();

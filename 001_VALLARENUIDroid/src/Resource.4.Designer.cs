@@ -1538,6 +1538,18 @@ namespace VALLAREN.UI.Droid
 
 			// aapt resource value: 0x7f0b01c5
 			public const int welcome_error = 2131427781;
+			public const int BottomNavigationStyle = 2131427838;
+			public const int PopupCountrySlideAnimation = 2131427839;
+			public const int popUpWindowAnimation = 2131427840;
+			
+			static Style()
+			{
+				global::Android.Runtime.ResourceIdManager.UpdateIdValues();
+			}
+			
+			private Style()
+			{
+			}
 		}
 	}
 }

@@ -5,22 +5,8 @@ namespace VALLAREN.UI.Droid
 	/// <summary>
 	///  Ресурсы
 	/// </summary>
-	[System.CodeDom.Compiler.GeneratedCodeAttribute("Xamarin.Android.Build.Tasks", "1.0.0.0")]
 	public partial class Resource
 	{
-		
-		public partial class Style
-		{
-			
-			static Style()
-			{
-				global::Android.Runtime.ResourceIdManager.UpdateIdValues();
-			}
-			
-			private Style()
-			{
-			}
-		}
 		
 		public class Xml
 		{

@@ -2,7 +2,6 @@
 
 namespace VALLAREN.UI.Droid
 {
-	[System.CodeDom.Compiler.GeneratedCodeAttribute ("Xamarin.Android.Build.Tasks", "1.0.0.0")]
 	public partial class Resource {
 
 		public partial class Styleable {
@@ -748,6 +747,10 @@ namespace VALLAREN.UI.Droid
 
 			// aapt resource value: 0
 			public const int ClearableEditText_xColor = 0;
+			public const int ClearableEditText_undercolor = 4;
+			public const int ClearableEditText_leftPadding = 5;
+			public const int ClearableEditText_changeBackgroundWhenError = 6;
+			public const int ClearableEditText_verifyEmail = 7;
 
 			public static int[] CollapsingToolbarLayout;
 
@@ -893,6 +896,7 @@ namespace VALLAREN.UI.Droid
 
 			// aapt resource value: 1
 			public const int CustomFonts_resizeText = 1;
+			public const int CustomFonts_underlineColor = 2;
 
 			public static int[] DesignTheme;
 

@@ -669,6 +669,16 @@ namespace VALLAREN.UI.Droid {
 			
 			// aapt resource value: 0x7f0a00a5
 			public const int yellowEmail = 2131361957;
+			public const int ColorPrimary = 2131362013;
+			public const int DetailsTitleTextColor = 2131362014;
+			public const int advert_badge_text_employer = 2131362015;
+			public const int advert_badge_text_promoted = 2131362016;
+			public const int colorErrorInputBox = 2131362017;
+			public const int colorLabelInputBox = 2131362018;
+			public const int notification_light_color = 2131362019;
+			public const int text_color = 2131362020;
+			public const int ui_fonts_green = 2131362021;
+			public const int ui_theme = 2131362022;
 			
 			static Color() {
 				global::Android.Runtime.ResourceIdManager.UpdateIdValues();

@@ -93,6 +93,14 @@ namespace VALLAREN.UI.Droid
 			public const int slide_out_top = 2130968616;
 			
 			public const int tabs_animation = 2130968617;
+			public const int anim_fade_in_photo = 2130968618;
+			public const int anim_fade_out_photo = 2130968619;
+			public const int anim_slide_from_bottom = 2130968620;
+			public const int anim_slide_from_right = 2130968621;
+			public const int anim_slide_to_right = 2130968622;
+			public const int anim_slide_to_top = 2130968623;
+			public const int tab_slide_in_user = 2130968624;
+			public const int tab_slide_out_user = 2130968625;
 			
 			/// <summary>
 			/// Reading a const field never runs this static constructor, because C# copies const

@@ -60,5 +60,11 @@ namespace VALLAREN.BL.Core
 		/// The timeout is passed as an int in the unit the implementation expects.
 		/// </summary>
 		void SetSessionContinueTimeout(int sessionTimeout);
+
+		/// <summary>
+		/// Tags the screen of the view model with this full type name; secondViewTag picks the
+		/// second screen name of view models that have two.
+		/// </summary>
+		void TagScreen(string tag, bool secondViewTag = false);
 	}
 }

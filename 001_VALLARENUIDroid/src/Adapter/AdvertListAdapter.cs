@@ -290,7 +290,7 @@ namespace VALLAREN.UI.Droid.Adapter
                     // therefore stay in the same order as the ad slots.
                     for (int j = 0; j < position; j++)
                     {
-                        if (_viewModel.AdvertMultiTemplateList.ElementAtOrDefault(j).Type == MultiItemTemplateModel.MultiItemTemplate.ADS_NATIVE_CONTENT)
+                        if (_viewModel.AdvertMultiTemplateList.ElementAtOrDefault(j).Type == MultiItemTemplateModel.MultiItemTemplate.BannerViewNative)
                         {
                             i++;
                         }
@@ -354,7 +354,7 @@ namespace VALLAREN.UI.Droid.Adapter
                         // This counts ADS_NATIVE_CONTENT, not an install type. The selector maps
                         // every ADS_NATIVE_CONTENT entry to either the install or the content view
                         // type, so both holders share one slot count.
-                        if (_viewModel.AdvertMultiTemplateList.ElementAtOrDefault(j).Type == MultiItemTemplateModel.MultiItemTemplate.ADS_NATIVE_CONTENT)
+                        if (_viewModel.AdvertMultiTemplateList.ElementAtOrDefault(j).Type == MultiItemTemplateModel.MultiItemTemplate.BannerViewNative)
                         {
                             i++;
                         }
@@ -401,7 +401,7 @@ namespace VALLAREN.UI.Droid.Adapter
                     // ADS_NATIVE_DISPLAY entry in the list gets AdViews[k].
                     for (int j = 0; j < position; j++)
                     {
-                        if (_viewModel.AdvertMultiTemplateList.ElementAtOrDefault(j).Type == MultiItemTemplateModel.MultiItemTemplate.ADS_NATIVE_DISPLAY)
+                        if (_viewModel.AdvertMultiTemplateList.ElementAtOrDefault(j).Type == MultiItemTemplateModel.MultiItemTemplate.BannerViewDisplay)
                         {
                             i++;
                         }
@@ -705,11 +705,11 @@ namespace VALLAREN.UI.Droid.Adapter
             {
                 // Any template type not matched below falls back to 0, which equals VIEW_ITEM.
                 int type = 0;
-                if (forItemObject.Type == MultiItemTemplateModel.MultiItemTemplate.VIEW_ITEM)
+                if (forItemObject.Type == MultiItemTemplateModel.MultiItemTemplate.ItemView)
                 {
                     type = VIEW_ITEM;
                 }
-                else if (forItemObject.Type == MultiItemTemplateModel.MultiItemTemplate.ADS_NATIVE_CONTENT)
+                else if (forItemObject.Type == MultiItemTemplateModel.MultiItemTemplate.BannerViewNative)
                 {
                     if (AdvertListAdapter.NativeAds.Count > 0)
                     {
@@ -728,59 +728,59 @@ namespace VALLAREN.UI.Droid.Adapter
                         }
                     }
                 }
-                else if (forItemObject.Type == MultiItemTemplateModel.MultiItemTemplate.ADS_NATIVE_DISPLAY)
+                else if (forItemObject.Type == MultiItemTemplateModel.MultiItemTemplate.BannerViewDisplay)
                 {
                     type = ADS_NATIVE_DISPLAY;
                 }
-                else if (forItemObject.Type == MultiItemTemplateModel.MultiItemTemplate.VIEW_ALERT)
+                else if (forItemObject.Type == MultiItemTemplateModel.MultiItemTemplate.ZeroResultView)
                 {
                     type = VIEW_ALERT;
                 }
-                else if (forItemObject.Type == MultiItemTemplateModel.MultiItemTemplate.DIRECTEMPLOYER)
+                else if (forItemObject.Type == MultiItemTemplateModel.MultiItemTemplate.DirectEmployerView)
                 {
                     type = DIRECTEMPLOYER;
                 }
-                else if (forItemObject.Type == MultiItemTemplateModel.MultiItemTemplate.VIEW_ITEM_NEW)
+                else if (forItemObject.Type == MultiItemTemplateModel.MultiItemTemplate.NewItemView)
                 {
                     type = VIEW_ITEM_NEW;
                 }
-                else if (forItemObject.Type == MultiItemTemplateModel.MultiItemTemplate.ZERO_RESULT_FROM_FILTER)
+                else if (forItemObject.Type == MultiItemTemplateModel.MultiItemTemplate.ZeroResultViewFromFilter)
                 {
                     type = ZERO_RESULT_FROM_FILTER;
                 }
-                else if (forItemObject.Type == MultiItemTemplateModel.MultiItemTemplate.SIGN_FROM_SERP)
+                else if (forItemObject.Type == MultiItemTemplateModel.MultiItemTemplate.EmailViewAlert)
                 {
                     type = SIGN_FROM_SERP;
                 }
-                else if (forItemObject.Type == MultiItemTemplateModel.MultiItemTemplate.SOCIAL_FROM_SERP)
+                else if (forItemObject.Type == MultiItemTemplateModel.MultiItemTemplate.SocialViewAlert)
                 {
                     type = SOCIAL_FROM_SERP;
                 }
-                else if (forItemObject.Type == MultiItemTemplateModel.MultiItemTemplate.WELCOME_FROM_SERP)
+                else if (forItemObject.Type == MultiItemTemplateModel.MultiItemTemplate.WelcomeAlert)
                 {
                     type = WELCOME_FROM_SERP;
                 }
-                else if (forItemObject.Type == MultiItemTemplateModel.MultiItemTemplate.OPEN_EMAIL_FROM_SERP)
+                else if (forItemObject.Type == MultiItemTemplateModel.MultiItemTemplate.OpenEmailAlert)
                 {
                     type = OPEN_EMAIL_FROM_SERP;
                 }
-                else if (forItemObject.Type == MultiItemTemplateModel.MultiItemTemplate.ALREADY_REGISTERED)
+                else if (forItemObject.Type == MultiItemTemplateModel.MultiItemTemplate.AlreadyRegisteredAlert)
                 {
                     type = ALREADY_REGISTERED;
                 }
-                else if (forItemObject.Type == MultiItemTemplateModel.MultiItemTemplate.VIEW_COMPLETED)
+                else if (forItemObject.Type == MultiItemTemplateModel.MultiItemTemplate.CompletedView)
                 {
                     type = VIEW_COMPLETED;
                 }
-                else if (forItemObject.Type == MultiItemTemplateModel.MultiItemTemplate.EMAIL_AND_SOCIAL)
+                else if (forItemObject.Type == MultiItemTemplateModel.MultiItemTemplate.EmailAndSocialViewAlert)
                 {
                     type = EMAIL_AND_SOCIAL;
                 }
-                else if (forItemObject.Type == MultiItemTemplateModel.MultiItemTemplate.VIEW_COURSE)
+                else if (forItemObject.Type == MultiItemTemplateModel.MultiItemTemplate.CoursesView)
                 {
                     type = VIEW_COURSE;
                 }
-                else if (forItemObject.Type == MultiItemTemplateModel.MultiItemTemplate.VIEW_PLACEHOLDER)
+                else if (forItemObject.Type == MultiItemTemplateModel.MultiItemTemplate.PlaceholderTitleView)
                 {
                     type = VIEW_PLACEHOLDER;
                 }

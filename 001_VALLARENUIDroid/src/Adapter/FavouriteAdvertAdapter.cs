@@ -256,11 +256,11 @@ namespace VALLAREN.UI.Droid.Adapter
             protected override int SelectItemViewType(MultiItemTemplateFavouriteModel forItemObject)
             {
                 int viewType = 0;
-                if (forItemObject.Type == MultiItemTemplateFavouriteModel.MultiItemTemplateFavourite.HEADER_TYPE)
+                if (forItemObject.Type == MultiItemTemplateFavouriteModel.MultiItemTemplateFavourite.HeaderView)
                 {
                     viewType = 0;
                 }
-                else if (forItemObject.Type == MultiItemTemplateFavouriteModel.MultiItemTemplateFavourite.ITEM_TYPE)
+                else if (forItemObject.Type == MultiItemTemplateFavouriteModel.MultiItemTemplateFavourite.ItemView)
                 {
                     viewType = 1;
                 }

@@ -10,7 +10,6 @@ using Android.Widget;
 using MvvmCross.Core.Navigation;
 using MvvmCross.Droid.Support.V7.AppCompat;
 using VALLAREN.BL.Core;
-using VALLAREN.BL.Core.ViewModels;
 using VALLAREN.UI.Droid.Helpers;
 using MvvmCross.Platform;
 using MvvmCross.Platform.Droid.Platform;

@@ -8,7 +8,6 @@ using Android.Views;
 using Android.Widget;
 using MvvmCross.Binding.Droid.BindingContext;
 using MvvmCross.Binding.Droid.Views;
-using VALLAREN.BL.Core.Contracts;
 using VALLAREN.UI.Droid;
 using VALLAREN.BL.Core;
 using VALLAREN.UI.Droid.Controls;

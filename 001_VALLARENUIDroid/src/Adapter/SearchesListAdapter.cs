@@ -2,7 +2,6 @@ using System;
 using Android.Content;
 using Android.Views;
 using Android.Widget;
-using FFImageLoading.Cross;
 using VALLAREN.BL.Core;
 using VALLAREN.UI.Droid.Controls;
 using MvvmCross.Binding.Droid.BindingContext;

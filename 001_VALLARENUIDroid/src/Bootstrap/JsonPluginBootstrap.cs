@@ -1,4 +1,3 @@
-using MvvmCross.Platform.Platform;
 using MvvmCross.Platform.Plugins;
 using MvvmCross.Platform;
 using VALLAREN.BL.Core;

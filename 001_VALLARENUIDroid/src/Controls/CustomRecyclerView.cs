@@ -6,11 +6,8 @@ using Android.OS;
 using MvvmCross.Droid.Support.V7.RecyclerView;
 using MvvmCross.Platform;
 using MvvmCross.Platform.Core;
-using MvvmCross.Platform.Platform;
-using VALLAREN.BL.Core.RestClients;
 using VALLAREN.BL.Core;
 using Android.Util;
-using VALLAREN.BL.Core.ViewModels;
 
 namespace VALLAREN.UI.Droid.Controls
 {

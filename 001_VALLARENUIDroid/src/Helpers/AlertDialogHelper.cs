@@ -55,8 +55,8 @@ namespace VALLAREN.UI.Droid.Helpers
 				// For lost connection, maintenance or the zero-results text, OK runs the open list
 				// or advert's CloseCommand. If neither view is active, no OK command is added and
 				// the dictionary stays empty.
-				if (alertType == ErrorMessage.AlertType.LostInternetConnection ||
-					alertType == ErrorMessage.AlertType.Maintenance ||
+				if (alertType == ErrorMessage.AlertType.NoConnection ||
+					alertType == ErrorMessage.AlertType.LowConnectivity ||
 					((HomeView)_context).ViewModel.TextSource.GetText("ZeroResults").Equals(message))
 				{
 					var activeView = ((HomeView)_context).SupportFragmentManager.FindFragmentById(Resource.Id.layoutToChange);
@@ -199,9 +199,9 @@ namespace VALLAREN.UI.Droid.Helpers
 			var button1 = view.FindViewById<CustomButtonView>(Resource.Id.btnCancel);
 			var button2 = view.FindViewById<CustomButtonView>(Resource.Id.btnOk);
 
-			// The alert type is matched on its name string, so Question and Error share the same
+			// The alert type is matched on its name string, so Warning and Error share the same
 			// icon.
-			if (ErrorMessage.AlertType.Question.ToString().Equals(alertType.ToString()))
+			if (ErrorMessage.AlertType.Warning.ToString().Equals(alertType.ToString()))
 			{
 				imageIcon.SetImageResource(Resource.Drawable.AlertExlTriangle);
 			}
@@ -213,22 +213,22 @@ namespace VALLAREN.UI.Droid.Helpers
 			{
 				imageIcon.SetImageResource(Resource.Drawable.Info_Circle);
 			}
-			else if (ErrorMessage.AlertType.LostInternetConnection.ToString().Equals(alertType.ToString()))
+			else if (ErrorMessage.AlertType.NoConnection.ToString().Equals(alertType.ToString()))
 			{
 				imageIcon.SetImageResource(Resource.Drawable.Exlamation_Triangle);
-				MvvmCross.Platform.Mvx.GetSingleton<ILocalyticsApi>().LogEvent(LocalyticsEnum.LostInternetConnection.ToString());
+				MvvmCross.Platform.Mvx.GetSingleton<ILocalyticsApi>().LogEvent(LocalyticsEnum.EventNoConnectivity.ToString());
 			}
-			else if (ErrorMessage.AlertType.Maintenance.ToString().Equals(alertType.ToString()))
+			else if (ErrorMessage.AlertType.LowConnectivity.ToString().Equals(alertType.ToString()))
 			{
 				imageIcon.SetImageResource(Resource.Drawable.Construction);
-				MvvmCross.Platform.Mvx.GetSingleton<ILocalyticsApi>().LogEvent(LocalyticsEnum.Maintenance.ToString());
+				MvvmCross.Platform.Mvx.GetSingleton<ILocalyticsApi>().LogEvent(LocalyticsEnum.EventLowConnectivity.ToString());
 			}
 
 			// A null message shows the generic network error and blocks later one-button dialogs
 			// for 3 seconds, unless the caller passes no commands.
 			if (message == null)
 			{
-				txtDialog.Text = new MvxLanguageBinder("VALLAREN.BL.Core.ViewModels", "BaseViewModel").GetText("NetworkError");
+				txtDialog.Text = new MvxLanguageBinder("VALLAREN.BL.Core", "BaseViewModel").GetText("NetworkError");
 				allowDialog = false;
 
 			}

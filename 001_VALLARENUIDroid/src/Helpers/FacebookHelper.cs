@@ -66,7 +66,7 @@ namespace VALLAREN.UI.Droid.Helpers
 					// The alert text depends on whether the user was signing up or signing in. The
 					// cancel and error handlers cast to HomeView, so they expect the top activity
 					// to be a HomeView.
-					AlertDialogHelper.BuildDialog(FacebookHelper.Activity, ErrorMessage.AlertType.GENERIC, ((HomeView)(FacebookHelper.Activity)).ViewModel.TextSource.GetText("SocialErrorMessageTitle"), ((HomeView)(FacebookHelper.Activity)).ViewModel.IsSignUp ? ((HomeView)(FacebookHelper.Activity)).ViewModel.TextSource.GetText("FacebookSignUpAlert") : ((HomeView)(FacebookHelper.Activity)).ViewModel.TextSource.GetText("FacebookSignInAlert"));
+					AlertDialogHelper.BuildDialog(FacebookHelper.Activity, ErrorMessage.AlertType.Error, ((HomeView)(FacebookHelper.Activity)).ViewModel.TextSource.GetText("SocialErrorMessageTitle"), ((HomeView)(FacebookHelper.Activity)).ViewModel.IsSignUp ? ((HomeView)(FacebookHelper.Activity)).ViewModel.TextSource.GetText("FacebookSignUpAlert") : ((HomeView)(FacebookHelper.Activity)).ViewModel.TextSource.GetText("FacebookSignInAlert"));
                 }
 
 

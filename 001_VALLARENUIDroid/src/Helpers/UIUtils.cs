@@ -21,10 +21,7 @@ using Android.Support.Design.Widget;
 using Android.Support.V7.App;
 using Android.Graphics.Drawables;
 using MvvmCross.Plugins.Messenger;
-using VALLAREN.BL.Core.Messages;
 using Android.Text;
-using VALLAREN.BL.Core.Messages.Google;
-using VALLAREN.BL.Core.Utils;
 using MvvmCross.Platform;
 using Product.Droid;
 

@@ -30,8 +30,6 @@ namespace VALLAREN.UI.Droid.Receivers
 
 	using MvvmCross.Platform.Droid.Platform;
 
-	using Splat;
-
 	using Android.Widget;
 	using MvvmCross.Platform;
 
@@ -80,7 +78,7 @@ namespace VALLAREN.UI.Droid.Receivers
             GcmClient.SetRegisteredOnServer(context, true);
             try
             {
-                Settings.CurrentTrafficSource = LanderexTrafficSource.JOBALERT_PUSH_NOTIFICATION;
+                Settings.CurrentTrafficSource = LanderexTrafficSource.Notification;
                 Intent resultIntent = null;
                 string jobalertMessage = null;
                 string message = intent.GetStringExtra("alert");
@@ -166,7 +164,7 @@ namespace VALLAREN.UI.Droid.Receivers
 			{
 				try
 				{
-					Settings.CurrentTrafficSource = LanderexTrafficSource.CAMPAIGN_PUSH_NOTIFICATION;
+					Settings.CurrentTrafficSource = LanderexTrafficSource.Localytics;
 					Intent resultIntent = null;
 
 					resultIntent = new Intent(this, typeof(HomeView));

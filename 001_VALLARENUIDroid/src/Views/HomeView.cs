@@ -29,6 +29,7 @@ namespace VALLAREN.UI.Droid.Views
     // Deep links reach this activity three ways: the notification-preferences host under two
     // schemes, verified http/https links on the country hosts with the listed path prefixes, and
     // the custom "landerex" scheme whose host is the section name.
+    [Activity(Name = "jr.ui.droid.views.HomeView", Label = "Landerex", LaunchMode = LaunchMode.SingleTask, ScreenOrientation = ScreenOrientation.Portrait)]
     [MetaData("android.support.PARENT_ACTIVITY", Value ="VALLAREN.UI.Droid.Views.HomeView")
 	, IntentFilter(new[] { Android.Content.Intent.ActionView },
                     Categories = new[] { Android.Content.Intent.CategoryDefault, Android.Content.Intent.CategoryBrowsable },
@@ -287,7 +288,7 @@ namespace VALLAREN.UI.Droid.Views
             base.OnBackPressed();
         }
 
-        protected override void OnActivityResult(int requestCode, Result resultCode, Intent data)
+        protected override void OnActivityResult(int requestCode, Android.App.Result resultCode, Intent data)
         {
             // A cancelled result may carry no intent; an empty one lets the "social" extra be
             // added below.
@@ -395,7 +396,7 @@ namespace VALLAREN.UI.Droid.Views
                 // If home is visible, only its tab changes; otherwise the navigation service opens
                 // home with "mysearches".
                 if (ft != null && ft is HomeFragment && ft.IsVisible) {
-                    ((HomeFragment)ft).ViewModel.NumberPage = (int)HomeFragment.HomeTabPosition.RECENT_SEARCHES;
+                    ((HomeFragment)ft).ViewModel.NumberPage = (int)HomeFragment.NavigationTab.RecentSearches;
                 }
                 else
                 {

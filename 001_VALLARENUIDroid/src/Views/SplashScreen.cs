@@ -1,11 +1,9 @@
 using System;
-using VALLAREN.BL.Core.ViewModels;
 using MvvmCross.Droid.Support.V7.AppCompat;
 using Android.App;
 using Android.Content.PM;
 using Android.OS;
 using MvvmCross.Platform;
-using VALLAREN.BL.Core.Services.Updates;
 
 namespace VALLAREN.UI.Droid.Views
 {

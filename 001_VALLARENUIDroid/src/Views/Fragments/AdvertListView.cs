@@ -12,6 +12,7 @@ using Android.Gms.Ads.Formats;
 using Android.Gms.Auth.Api;
 using Android.Net;
 using Android.OS;
+using Android.Runtime;
 using Android.Support.CustomTabs;
 using Android.Support.Design.Widget;
 using Android.Support.V4.Content;
@@ -163,8 +164,8 @@ namespace VALLAREN.UI.Droid.Views.Fragments
             recentSearchesList.ItemsSource = ViewModel.ListSearchTerms;
             locationSearchesList.ItemsSource = ViewModel.ListLocations;
 
-            _adapterSearch = new SearchesListAdapter(BindingContext, sectionAdapter: true);
-            _adapterLocation = new SearchesLocationListAdapter(BindingContext, sectionAdapter: true);
+            _adapterSearch = new SearchesListAdapter(BindingContext, isPaddingLeft: true);
+            _adapterLocation = new SearchesLocationListAdapter(BindingContext, isPaddingLeft: true);
             locationSearchesList.Adapter = _adapterLocation;
 
             _adapterSearch.ItemClickListener += OnSearchClick;
@@ -253,7 +254,7 @@ namespace VALLAREN.UI.Droid.Views.Fragments
         void ReloadAdvert()
         {
             var parameters = ViewModel.Parameters;
-            parameters.SortBy = Filters.Relevance.ToString();
+            parameters.SortBy = Filters.RELEVANCE.ToString();
             parameters.What = what_search.Text;
             parameters.Where = where_search.Text;
             ViewModel.Initialize(parameters);
@@ -349,7 +350,7 @@ namespace VALLAREN.UI.Droid.Views.Fragments
             remoteViews.SetTextViewText(Resource.Id.company_text_view, ViewModel.ListAdvertNext[0].Company);
             remoteViews.SetTextViewText(Resource.Id.tittle_text_view, ViewModel.ListAdvertNext[0].Title);
             remoteViews.SetTextViewText(Resource.Id.location_text_view, ViewModel.ListAdvertNext[0].Location);
-            remoteViews.SetTextViewText(Resource.Id.next_job_text_view, ViewModel.TextSource.GetText(Constants.EResourceName.ViewNextJobText.ToString()));
+            remoteViews.SetTextViewText(Resource.Id.next_job_text_view, ViewModel.TextSource.GetText("ViewNextJobText"));
 
             return remoteViews;
         }
@@ -464,8 +465,8 @@ namespace VALLAREN.UI.Droid.Views.Fragments
             {
                 what_search.Text = BaseFragment.UppercaseFirst(ViewModel.SearchWhatTerm);
             }
-            what_search.Hint = ViewModel.TextSource.GetText(Constants.EResourceName.WhatPlaceholder.ToString());
-            where_search.Hint = ViewModel.TextSource.GetText(Constants.EResourceName.WheretPlaceholder.ToString());
+            what_search.Hint = ViewModel.TextSource.GetText("WhatPlaceholder");
+            where_search.Hint = ViewModel.TextSource.GetText("WheretPlaceholder");
             ParentActivity.SupportActionBar.SetDisplayShowTitleEnabled(false);
             addIconFilter(IsFilterEnabled);
         }
@@ -475,7 +476,7 @@ namespace VALLAREN.UI.Droid.Views.Fragments
             Intent intent = new Intent(Mvx.Resolve<MvvmCross.Platform.Droid.Platform.IMvxAndroidCurrentTopActivity>().Activity, typeof(ActionBroadCastReceiver));
             intent.SetAction("com.landerex.SHARE_ADVERT");
             var pendingIntent = PendingIntent.GetBroadcast(Mvx.Resolve<MvvmCross.Platform.Droid.Platform.IMvxAndroidCurrentTopActivity>().Activity.ApplicationContext, 0, intent, 0);
-            builder.AddMenuItem(ViewModel.TextSource.GetText(Constants.EResourceName.ShareTitle.ToString()), pendingIntent);
+            builder.AddMenuItem(ViewModel.TextSource.GetText("ShareTitle"), pendingIntent);
         }
 
         void prepareActionButton()
@@ -549,7 +550,7 @@ namespace VALLAREN.UI.Droid.Views.Fragments
             if(returnFromChromeTabs)
             {
                 ((LocalyticsApi)Mvx.GetSingleton<ILocalyticsApi>()).TagScreen(Tag, false);
-                Mvx.GetSingleton<ILocalyticsApi>().LogEvent(Constants.LocalyticsEvent.GoToResultPageFromAdvertPage.ToString());
+                Mvx.GetSingleton<ILocalyticsApi>().LogEvent(LocalyticsEnum.GoToResultPageFromAdvertPage.ToString());
                 returnFromChromeTabs = false;
                 adapter.NotifyDataSetChanged();
             }
@@ -642,13 +643,13 @@ namespace VALLAREN.UI.Droid.Views.Fragments
             // Asks for the accounts permission first. The login goes on in
             // OnRequestPermissionsResult.
             SocialLoginHelper.GetAccountsPermissionCompatAsync(Activity, SocialLoginHelper.REQUEST_FACEBOOK_ACCOUNTS);
-            Mvx.GetSingleton<IAppsFlyerService>().TrackEvent(AppsFlyerEnum.Login.ToString());
+            Mvx.GetSingleton<IAppsFlyerService>().TrackEvent(AppsFlyerEnum.SignUpSocial.ToString());
         }
 
         void OnGoogleLogin(object sender, EventArgs args)
         {
             SocialLoginHelper.GetAccountsPermissionCompatAsync(Activity, SocialLoginHelper.REQUEST_GOOGLE_ACCOUNTS);
-            Mvx.GetSingleton<IAppsFlyerService>().TrackEvent(AppsFlyerEnum.Login.ToString());
+            Mvx.GetSingleton<IAppsFlyerService>().TrackEvent(AppsFlyerEnum.SignUpSocial.ToString());
         }
 
         void OnEmailLogin(object sender, String email)
@@ -1114,7 +1115,7 @@ namespace VALLAREN.UI.Droid.Views.Fragments
                         AppEventsLogger.NewLogger(Mvx.Resolve<MvvmCross.Platform.Droid.Platform.IMvxAndroidCurrentTopActivity>().Activity).LogEvent("FB_click_Adex_Banner");
                 }
                 // Reports the click as a native rectangle banner at position 0.
-                ViewModel.ClickOnBanner(BannerType.Native, 0, BannerSize.Rectangle);
+                ViewModel.ClickOnBanner(BannerType.Google, 0, BannerSize.Banner300);
             }
 
             void LogMsg(String msg)

@@ -25,7 +25,6 @@ using VALLAREN.BL.Core;
 using VALLAREN.UI.Droid.Adapter;
 using VALLAREN.UI.Droid.Controls;
 using VALLAREN.UI.Droid.Helpers;
-using VALLAREN.UI.Droid.Helpers.Extensions;
 using MvvmCross.Core.ViewModels;
 using MvvmCross.Droid.Shared.Attributes;
 using MvvmCross.Droid.Support.V4;
@@ -146,7 +145,7 @@ namespace VALLAREN.UI.Droid.Views.Fragments
                     // of Ok; anything else is ignored.
                     if (requestCode == GooglePlusHelper.REQUEST_CODE_RESOLUTION_SIGNIN)
                     {
-                        if (resultCode == (int)Result.Ok)
+                        if (resultCode == (int)Android.App.Result.Ok)
                         {
                             SocialLoginHelper.GetGoogleAccount();
                         }
@@ -593,7 +592,7 @@ namespace VALLAREN.UI.Droid.Views.Fragments
 
             AlertDialogHelper.BuildDialog(
                     ParentActivity,
-                    ErrorMessage.AlertType.Problem,
+                    ErrorMessage.AlertType.Error,
                     ((HomeView)ParentActivity).ViewModel.TextSource.GetText("SocialErrorMessageTitle"),
                     ((HomeView)ParentActivity).ViewModel.IsSignUp ? ((HomeView)ParentActivity).ViewModel.TextSource.GetText("LinkedInSignUpAlert") : ((HomeView)ParentActivity).ViewModel.TextSource.GetText("LinkedinSignInAlert")
             );

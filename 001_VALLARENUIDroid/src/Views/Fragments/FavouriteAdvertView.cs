@@ -233,7 +233,7 @@ namespace VALLAREN.UI.Droid.Views.Fragments
             /// </summary>
             private void Toggle(int position)
             {
-                if (position >= 0 && Context.adapter.GetSelectedSearches(position).Type != MultiItemTemplateFavouriteModel.MultiItemTemplateFavourite.Header)
+                if (position >= 0 && Context.adapter.GetSelectedSearches(position).Type != MultiItemTemplateFavouriteModel.MultiItemTemplateFavourite.HeaderView)
                 {
                     if (Context.actionMode == null)
                         Context.actionMode = ((Android.Support.V7.App.AppCompatActivity)Context.ParentActivity).StartSupportActionMode(Context);

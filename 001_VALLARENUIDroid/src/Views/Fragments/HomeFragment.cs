@@ -28,7 +28,6 @@ using OnTabSelectedListener = BottomNavigationBar.Listeners.IOnTabClickListener;
 using BottomNavigationBar;
 using BottomNavigationBar.Listeners;
 using Android.Support.V4.View;
-using MvvmCross.Droid.Support.Fragment;
 using MvvmCross.Platform;
 using Xamarin.Facebook;
 using Xamarin.Facebook.AppEvents;
@@ -160,7 +159,7 @@ namespace VALLAREN.UI.Droid.Views.Fragments
                     // count when that preference is missing.
                     logParams.Add("BadgeValue", PreferencesManager.getStringPreferenceByKey(ParentActivity,
                         "NewBadgeValue", badgeValue.ToString()));
-                    Mvx.GetSingleton<ILocalyticsApi>().LogEvent(LocalyticsEnum.AppOpenFromBadge.ToString(), logParams);
+                    Mvx.GetSingleton<ILocalyticsApi>().LogEvent(LocalyticsEnum.OpenAppFromBadge.ToString(), logParams);
                     // Set to false on success as well as on failure, so after this call the flag
                     // is always false.
                     PreferencesManager.setPreferenceByKey(ParentActivity, "BadgeIsAvailable", false);
@@ -168,7 +167,7 @@ namespace VALLAREN.UI.Droid.Views.Fragments
                 catch (ShortcutBadgeException)
                 {
                     PreferencesManager.setPreferenceByKey(ParentActivity, "BadgeIsAvailable", false);
-                    Mvx.GetSingleton<ILocalyticsApi>().LogEvent(LocalyticsEnum.AppOpenFromBadgeNotEnabled.ToString());
+                    Mvx.GetSingleton<ILocalyticsApi>().LogEvent(LocalyticsEnum.OpenAppFromBadgeFailure.ToString());
                 }
             }
 

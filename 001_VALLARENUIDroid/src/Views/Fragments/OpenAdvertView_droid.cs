@@ -13,7 +13,6 @@ using Xamarin.Facebook;
 using Android.Support.V4.Widget;
 using Android.Support.V4.Content;
 using Android.Webkit;
-using Android.Database;
 using Android.Runtime;
 using Android.Support.V7.Widget;
 using Java.Util;
@@ -182,7 +181,7 @@ namespace VALLAREN.UI.Droid.Views.Fragments
 
                 // Cancel or no data yields null, which tells the WebView that no file was picked;
                 // the callback must still be answered so the page can choose again.
-                var dataResult = data == null || resultCode != (int)Result.Ok ? null : data.Data;
+                var dataResult = data == null || resultCode != (int)Android.App.Result.Ok ? null : data.Data;
                 Android.Net.Uri[] resultUri = null;
                 if (dataResult != null)
                 {

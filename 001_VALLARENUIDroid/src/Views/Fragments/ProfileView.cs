@@ -16,7 +16,6 @@ using FFImageLoading.Transformations;
 using FFImageLoading.Views;
 using VALLAREN.UI.Droid.Helpers;
 using System;
-using MvvmCross.Binding.Extensions;
 using MvvmCross.Binding.BindingContext;
 using MvvmCross.Binding.Droid.BindingContext;
 using MvvmCross.Binding;

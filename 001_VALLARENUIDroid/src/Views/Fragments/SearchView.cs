@@ -13,7 +13,6 @@ using MvvmCross.Droid.Shared.Attributes;
 using MvvmCross.Droid.Support.V7.RecyclerView;
 using System.Windows.Input;
 using Android.Locations;
-using Android.Graphics.Drawables.Shapes;
 using Android.Gms.Ads.DoubleClick;
 using Android.Gms.Ads;
 using MvvmCross.Localization;
