@@ -1645,6 +1645,11 @@ namespace VALLAREN.UI.Droid {
 			public const int webView = 2131493508;
 			public const int what_Search = 2131493509;
 			public const int where_Search = 2131493510;
+			public const int onboarding_signin = 2131493511;
+			public const int onboarding_signup = 2131493512;
+			public const int onboarding_skip = 2131493513;
+			public const int onboarding_text = 2131493514;
+			public const int onboarding_title = 2131493515;
 			
 			static Id() {
 				Android.Runtime.ResourceIdManager.UpdateIdValues();

@@ -28,20 +28,16 @@ namespace VALLAREN.UI.Droid.Helpers
             return true;
         }
 
-        public static string GetUniqueDeviceId(Context context)
-        {
-            return Secure.GetString(context.ContentResolver, Secure.AndroidId);
-        }
-
         /// <summary>
-        /// Stores the device id once; the core tells Android from iOS by it.
+        /// The device id, stored once; the core tells Android from iOS by it.
         /// </summary>
-        public static void SetUniqueDeviceId(Context context)
+        public static string GetUniqueDeviceId(Context context)
         {
             if (string.IsNullOrEmpty(Settings.AndroidDeviceId))
             {
-                Settings.AndroidDeviceId = GetUniqueDeviceId(context);
+                Settings.AndroidDeviceId = Secure.GetString(context.ContentResolver, Secure.AndroidId);
             }
+            return Settings.AndroidDeviceId;
         }
 
         /// <summary>

@@ -214,8 +214,6 @@ namespace VALLAREN.UI.Droid.Views
                 ShowAndHUD();
                 OnNewIntent(Intent);
             }
-
-            AppUtils.SetUniqueDeviceId(this);
         }
 
         public void OnConnectionFailed(ConnectionResult result)
