@@ -63,6 +63,11 @@ namespace Android.Support.V4.App
 
         public FragmentManager SupportFragmentManager => supportFragmentManager ?? (supportFragmentManager = new FragmentManager(this, null));
         protected virtual void OnResumeFragments() { }
+
+        public override void OnBackPressed()
+        {
+            if (!SupportFragmentManager.PopBackStackImmediate()) base.OnBackPressed();
+        }
     }
 
     // Keeps the added fragments in order; a transaction put on the back stack saves the list

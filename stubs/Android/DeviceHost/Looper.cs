@@ -53,7 +53,7 @@ namespace Stubs.Android.DeviceHost
             T result = default; ExceptionDispatchInfo error = null;
             using var done = new ManualResetEventSlim();
             Post(() => { try { result = f(); } catch (Exception e) { error = ExceptionDispatchInfo.Capture(e); } finally { done.Set(); } });
-            done.Wait();
+            if (!done.Wait(60000)) throw new TimeoutException("the UI thread has been busy for a minute");
             error?.Throw();
             return result;
         }
@@ -93,15 +93,16 @@ namespace Stubs.Android.DeviceHost
 
         static long completed, progressAt;
 
-        // Work queued or running on the pool; a pool thread that has been stuck for a second
-        // (blocked, nothing completing) does not count.
+        // Work queued or running on the pool; a pool thread busy for two seconds while nothing
+        // completes (blocked) does not count.
         static bool PoolBusy()
         {
             ThreadPool.GetAvailableThreads(out var free, out _);
             ThreadPool.GetMaxThreads(out var max, out _);
             if (ThreadPool.PendingWorkItemCount > 0) return true;
-            if (ThreadPool.CompletedWorkItemCount != completed) { completed = ThreadPool.CompletedWorkItemCount; progressAt = Environment.TickCount64; }
-            return max - free > 0 && Environment.TickCount64 - progressAt < 1000;
+            var busy = max - free > 0;
+            if (!busy || ThreadPool.CompletedWorkItemCount != completed) { completed = ThreadPool.CompletedWorkItemCount; progressAt = Environment.TickCount64; }
+            return busy && Environment.TickCount64 - progressAt < 2000;
         }
 
         // Waits until the app has been quiet for 100 ms. Delayed posts of up to 10 s are run
@@ -110,6 +111,7 @@ namespace Stubs.Android.DeviceHost
         {
             var end = Environment.TickCount64 + timeoutMillis;
             int calm = 0, jumps = 0;
+            progressAt = Environment.TickCount64;
             while (Environment.TickCount64 < end)
             {
                 bool ui; long nextDue;
@@ -155,5 +157,19 @@ namespace Stubs.Android.DeviceHost
     public static class ActivityStack
     {
         public static global::Android.App.Activity Top { get; set; }
+    }
+
+    // Apps other than the one under test that answer an intent started for a result (a sign-in
+    // screen of an SDK stand-in registers here); the device hands the answer to OnActivityResult.
+    public static class ExternalApps
+    {
+        public static readonly List<Func<global::Android.Content.Intent, (global::Android.App.Result Code, global::Android.Content.Intent Data)?>> Answerers =
+            new List<Func<global::Android.Content.Intent, (global::Android.App.Result, global::Android.Content.Intent)?>>();
+
+        public static (global::Android.App.Result Code, global::Android.Content.Intent Data)? Answer(global::Android.Content.Intent intent)
+        {
+            foreach (var a in Answerers.ToList()) if (a(intent) is var r && r != null) return r;
+            return null;
+        }
     }
 }

@@ -66,14 +66,11 @@ namespace MvvmCross.Binding.Droid.BindingContext
 
     public class MvxAndroidBindingContext : MvxBindingContext, IMvxAndroidBindingContext
     {
-        // Set by the device: builds the views of a layout (and applies its bindings).
-        public static Func<int, ViewGroup, View> Inflater;
-
         public MvxAndroidBindingContext(Context context, object dataContext = null) : base(dataContext) { Context = context; }
 
         public Context Context { get; }
         public View BindingInflate(int resourceId, ViewGroup viewGroup) => BindingInflate(resourceId, viewGroup, viewGroup != null);
-        public View BindingInflate(int resourceId, ViewGroup viewGroup, bool attachToRoot) => Inflater?.Invoke(resourceId, viewGroup);
+        public View BindingInflate(int resourceId, ViewGroup viewGroup, bool attachToRoot) => Stubs.Android.DeviceHost.BindingScope.BindingInflate(this, Context, resourceId, viewGroup, attachToRoot);
     }
 }
 

@@ -73,6 +73,7 @@ namespace MvvmCross.Droid.Platform
         public virtual void Initialize()
         {
             InitializeIoC();
+            Mvx.RegisterSingleton<MvvmCross.Core.Navigation.IMvxNavigationService>(new MvvmCross.Core.Navigation.MvxNavigationService());
             foreach (var type in GetType().Assembly.GetTypes().Where(t => !t.IsAbstract && t.BaseType != null && t.BaseType.IsGenericType
                 && t.BaseType.GetGenericTypeDefinition() == typeof(MvvmCross.Platform.Plugins.MvxPluginBootstrapAction<>)))
                 type.GetMethod("Run").Invoke(Activator.CreateInstance(type), null);
@@ -88,6 +89,7 @@ namespace MvvmCross.Droid.Platform
         protected virtual void InitializeIoC()
         {
             Mvx.RegisterSingleton<IMvxAndroidGlobals>(this);
+            Mvx.RegisterSingleton<MvvmCross.Plugins.ResourceLoader.IMvxResourceLoader>(new MvxAndroidResourceLoader());
             if (!Mvx.CanResolve<IMvxAndroidCurrentTopActivity>())
                 Mvx.RegisterSingleton<IMvxAndroidCurrentTopActivity>(new MvxAndroidCurrentTopActivity());
         }
@@ -95,6 +97,13 @@ namespace MvvmCross.Droid.Platform
         protected abstract IMvxApplication CreateApp();
         protected virtual void FillTargetFactories(IMvxTargetBindingFactoryRegistry registry) { }
         protected virtual IMvxAndroidViewPresenter CreateViewPresenter() => new MvvmCross.Droid.Shared.Presenter.MvxFragmentsPresenter(AndroidViewAssemblies);
+    }
+
+    // The ResourceLoader plugin on Android: resources are the app's assets.
+    public class MvxAndroidResourceLoader : MvvmCross.Plugins.ResourceLoader.IMvxResourceLoader
+    {
+        public bool ResourceExists(string resourcePath) { try { Application.Context.Assets.Open(resourcePath).Dispose(); return true; } catch (System.IO.IOException) { return false; } }
+        public string GetTextResource(string resourcePath) { using (var r = new System.IO.StreamReader(Application.Context.Assets.Open(resourcePath))) return r.ReadToEnd(); }
     }
 
     // Finds the class named Setup in the app (the assembly of the context it is given) and initializes it once.
@@ -176,8 +185,8 @@ namespace MvvmCross.Droid.Shared.Presenter
 
         protected IList<Assembly> AndroidViewAssemblies { get; }
 
-        public virtual void Show(MvxViewModelRequest request) { }
-        public virtual void ChangePresentation(MvxPresentationHint hint) { }
+        public virtual void Show(MvxViewModelRequest request) => Stubs.Android.DeviceHost.Presenting.Show(this, request);
+        public virtual void ChangePresentation(MvxPresentationHint hint) => Stubs.Android.DeviceHost.Presenting.ChangePresentation(this, hint);
         protected virtual void Show(Intent intent) => Mvx.Resolve<IMvxAndroidCurrentTopActivity>().Activity.StartActivity(intent);
         protected virtual void ShowActivity(MvxViewModelRequest request, MvxViewModelRequest fragmentRequest = null) => Show(CreateIntentForRequest(request));
         protected virtual Intent CreateIntentForRequest(MvxViewModelRequest request) => new Intent();

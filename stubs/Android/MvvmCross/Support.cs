@@ -245,8 +245,11 @@ namespace MvvmCross.Droid.Support.V7.RecyclerView
         public object GetItem(int position) => ItemsSource?.Cast<object>().ElementAtOrDefault(position);
         public override int GetItemViewType(int position) => ItemTemplateSelector.GetItemViewType(GetItem(position));
 
-        public override RecyclerView.ViewHolder OnCreateViewHolder(ViewGroup parent, int viewType) =>
-            new MvxRecyclerViewHolder(BindingContext.BindingInflate(ItemTemplateSelector.GetItemLayoutId(viewType), parent, false), BindingContext);
+        public override RecyclerView.ViewHolder OnCreateViewHolder(ViewGroup parent, int viewType)
+        {
+            var context = new MvxAndroidBindingContext(parent.Context);
+            return new MvxRecyclerViewHolder(context.BindingInflate(ItemTemplateSelector.GetItemLayoutId(viewType), parent, false), context);
+        }
 
         public override void OnBindViewHolder(RecyclerView.ViewHolder holder, int position)
         {
@@ -258,7 +261,7 @@ namespace MvvmCross.Droid.Support.V7.RecyclerView
     {
         public MvxRecyclerViewHolder(View itemView, IMvxAndroidBindingContext context) : base(itemView)
         {
-            BindingContext = new MvxAndroidBindingContext(context?.Context);
+            BindingContext = context;
         }
 
         public IMvxBindingContext BindingContext { get; set; }

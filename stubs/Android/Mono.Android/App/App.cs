@@ -34,7 +34,10 @@ namespace Android.App
         public View FindViewById(int id) => content?.FindViewById(id);
         public T FindViewById<T>(int id) where T : View => content?.FindViewById<T>(id);
         public virtual void Finish() => IsFinishing = true;
-        public void RunOnUiThread(Action action) => new Handler().Post(action);
+        public void RunOnUiThread(Action action)
+        {
+            if (Stubs.Android.DeviceHost.Looper.IsUiThread) action(); else new Handler().Post(action);
+        }
         public virtual void StartActivityForResult(Intent intent, int requestCode) => ResultStarter?.Invoke(this, intent, requestCode);
 
         protected virtual void OnCreate(Bundle savedInstanceState) { }

@@ -1,0 +1,80 @@
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Net.Http;
+using System.Net.Sockets;
+using System.Reflection;
+using System.Text;
+using System.Threading;
+
+namespace VALLAREN.Tests.Jobs
+{
+    // The server replacement and the device, started as processes the way the README starts them.
+    public sealed class Server : IDisposable
+    {
+        public static readonly string Root = typeof(Server).Assembly.GetCustomAttributes<AssemblyMetadataAttribute>().First(a => a.Key == "RepoRoot").Value;
+        readonly Process _process;
+        public readonly string Url;
+
+        public Server()
+        {
+            var listener = new TcpListener(IPAddress.Loopback, 0);
+            listener.Start();
+            Url = "http://127.0.0.1:" + ((IPEndPoint)listener.LocalEndpoint).Port;
+            listener.Stop();
+            _process = Run("stubs/Api", "--urls " + Url, null);
+            _process.BeginOutputReadLine();
+            using (var http = new HttpClient())
+                for (int i = 0; ; i++)
+                {
+                    try { http.GetStringAsync(Url + "/api.ipify.org/").Wait(); return; }
+                    catch (AggregateException) when (i < 100) { Thread.Sleep(200); }
+                }
+        }
+
+        public string Get(string path) => new HttpClient().GetStringAsync(Url + path).Result;
+
+        internal static Process Run(string project, string args, IDictionary<string, string> env)
+        {
+            var info = new ProcessStartInfo("dotnet", $"run --no-build --project {Path.Combine(Root, project)} -- {args}")
+            { RedirectStandardInput = true, RedirectStandardOutput = true, UseShellExecute = false, StandardOutputEncoding = Encoding.UTF8 };
+            foreach (var kv in env ?? new Dictionary<string, string>()) info.Environment[kv.Key] = kv.Value;
+            return Process.Start(info);
+        }
+
+        public void Dispose() { _process.Kill(true); _process.Dispose(); }
+    }
+
+    public sealed class Phone : IDisposable
+    {
+        readonly Process _process;
+        public readonly string DataDir;
+
+        public Phone(Server server, string dataDir = null)
+        {
+            DataDir = dataDir ?? Directory.CreateTempSubdirectory("vallaren-device").FullName;
+            _process = Server.Run("stubs/Device", "", new Dictionary<string, string> { ["VALLAREN_DEVICE_DIR"] = DataDir, ["VALLAREN_API"] = server.Url });
+        }
+
+        // Sends a command and returns its answer: the lines up to the empty line, analytics left out.
+        public string Do(string command)
+        {
+            _process.StandardInput.WriteLine(command);
+            var answer = new StringBuilder();
+            string line;
+            while (!string.IsNullOrEmpty(line = _process.StandardOutput.ReadLine()))
+                if (!line.StartsWith("analytics: ")) answer.AppendLine(line);
+            return answer.ToString();
+        }
+
+        public void Dispose()
+        {
+            _process.StandardInput.WriteLine("quit");
+            if (!_process.WaitForExit(10000)) _process.Kill(true);
+            _process.Dispose();
+        }
+    }
+}
