@@ -169,7 +169,7 @@ oa.MapPost("/signup/{id?}", async (HttpContext c) =>
         if (string.IsNullOrEmpty(id)) a.Password = Rnd(16);
         else
         {
-            (a.Email, a.Password, a.IsRegistered) = (id, f.GetValueOrDefault("password") ?? "", true);
+            (a.UserId, a.Email, a.Password, a.IsRegistered) = (id, id, f.GetValueOrDefault("password") ?? "", true);
             a.IsConfirmed = !string.IsNullOrEmpty(f.GetValueOrDefault("signupreferrer"));
             if (!a.IsConfirmed) Confirm(a, cc);
         }

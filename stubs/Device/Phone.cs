@@ -73,7 +73,8 @@ namespace Stubs.Device
             for (int i = 0; i < 50; i++)
             {
                 Looper.WaitQuiet();
-                if (!Looper.Invoke(Settle)) return;
+                // Settled again at once while it changes things, as Android does in one frame.
+                if (!Looper.Invoke(() => { var any = false; for (int j = 0; j < 20 && Settle(); j++) any = true; return any; })) return;
             }
         }
 
@@ -107,7 +108,7 @@ namespace Stubs.Device
             return $"opened: {intent.Action} {intent.Data} {text}".TrimEnd();
         }
 
-        static string Show(object v) => v is Intent i ? "{" + Describe(i).Substring(8) + "}" : v?.ToString();
+        static string Show(object v) => v is Intent i ? "{" + Describe(i).Substring(7).Trim() + "}" : v?.ToString()?.Replace("\n", "\\n");
 
         // singleTop, singleTask and CLEAR_TOP hand the intent to the running activity (OnNewIntent),
         // finishing those above it; otherwise a new activity goes on top.
@@ -188,10 +189,7 @@ namespace Stubs.Device
             {
                 changed = true;
                 before.Remove(gone);
-                if (!attached.TryGetValue(gone, out var s)) continue;
-                attached.Remove(gone);
-                Reflect.Call(gone, "OnPause"); Reflect.Call(gone, "OnStop"); Reflect.Call(gone, "OnDestroyView");
-                if (s.View?.Parent is ViewGroup g) g.RemoveView(s.View);
+                Drop(gone);
             }
             foreach (var f in now)
             {
@@ -206,6 +204,16 @@ namespace Stubs.Device
                 if (s.View != null) changed |= Fragments(activity, Reflect.Get(f, "ChildFragmentManager"), s.View);
             }
             return changed;
+        }
+
+        // A fragment loses its view, and its children theirs (they get new ones in its next view).
+        void Drop(object f)
+        {
+            if (!attached.TryGetValue(f, out var s)) return;
+            attached.Remove(f);
+            Reflect.Call(f, "OnPause"); Reflect.Call(f, "OnStop"); Reflect.Call(f, "OnDestroyView");
+            if (s.View?.Parent is ViewGroup g) g.RemoveView(s.View);
+            if (Reflect.Get(f, "ChildFragmentManager") is object child && managed.Remove(child, out var kids)) foreach (var k in kids) Drop(k);
         }
 
         void Create(Activity activity, object f, Attached s, View root)

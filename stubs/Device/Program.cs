@@ -69,6 +69,7 @@ namespace Stubs.Device
                 case "row": screen.Row(Arg(1), Number(2), false); break;
                 case "longrow": screen.Row(Arg(1), Number(2), true); break;
                 case "menu": screen.Menu(Arg(1)); break;
+                case "scroll": screen.Scroll(Arg(1)); break;
                 case "back": screen.Back(); break;
                 case "open":
                     phone.Open(new Intent(Intent.ActionView, global::Android.Net.Uri.Parse(Arg(1))).AddCategory(Intent.CategoryBrowsable));

@@ -78,6 +78,7 @@ namespace Stubs.Device
             var id = Id(v);
             string text = null;
             if (v is TextView tv) text = !string.IsNullOrEmpty(tv.Text) ? Quote(tv.Text) : !string.IsNullOrEmpty(tv.Hint) ? "hint " + Quote(tv.Hint) : null;
+            if (v is TextInputLayout til && ((string.IsNullOrEmpty(til.Hint) ? "" : "hint " + Quote(til.Hint)) + (til.ErrorEnabled ? " error " + Quote(til.Error) : "")).Trim() is var t && t != "") text = t;
             var more = (v.Enabled ? "" : " disabled") + (v is CompoundButton cb && cb.Checked ? " checked" : "") + Items(v);
             if (v is ViewPager pager) more += $" page {pager.CurrentItem}";
             if (IsList(v)) more += " rows " + Rows(v).Count();
@@ -159,7 +160,8 @@ namespace Stubs.Device
 
         public void Type(string id, string text)
         {
-            if (!(Find(id) is TextView tv)) throw new UserError(id + " takes no text");
+            var v = Find(id);
+            if (!((v is TextInputLayout l ? l.EditText : v) is TextView tv)) throw new UserError(id + " takes no text");
             tv.RequestFocus();
             tv.Text = text;
             if (tv is EditText e) e.SetSelection(text.Length);
@@ -208,6 +210,14 @@ namespace Stubs.Device
             var item = (Reflect.Get(list, "ItemsSource") as IEnumerable)?.Cast<object>().ElementAtOrDefault(n);
             if (Reflect.Get(list, "ItemClick") is ICommand command) { if (command.CanExecute(item)) command.Execute(item); return; }
             if (!touched) throw new UserError($"row {n} of {id} takes no tap");
+        }
+
+        // A swipe to the end of a list: its scroll listeners see it move down, then come to rest.
+        public void Scroll(string id)
+        {
+            if (!(Find(id) is RecyclerView rv)) throw new UserError(id + " is no list");
+            foreach (var l in rv.ScrollListeners.ToList()) l.OnScrolled(rv, 0, 100 * rv.ChildCount);
+            foreach (var l in rv.ScrollListeners.ToList()) l.OnScrollStateChanged(rv, RecyclerView.ScrollStateIdle);
         }
 
         static bool Click(View v)

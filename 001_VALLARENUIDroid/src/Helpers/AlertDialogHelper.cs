@@ -59,7 +59,7 @@ namespace VALLAREN.UI.Droid.Helpers
 					alertType == ErrorMessage.AlertType.LowConnectivity ||
 					((HomeView)_context).ViewModel.TextSource.GetText("ZeroResults").Equals(message))
 				{
-					var activeView = ((HomeView)_context).SupportFragmentManager.FindFragmentById(Resource.Id.layoutToChange);
+					var activeView = ((HomeView)_context).SupportFragmentManager.FindFragmentById(Resource.Id.content_frame);
 					if (activeView is AdvertListView)
 					{
 						commands.Add("OK", ((AdvertListView)activeView).ViewModel.CloseCommand);
@@ -90,7 +90,7 @@ namespace VALLAREN.UI.Droid.Helpers
 				   || title.Equals(((HomeView)(_context)).ViewModel.TextSource.GetText("InvalidEmailOL")))
 				{
 
-					var activeView = ((HomeView)(_context)).SupportFragmentManager.FindFragmentById(Resource.Id.layoutToChange);
+					var activeView = ((HomeView)(_context)).SupportFragmentManager.FindFragmentById(Resource.Id.content_frame);
 					if (activeView is BaseSignView)
 					{
 						var view = activeView as BaseSignView;
@@ -313,10 +313,10 @@ namespace VALLAREN.UI.Droid.Helpers
 			if (_context is global::VALLAREN.UI.Droid.Views.HomeView)
 			{
 				var homeView = _context as global::VALLAREN.UI.Droid.Views.HomeView;
-				var view1 = homeView.SupportFragmentManager.FindFragmentById(Resource.Id.layoutToChange);
+				var view1 = homeView.SupportFragmentManager.FindFragmentById(Resource.Id.content_frame);
 				if (view1 is IErrorTextBox)
 				{
-					var errorTextBox = homeView.SupportFragmentManager.FindFragmentById(Resource.Id.layoutToChange) as IErrorTextBox;
+					var errorTextBox = homeView.SupportFragmentManager.FindFragmentById(Resource.Id.content_frame) as IErrorTextBox;
 
 					if (homeView.ViewModel.TextSource.GetText("InvalidEmailOL").Equals(message))
 					{

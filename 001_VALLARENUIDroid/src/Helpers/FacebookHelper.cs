@@ -41,7 +41,7 @@ namespace VALLAREN.UI.Droid.Helpers
 		                // The fragment in the main container gets the profile data; if it does not
 		                // implement the callback, the request runs with a null callback.
 		                GraphRequest.IGraphJSONObjectCallback fragment =
-			                FacebookHelper.Activity.SupportFragmentManager.FindFragmentById(Resource.Id.fragment_container) as
+			                FacebookHelper.Activity.SupportFragmentManager.FindFragmentById(Resource.Id.content_frame) as
 				                GraphRequest.IGraphJSONObjectCallback;
 
 						// Request information to Facebook

@@ -82,9 +82,9 @@ namespace VALLAREN.UI.Droid.Helpers
 			{
 				if (Context != null)
 				{
-					// The response goes to the fragment currently in layoutToChange. If that
+					// The response goes to the fragment currently in content_frame. If that
 					// fragment is not an IApiListener, null is passed as the callback.
-					var FragmentTransactionCallback = Context.SupportFragmentManager.FindFragmentById(Resource.Id.layoutToChange) as IApiListener;
+					var FragmentTransactionCallback = Context.SupportFragmentManager.FindFragmentById(Resource.Id.content_frame) as IApiListener;
 					APIHelper.GetInstance(Context).GetRequest(Context, url, FragmentTransactionCallback);
 				}
 			}

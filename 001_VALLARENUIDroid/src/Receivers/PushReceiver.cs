@@ -224,7 +224,7 @@ namespace VALLAREN.UI.Droid.Receivers
 			{
 				JobSeeker js = await jsMapper.GetJobSeekerLocallyByCountry(Settings.CurrentCountry);
 
-				AdvertListView advertListFragment = context.SupportFragmentManager.FindFragmentById(Resource.Id.fragment_container) as AdvertListView;
+				AdvertListView advertListFragment = context.SupportFragmentManager.FindFragmentById(Resource.Id.content_frame) as AdvertListView;
 
 				if (advertListFragment != null)
 				{
@@ -232,7 +232,7 @@ namespace VALLAREN.UI.Droid.Receivers
 				}
 				else
 				{
-					HomeFragment homeFragment = context.SupportFragmentManager.FindFragmentById(Resource.Id.fragment_container) as HomeFragment;
+					HomeFragment homeFragment = context.SupportFragmentManager.FindFragmentById(Resource.Id.content_frame) as HomeFragment;
 					FavouriteAdvertView favouriteFragment = homeFragment?.ChildFragmentManager.FindFragmentByTag("favouriteTag") as FavouriteAdvertView;
 					
 					if (favouriteFragment != null)
@@ -243,9 +243,9 @@ namespace VALLAREN.UI.Droid.Receivers
 			}
 			else if (jsMapper != null && ACTION_NEXT.Equals(intent.Action))
 			{
-				if (context.SupportFragmentManager.FindFragmentById(Resource.Id.fragment_container) is AdvertListView)
+				if (context.SupportFragmentManager.FindFragmentById(Resource.Id.content_frame) is AdvertListView)
 				{
-					AdvertListView adv = (AdvertListView)context.SupportFragmentManager.FindFragmentById(Resource.Id.fragment_container);
+					AdvertListView adv = (AdvertListView)context.SupportFragmentManager.FindFragmentById(Resource.Id.content_frame);
 					adv.LaunchNextAdvert();
 					adv.ViewModel.BaseGoToNextAdvertViewCommand.Execute(adv.ViewModel.ListAdvertNext[0]);
 

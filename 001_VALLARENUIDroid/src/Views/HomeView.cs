@@ -591,7 +591,7 @@ namespace VALLAREN.UI.Droid.Views
         }
 
         // Sections are chosen by substrings of the link, and several can match; "home" and
-        // "profile" tabs are numbers 0 and 3, while "adverts" and password-reset "confirmation"
+        // "profile" tabs are numbers 0 and 3, while "adverts", "confirmation" and password-reset
         // links go to the router.
         public void OnSuccess(Java.Lang.Object result)
         {
@@ -633,7 +633,7 @@ namespace VALLAREN.UI.Droid.Views
                 ViewModel.ExternalCallRoutingCommand.Execute(APP_URI);
             }
             //Password Reset token URL
-            if (APP_URI.Contains("confirmation"))
+            if (APP_URI.Contains("confirmation") || APP_URI.Contains("resetpassword"))
             {
                 ViewModel.ExternalCallRoutingCommand.Execute(APP_URI);
             }

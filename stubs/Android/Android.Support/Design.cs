@@ -143,8 +143,8 @@ namespace Android.Support.Design.Widget
         {
             if (position == SelectedTabPosition || GetTabAt(position) == null) return;
             var old = GetTabAt(SelectedTabPosition);
-            SelectedTabPosition = position;
             if (old != null) TabUnselected?.Invoke(this, new TabUnselectedEventArgs(old));
+            SelectedTabPosition = position;
             TabSelected?.Invoke(this, new TabSelectedEventArgs(tabs[position]));
             if (viewPager != null) viewPager.CurrentItem = position;
         }

@@ -49,7 +49,12 @@ namespace Android.Support.V7.Widget
                 if (GetChildAt(i) == child) return i;
             return -1;
         }
-        public View FindChildViewUnder(float x, float y) => null;
+        public View FindChildViewUnder(float x, float y)
+        {
+            for (var i = ChildCount - 1; i >= 0; i--)
+                if (GetChildAt(i) is View c && x < c.Right && y >= c.Bottom - c.Height && y < c.Bottom) return c;
+            return null;
+        }
 
         public abstract class Adapter : Java.Lang.Object
         {

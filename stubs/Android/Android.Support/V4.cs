@@ -224,7 +224,23 @@ namespace Android.Support.V4.View
 
         public GestureDetector.IOnGestureListener Listener { get; }
         public bool IsLongpressEnabled { get; set; } = true;
-        public bool OnTouchEvent(MotionEvent e) => false;
+        MotionEvent down;
+
+        // A touch held 500 ms is a long press; one let go before is a single tap.
+        public bool OnTouchEvent(MotionEvent e)
+        {
+            if (e.Action == MotionEventActions.Down)
+            {
+                var d = down = e;
+                new Android.OS.Handler().PostDelayed(() => { if (down == d && IsLongpressEnabled) { down = null; Listener.OnLongPress(d); } }, 500);
+            }
+            else if (e.Action == MotionEventActions.Up && down != null)
+            {
+                down = null;
+                (Listener as GestureDetector.IOnDoubleTapListener)?.OnSingleTapConfirmed(e);
+            }
+            return true;
+        }
     }
 }
 

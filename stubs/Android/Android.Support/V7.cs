@@ -20,8 +20,11 @@ namespace Android.Support.V7.App
         public void SetSupportActionBar(Android.Support.V7.Widget.Toolbar toolbar) => SupportActionBar = toolbar == null ? null : new ActionBar(this, toolbar);
         public bool SupportRequestWindowFeature(int featureId) => true;
 
-        public Android.Support.V7.View.ActionMode StartSupportActionMode(Android.Support.V7.View.ActionMode.ICallback callback) =>
-            new Android.Support.V7.View.ActionMode(callback, MenuInflater);
+        public Android.Support.V7.View.ActionMode StartSupportActionMode(Android.Support.V7.View.ActionMode.ICallback callback)
+        {
+            var mode = new Android.Support.V7.View.ActionMode(callback, MenuInflater);
+            return callback.OnCreateActionMode(mode, mode.Menu) ? Android.Support.V7.View.ActionMode.Current = mode : null;
+        }
     }
 
     public class AlertDialog : Android.App.Dialog
@@ -54,7 +57,7 @@ namespace Android.Support.V7.App
         public bool DisplayShowCustomEnabled { get; private set; }
         public bool DisplayShowHomeEnabled { get; private set; }
 
-        public void SetCustomView(int resId) => CustomView = LayoutInflater.From(context).Inflate(resId, null);
+        public void SetCustomView(int resId) => Toolbar.AddView(CustomView = LayoutInflater.From(context).Inflate(resId, null));
         public void SetDisplayHomeAsUpEnabled(bool value) => DisplayHomeAsUpEnabled = value;
         public void SetDisplayShowTitleEnabled(bool value) => DisplayShowTitleEnabled = value;
         public void SetDisplayShowCustomEnabled(bool value) => DisplayShowCustomEnabled = value;
@@ -73,8 +76,14 @@ namespace Android.Support.V7.View
 
         public ICallback Callback { get; }
         public MenuInflater MenuInflater { get; }
+        public static ActionMode Current { get; internal set; }
+        public IMenu Menu { get; } = Stubs.Android.DeviceHost.Menus.Create();
         public string Title { get; set; }
-        public void Finish() => Callback.OnDestroyActionMode(this);
+        public void Finish()
+        {
+            if (Current == this) Current = null;
+            Callback.OnDestroyActionMode(this);
+        }
 
         public interface ICallback
         {

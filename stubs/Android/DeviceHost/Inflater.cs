@@ -54,11 +54,16 @@ namespace Stubs.Android.DeviceHost
             foreach (var kind in resourceClass.GetNestedTypes())
                 ids[kind.Name] = kind.GetFields(BindingFlags.Public | BindingFlags.Static).Where(f => f.FieldType == typeof(int))
                     .GroupBy(f => f.Name).ToDictionary(g => g.Key, g => (int)g.First().GetValue(null));
+            // As the app's build does (ResourceIdManager.UpdateIdValues): the libraries' own ids take the app's values.
+            foreach (var lib in AppDomain.CurrentDomain.GetAssemblies().Where(a => a != resourceClass.Assembly).SelectMany(Types).Where(t => t.Name == "Resource" && !t.IsNested))
+                foreach (var f in lib.GetNestedTypes().SelectMany(k => k.GetFields(BindingFlags.Public | BindingFlags.Static)).Where(f => f.FieldType == typeof(int) && !f.IsLiteral && !f.IsInitOnly))
+                    if (Id(f.DeclaringType.Name, f.Name) is int v && v != 0) f.SetValue(null, v);
             var values = Path.Combine(resourcesDir, "values", "strings.xml");
             if (File.Exists(values))
                 foreach (var s in XDocument.Load(values).Root.Elements("string")) strings[(string)s.Attribute("name")] = s.Value;
             LayoutInflater.Inflater = (context, id, root) => Inflate(context, id, root);
-            global::Android.Content.Res.Resources.Strings = id => Name("String", id) is string n ? String(n) : null;
+            global::Android.Content.Res.Resources.Strings = id => Name("String", id) is string n ? String(n)
+                : id == global::Android.Resource.String.Ok ? "OK" : id == global::Android.Resource.String.Cancel ? "Cancel" : null;
             global::Android.Content.Res.Resources.Identifiers = (name, type, pkg) =>
             {
                 name = name.Substring(name.IndexOf(':') + 1);

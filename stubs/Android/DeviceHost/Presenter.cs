@@ -94,7 +94,7 @@ namespace Stubs.Android.DeviceHost
         }
 
         // A view model made the way MvvmCross loads one for a view: IoC, Initialize, Init, Start.
-        static object Load(Type type)
+        public static object Load(Type type)
         {
             var vm = (IMvxViewModel)Mvx.IocConstruct(type);
             vm.Initialize();

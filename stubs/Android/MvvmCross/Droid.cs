@@ -90,6 +90,7 @@ namespace MvvmCross.Droid.Platform
         {
             Mvx.RegisterSingleton<IMvxAndroidGlobals>(this);
             Mvx.RegisterSingleton<MvvmCross.Plugins.ResourceLoader.IMvxResourceLoader>(new MvxAndroidResourceLoader());
+            Mvx.RegisterSingleton<MvvmCross.Plugins.Email.IMvxComposeEmailTaskEx>(new MvvmCross.Plugins.Email.Droid.MvxComposeEmailTask());
             if (!Mvx.CanResolve<IMvxAndroidCurrentTopActivity>())
                 Mvx.RegisterSingleton<IMvxAndroidCurrentTopActivity>(new MvxAndroidCurrentTopActivity());
         }

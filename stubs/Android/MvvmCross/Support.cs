@@ -23,7 +23,7 @@ namespace MvvmCross.Droid.Support.V4
     using Fragment = Android.Support.V4.App.Fragment;
     using FragmentManager = Android.Support.V4.App.FragmentManager;
 
-    // The view model is the data context of the fragment's binding context.
+    // The view model is the data context of the fragment's binding context; it hears when the view appears.
     public class MvxFragment : Fragment, IMvxBindingContextOwner
     {
         public MvxFragment() { BindingContext = new MvxAndroidBindingContext(null); }
@@ -35,6 +35,7 @@ namespace MvvmCross.Droid.Support.V4
         public IMvxViewModel ViewModel { get => DataContext as IMvxViewModel; set => DataContext = value; }
 
         public View BindingInflate(int resourceId, ViewGroup viewGroup) => BindingContext.BindingInflate(resourceId, viewGroup);
+        public override void OnResume() { base.OnResume(); ViewModel?.Appeared(); }
     }
 
     // Makes each page's fragment (with its view model) when the pager first asks for it, under the
@@ -61,7 +62,7 @@ namespace MvvmCross.Droid.Support.V4
             if (fragment != null) return fragment;
             fragment = (Fragment)Activator.CreateInstance(info.FragmentType);
             if (fragment is MvxFragment mvxFragment)
-                mvxFragment.ViewModel = (IMvxViewModel)Mvx.IocConstruct(info.ViewModelType);
+                mvxFragment.ViewModel = (IMvxViewModel)Stubs.Android.DeviceHost.Presenting.Load(info.ViewModelType);
             fragmentManager.BeginTransaction().Add(container?.Id ?? 0, fragment, tag).Commit();
             return fragment;
         }
@@ -167,7 +168,7 @@ namespace MvvmCross.Droid.Support.V7.AppCompat
             if (forceReplaceFragment) transaction.Replace(contentId, fragment, tag);
             else transaction.Add(contentId, fragment, tag);
             if (forceAddToBackStack || info.AddToBackStack) transaction.AddToBackStack(tag);
-            transaction.Commit();
+            new Handler().Post(() => transaction.Commit());
         }
 
         protected internal virtual void CloseFragment(string tag, int contentId)

@@ -83,6 +83,10 @@ namespace Android.Gms.Auth.Api
 
     class GoogleSignInApi : IGoogleSignInApi
     {
+        // The sign-in screen of Play Services answers Ok with the phone's Google account, else Canceled.
+        static GoogleSignInApi() => Stubs.Android.DeviceHost.ExternalApps.Answerers.Add(i => i.Action != "com.google.android.gms.auth.GOOGLE_SIGN_IN" ? null
+            : (Stubs.Android.DeviceAccounts.Get("google") == null ? Result.Canceled : Result.Ok, new Intent()));
+
         public Intent GetSignInIntent(GoogleApiClient client) => new Intent("com.google.android.gms.auth.GOOGLE_SIGN_IN");
 
         public PendingResult SilentSignIn(GoogleApiClient client)

@@ -9,6 +9,10 @@ using System.Net.Sockets;
 using System.Reflection;
 using System.Text;
 using System.Threading;
+using Xunit;
+
+// Each job test runs a server and phones; one at a time keeps their timing apart.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
 
 namespace VALLAREN.Tests.Jobs
 {

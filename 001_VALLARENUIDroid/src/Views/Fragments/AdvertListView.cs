@@ -54,7 +54,7 @@ namespace VALLAREN.UI.Droid.Views.Fragments
     /// two-field search form, and opens adverts in a Custom Tab.
     /// </summary>
     [Register("jr.ui.droid.views.fragments.AdvertListView")]
-    [MvxFragment(typeof(MainViewModel), Resource.Id.coordinator_layout, true)]
+    [MvxFragment(typeof(MainViewModel), Resource.Id.content_frame, true)]
     [MvxFragment(
         typeof(AdvertListActivityViewModel), Resource.Id.coordinator_layout, true
     )]

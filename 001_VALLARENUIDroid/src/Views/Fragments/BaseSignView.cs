@@ -39,7 +39,7 @@ using MvvmCross.Binding.Droid.BindingContext;
 
 namespace VALLAREN.UI.Droid.Views.Fragments
 {
-    [MvxFragmentAttribute(typeof(MainViewModel), Resource.Id.content_base_homeview, true)]
+    [MvxFragmentAttribute(typeof(MainViewModel), Resource.Id.content_frame, true)]
     [Register("jr.ui.droid.views.fragments.BaseSignView")]
     public class BaseSignView : BaseFragment<BaseSignViewModel>, ActivityCompat.IOnRequestPermissionsResultCallback, 
             IApiListener, GraphRequest.IGraphJSONObjectCallback, ICountryPopUp, ViewPager.IOnPageChangeListener

@@ -1,0 +1,140 @@
+using System.Collections.Generic;
+using System.Linq;
+using System.Net.Http;
+using System.Net.Http.Headers;
+using System.Text.Json;
+using Xunit;
+
+namespace VALLAREN.Tests.Jobs
+{
+    public class AccountTests : IClassFixture<Server>
+    {
+        readonly Server _server;
+        public AccountTests(Server server) { _server = server; }
+
+        const string Oauth = "/uk.jobportal.example/api/oauth";
+
+        // The last link mailed to that address.
+        string Link(string to) => JsonDocument.Parse(_server.Get("/outbox")).RootElement.EnumerateArray()
+            .Last(m => m.GetProperty("to").GetString() == to).GetProperty("link").GetString();
+
+        string Post(string path, string token, params (string, string)[] form)
+        {
+            using var http = new HttpClient();
+            var request = new HttpRequestMessage(HttpMethod.Post, _server.Url + Oauth + path) { Content = new FormUrlEncodedContent(form.ToDictionary(f => f.Item1, f => f.Item2)) };
+            if (token != null) request.Headers.Authorization = new AuthenticationHeaderValue("Bearer", token);
+            return http.Send(request).Content.ReadAsStringAsync().Result;
+        }
+
+        string Token(params (string, string)[] grant) =>
+            JsonDocument.Parse(Post("/token", null, grant.Append(("client_id", "test_id")).ToArray())).RootElement.GetProperty("access_token").GetString();
+
+        // A confirmed e-mail account made on the server, as another phone would have made it.
+        void Account(string email, string password)
+        {
+            Post("/signup/" + email, Token(("grant_type", "authorization_code"), ("code", "test_code")), ("password", password));
+            Post("/jobseekers/confirmation", Token(("grant_type", "password"), ("username", email), ("password", password)), ("token", Link(email).Split("token=")[1]));
+        }
+
+        static string SignIn(Phone phone, string email, string password)
+        {
+            phone.Do("tap onboarding_signin");
+            phone.Do("type signIn_txtInputLayoutEmail " + email);
+            phone.Do("type signIn_txtInputLayoutPassword " + password);
+            phone.Do("tap signIn_btnDescrIn");
+            phone.Do("row BottomBar 3");
+            return phone.Do("screen");
+        }
+
+        [Fact]
+        public void EmailSignUpIsConfirmedByTheMailedLinkAndThenSignsIn()
+        {
+            using (var phone = new Phone(_server))
+            {
+                phone.Do("tap onboarding_signup");
+                phone.Do("type signUp_txtInputLayoutEmail ann@example.com");
+                phone.Do("type signIn_txtInputLayoutPassword secret1");
+                phone.Do("tap signUp_btnDescrIn");
+                Assert.Contains("confirmEmail_txtTitle CustomTextView \"Check your e-mail\"", phone.Do("screen"));
+
+                var link = Link("ann@example.com");
+                Assert.StartsWith("https://uk.landerex.example/confirmation?token=", link);
+                phone.Do("open " + link);
+                Assert.Contains("description CustomTextView \"Your e-mail address is confirmed.\"", phone.Do("screen"));
+            }
+            using (var phone = new Phone(_server))
+                Assert.Contains("Email CustomTextView \"ann@example.com\"", SignIn(phone, "ann@example.com", "secret1"));
+        }
+
+        [Theory]
+        [InlineData("facebook", "base_homeView_facebookButton")]
+        [InlineData("google", "base_homeView_googleButton")]
+        [InlineData("linkedin", "socialButton_baseHomeView_linkedin")]
+        public void SocialButtonSignsUpWithThePhonesAccountAndDoesNothingWithoutOne(string service, string button)
+        {
+            var email = service + "user@example.com";
+            using var phone = new Phone(_server);
+            phone.Do("tap onboarding_signup");
+            phone.Do("tap " + button);
+            Assert.Contains(button, phone.Do("screen"));
+
+            phone.Do($"account {service} {email} Sam Social");
+            phone.Do("tap " + button);
+            phone.Do("row BottomBar 3");
+            Assert.Contains($"Email CustomTextView \"{email}\"", phone.Do("screen"));
+            var signups = JsonDocument.Parse(_server.Get("/records")).RootElement.EnumerateArray().Where(r => r.GetProperty("path").GetString().EndsWith("/signup/" + email)).ToList();
+            Assert.Equal(service, Assert.Single(signups).GetProperty("body").GetProperty("signupreferrer").GetString());
+        }
+
+        [Fact]
+        public void ForgottenPasswordIsResetThroughTheMailedLinkAndTheNewOneSignsIn()
+        {
+            Account("bob@example.com", "secret1");
+            using (var phone = new Phone(_server))
+            {
+                phone.Do("tap onboarding_signin");
+                phone.Do("type signIn_txtInputLayoutEmail bob@example.com");
+                phone.Do("tap signIn_lostPassword");
+                Assert.Contains("- EditText \"bob@example.com\"", phone.Do("screen"));
+                phone.Do("tap checkButton");
+                Assert.Contains("\"We have sent you an e-mail with a link to reset your password.\"", phone.Do("screen"));
+
+                phone.Do("open " + Link("bob@example.com"));
+                Assert.Contains("title CustomTextView \"Choose a new password\"", phone.Do("screen"));
+                phone.Do("type password abc");
+                phone.Do("tap submit");
+                Assert.Contains("error \"Your password must have at least 6 characters.\"", phone.Do("screen"));
+                phone.Do("type password newpass1");
+                phone.Do("tap submit");
+                Assert.Contains("snackbar_text TextView \"Your password has been saved.\"", phone.Do("screen"));
+            }
+            using (var phone = new Phone(_server))
+                Assert.Contains("Email CustomTextView \"bob@example.com\"", SignIn(phone, "bob@example.com", "newpass1"));
+        }
+
+        [Fact]
+        public void SignUpAndSignInRefuseShortPasswordsTakenAddressesAndWrongPasswords()
+        {
+            Account("cat@example.com", "secret1");
+            using var phone = new Phone(_server);
+            phone.Do("tap onboarding_signup");
+            phone.Do("type signUp_txtInputLayoutEmail cat@example.com");
+            phone.Do("type signIn_txtInputLayoutPassword abc");
+            phone.Do("tap signUp_btnDescrIn");
+            Assert.Contains("signIn_txtInputLayoutPassword TextInputLayout hint \"Password\" error \"Password too short\"", phone.Do("screen"));
+
+            phone.Do("type signIn_txtInputLayoutPassword secret1");
+            phone.Do("tap signUp_btnDescrIn");
+            Assert.Contains("snackbar_text TextView \"An account with this e-mail already exists. Sign in instead.\"", phone.Do("screen"));
+
+            phone.Do("tap layout_baseSignView_close");
+            phone.Do("tap onboarding_signin");
+            phone.Do("type signIn_txtInputLayoutEmail cat@example.com");
+            phone.Do("type signIn_txtInputLayoutPassword secret2");
+            phone.Do("tap signIn_btnDescrIn");
+            var refused = phone.Do("screen");
+            Assert.Contains("snackbar_text TextView \"The e-mail or password is not correct.\"", refused);
+            Assert.Contains("signIn_btnDescrIn", refused);
+        }
+    }
+}

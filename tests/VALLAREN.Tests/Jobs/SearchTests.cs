@@ -1,0 +1,108 @@
+using System.Text.RegularExpressions;
+using System.Threading;
+using Xunit;
+
+namespace VALLAREN.Tests.Jobs
+{
+    public class SearchTests : IClassFixture<Server>
+    {
+        readonly Server _server;
+        public SearchTests(Server server) { _server = server; }
+
+        // Home, then the search form of the results screen (the search tab's "what" field opens it).
+        Phone SearchForm()
+        {
+            var phone = new Phone(_server);
+            phone.Do("tap onboarding_skip");
+            phone.Do("tap editview_what");
+            return phone;
+        }
+
+        // The screen once it shows `text`: rows arrive one by one, and a busy machine may answer between them.
+        static string Shows(Phone phone, string text)
+        {
+            var screen = phone.Do("screen");
+            for (int i = 0; i < 60 && !screen.Contains(text); i++) { Thread.Sleep(500); screen = phone.Do("screen"); }
+            return screen;
+        }
+
+        static void Has(string text, string screen) => Assert.True(screen.Contains(text), text + " is not on\n" + screen);
+
+        static string Row(string title, string company, string location) =>
+            $"adapter_advert_title \"{title}\", adapter_advert_org \"{company}\", adapter_advert_location \"{location}\"";
+
+        [Fact]
+        public void SearchPagesOpensAnAdvertAndIsRememberedOnTheSearchTab()
+        {
+            using var phone = SearchForm();
+            phone.Do("type what_Search developer");
+            phone.Do("enter what_Search");
+            var results = Shows(phone, "Ruby Developer");
+            Has("action_bar_edittext EditText \"DEVELOPER\"", results);
+            Has(Row("Java Developer", "Acme Software", "London"), results);
+            Has(Row("Python Developer", "Glasgow Data Labs", "Glasgow"), results);
+            Assert.DoesNotContain("Registered Nurse", results);
+            Assert.DoesNotContain("Full Stack Developer", results);
+
+            phone.Do("scroll lstJobs");
+            Has(Row("Full Stack Developer", "Forth Digital", "Edinburgh"), Shows(phone, "Full Stack"));
+
+            phone.Do("row lstJobs 1");
+            var opened = phone.Do("screen");
+            Assert.Matches("opened: android.intent.action.VIEW https://www.acme-software.example/jobs/1001\\?src=jobportal&k=\\S+ .*customtab: save \\| Share", opened);
+            phone.Do("customtab action_next_job_button");
+            Has("opened: android.intent.action.VIEW https://www.techtalent.example/jobs/1022?src=jobportal", phone.Do("screen"));
+
+            phone.Do("back");
+            var home = Shows(phone, "tv_search_what");
+            Has("editview_what", home);
+            Has("[0] tv_search_what \"Developer\"", home);
+        }
+
+        [Fact]
+        public void AnEmptySearchStaysInTheFormWithoutAsking()
+        {
+            using var phone = SearchForm();
+            int Searches() => Regex.Matches(_server.Get("/records"), "page_view_log").Count;
+            var before = Searches();
+            phone.Do("enter what_Search");
+            var form = phone.Do("screen");
+            Has("what_Search ClearableEditText", form);
+            Has("lstJobs MvxRecyclerView rows 0", form);
+            Assert.DoesNotContain("dialog:", form);
+            Assert.Equal(before, Searches());
+        }
+
+        [Fact]
+        public void NoMatchShowsTheZeroResultAlertWithRelatedJobsThatCloses()
+        {
+            using var phone = SearchForm();
+            phone.Do("type what_Search astronaut");
+            phone.Do("type where_Search leeds");
+            phone.Do("enter where_Search");
+            var results = Shows(phone, "You have seen all");
+            Has("[0] job_alert_tv_title \"No jobs found for astronaut\"", results);
+            Has(Row("Delivery Driver", "Quickparcel", "Leeds"), results);
+            Has(Row("PHP Developer", "Yorkshire Web Works", "Leeds"), results);
+            Assert.DoesNotContain("Java Developer", results);
+
+            phone.Do("tap close_alert_serp");
+            Assert.DoesNotContain("No jobs found", phone.Do("screen"));
+        }
+
+        [Fact]
+        public void SavingFromTheTabAsksAnAnonymousUserToSignUpAndSharingSharesTheAdvert()
+        {
+            using var phone = SearchForm();
+            phone.Do("type where_Search glasgow");
+            phone.Do("enter where_Search");
+            Shows(phone, "You have seen all");
+            phone.Do("row lstJobs 1");
+            Has("glasgow-data.example/jobs/1012", phone.Do("screen"));
+            phone.Do("customtab save");
+            Has("toast: \"Sign up to save jobs\"", phone.Do("screen"));
+            phone.Do("customtab Share");
+            Assert.Matches("opened: android.intent.action.CHOOSER .*TEXT=https://www.glasgow-data.example/jobs/1012\\?", phone.Do("screen"));
+        }
+    }
+}
