@@ -32,6 +32,7 @@ namespace Stubs.Device
         public readonly List<string> Opened = new List<string>();
         public readonly ConditionalWeakTable<object, Dictionary<int, object>> Pages = new ConditionalWeakTable<object, Dictionary<int, object>>();
         readonly ConditionalWeakTable<object, Attached> attached = new ConditionalWeakTable<object, Attached>();
+        readonly ConditionalWeakTable<object, object> made = new ConditionalWeakTable<object, object>();
         readonly Dictionary<object, List<object>> managed = new Dictionary<object, List<object>>();
         Application application;
 
@@ -220,8 +221,8 @@ namespace Stubs.Device
         {
             var id = Reflect.Get(f, "Id") is int i ? i : 0;
             s.Container = id == 0 ? null : root?.FindViewById(id) as ViewGroup;
-            Reflect.Call(f, "OnAttach", activity);
-            Reflect.Call(f, "OnCreate", (Bundle)null);
+            // Created once; a fragment back from the back stack only gets its view again.
+            if (made.TryAdd(f, null)) { Reflect.Call(f, "OnAttach", activity); Reflect.Call(f, "OnCreate", (Bundle)null); }
             s.View = Reflect.Call(f, "OnCreateView", LayoutInflater.From(activity), s.Container, (Bundle)null) as View;
             if (s.View != null)
             {

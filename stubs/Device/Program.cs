@@ -76,8 +76,19 @@ namespace Stubs.Device
                     break;
                 case "push":
                     var push = new Intent("com.google.android.c2dm.intent.RECEIVE");
-                    foreach (var kv in w.Skip(1).Select(x => x.Split('=', 2))) push.PutExtra(kv[0], kv.Length > 1 ? kv[1] : "");
+                    string key = null;
+                    foreach (var x in w.Skip(1))
+                        if (x.Contains('=')) push.PutExtra(key = x.Split('=', 2)[0], x.Split('=', 2)[1]);
+                        else if (key != null) push.PutExtra(key, push.GetStringExtra(key) + " " + x);
+                        else push.PutExtra(x, "");
                     phone.Broadcast(push);
+                    break;
+                case "notification":
+                    global::Android.App.Notification n;
+                    lock (NotificationManager.Active)
+                        if (!NotificationManager.Active.TryGetValue(Number(1), out n)) throw new UserError("no notification " + w[1]);
+                        else if (n.AutoCancel) NotificationManager.Active.Remove(Number(1));
+                    n.ContentIntent?.Send();
                     break;
                 case "account":
                     Stubs.Android.DeviceAccounts.Set(Arg(1), Arg(2), w.Length > 3 ? w[3] : "", w.Length > 4 ? Rest(line, 4) : "");

@@ -591,8 +591,8 @@ namespace VALLAREN.UI.Droid.Views
         }
 
         // Sections are chosen by substrings of the link, and several can match; "home" and
-        // "profile" tabs are numbers 0 and 3, while "adverts", "confirmation" and password-reset
-        // links go to the router.
+        // "profile" tabs are numbers 0 and 3, while "adverts", "confirmation", password-reset,
+        // sign-up and sign-in links go to the router.
         public void OnSuccess(Java.Lang.Object result)
         {
             if (APP_URI.Contains("profile"))
@@ -633,7 +633,7 @@ namespace VALLAREN.UI.Droid.Views
                 ViewModel.ExternalCallRoutingCommand.Execute(APP_URI);
             }
             //Password Reset token URL
-            if (APP_URI.Contains("confirmation") || APP_URI.Contains("resetpassword"))
+            if (APP_URI.Contains("confirmation") || APP_URI.Contains("resetpassword") || APP_URI.Contains("signup") || APP_URI.Contains("signin"))
             {
                 ViewModel.ExternalCallRoutingCommand.Execute(APP_URI);
             }

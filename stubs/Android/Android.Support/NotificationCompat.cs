@@ -18,10 +18,11 @@ namespace Android.Support.V4.App
         {
             string title, text;
             PendingIntent contentIntent;
+            bool autoCancel;
 
             public Builder SetSmallIcon(int icon) => this;
             public Builder SetLargeIcon(Bitmap icon) => this;
-            public Builder SetAutoCancel(bool autoCancel) => this;
+            public Builder SetAutoCancel(bool autoCancel) { this.autoCancel = autoCancel; return this; }
             public Builder SetColor(int argb) => this;
             public Builder SetLights(int argb, int onMs, int offMs) => this;
             public Builder SetNumber(int number) => this;
@@ -30,7 +31,7 @@ namespace Android.Support.V4.App
             public Builder SetContentTitle(string title) { this.title = title; return this; }
             public Builder SetContentText(string text) { this.text = text; return this; }
             public Builder SetContentIntent(PendingIntent intent) { contentIntent = intent; return this; }
-            public Notification Build() => new Notification { Title = title, Text = text, ContentIntent = contentIntent };
+            public Notification Build() => new Notification { Title = title, Text = text, ContentIntent = contentIntent, AutoCancel = autoCancel };
         }
     }
 }

@@ -196,13 +196,13 @@ namespace Android.Support.V4.View
         public int OffscreenPageLimit { get; set; } = 1;
         public int PageMargin { get; set; }
 
-        // Setting another page tells the listeners, as the swipe or the tab does.
+        // Setting another page tells the listeners, as the swipe or the tab does; with no pages yet it is ignored.
         public int CurrentItem
         {
             get => currentItem;
             set
             {
-                if (value == currentItem) return;
+                if (value == currentItem || Adapter == null || Adapter.Count <= 0) return;
                 currentItem = value;
                 foreach (var listener in listeners.ToList()) listener.OnPageSelected(value);
             }

@@ -1,5 +1,5 @@
-// Stand-in for Gcm.Client (Google Cloud Messaging client): registration hands out a registration id;
-// the receiver passes the intents GCM delivers (registration, message) to the app's service.
+// Stand-in for Gcm.Client (Google Cloud Messaging client): registration hands out a registration id and
+// broadcasts it as GCM does; the receiver passes the intents GCM delivers (registration, message) to the app's service.
 using System;
 using Android.App;
 using Android.Content;
@@ -14,7 +14,11 @@ namespace Gcm.Client
 
         public static void CheckDevice(Context context) { }
         public static void CheckManifest(Context context) { }
-        public static void Register(Context context, params string[] senderIds) => registrationId = "gcm-" + Guid.NewGuid().ToString("N");
+        public static void Register(Context context, params string[] senderIds)
+        {
+            registrationId = "gcm-" + Guid.NewGuid().ToString("N");
+            context.SendBroadcast(new Intent("com.google.android.c2dm.intent.REGISTRATION").PutExtra("registration_id", registrationId));
+        }
         public static string GetRegistrationId(Context context) => registrationId;
         public static bool IsRegisteredOnServer(Context context) => registeredOnServer;
         public static void SetRegisteredOnServer(Context context, bool registered) => registeredOnServer = registered;

@@ -147,8 +147,8 @@ namespace MvvmCross.Droid.Support.V7.AppCompat
         }
     }
 
-    // Keeps what each fragment tag stands for; ShowFragment and CloseFragment change the fragments
-    // shown in a container.
+    // Keeps what each fragment tag stands for; ShowFragment puts a fragment in its container in place
+    // of the one there, CloseFragment takes it away.
     public class MvxCachingFragmentCompatActivity : MvxAppCompatActivity
     {
         public MvxCachingFragmentCompatActivity() { }
@@ -165,8 +165,7 @@ namespace MvvmCross.Droid.Support.V7.AppCompat
                 mvxFragment.ViewModel = viewModel;
             var transaction = SupportFragmentManager.BeginTransaction();
             OnBeforeFragmentChanging(info, transaction);
-            if (forceReplaceFragment) transaction.Replace(contentId, fragment, tag);
-            else transaction.Add(contentId, fragment, tag);
+            transaction.Replace(contentId, fragment, tag);
             if (forceAddToBackStack || info.AddToBackStack) transaction.AddToBackStack(tag);
             new Handler().Post(() => transaction.Commit());
         }

@@ -37,17 +37,35 @@ namespace VALLAREN.Tests.Jobs
             return http.GetStringAsync(server.Url + $"/uk.jobportal.example/api/oauth/jobseekers/{email}/searches").Result;
         }
 
-        // Signs up on the server with searches ("what|where"); the phone skips onboarding and opens the
-        // confirmation link. Returns the phone's data folder.
-        string SignedInPhone(string email, params string[] searches)
+        // Signs up on the server with searches ("what|where"); returns the mailed confirmation link.
+        string SignedUp(string email, params string[] searches)
         {
             Post($"/uk.jobportal.example/api/oauth/signup/{email}", Token(("grant_type", "authorization_code"), ("code", "test_code")), ("password", "secret1"));
             foreach (var s in searches) Post("/uk.jobportal.example/api/oauth/statement/add", UserToken(email), ("what", s.Split('|')[0]), ("where", s.Split('|')[1]));
-            var link = JsonDocument.Parse(server.Get("/outbox")).RootElement.EnumerateArray().Last(m => m.GetProperty("to").GetString() == email).GetProperty("link").GetString();
+            return JsonDocument.Parse(server.Get("/outbox")).RootElement.EnumerateArray().Last(m => m.GetProperty("to").GetString() == email).GetProperty("link").GetString();
+        }
+
+        // The phone skips onboarding and opens the confirmation link. Returns the phone's data folder.
+        string SignedInPhone(string email, params string[] searches)
+        {
+            var link = SignedUp(email, searches);
             using var phone = new Phone(server);
             phone.Do("tap onboarding_skip");
             phone.Do("open " + link);
             return phone.DataDir;
+        }
+
+        [Fact]
+        public void ConfirmingTheAccountByItsLinkShowsItOnTheProfileTabWithoutARestart()
+        {
+            var link = SignedUp("now@example.com");
+            using var phone = new Phone(server);
+            phone.Do("tap onboarding_skip");
+            phone.Do("row BottomBar 3");
+            phone.Do("open " + link);
+            phone.Do("back");
+            phone.Do("row BottomBar 3");
+            Assert.Contains("Email CustomTextView \"now@example.com\"", phone.Do("screen"));
         }
 
         [Fact]

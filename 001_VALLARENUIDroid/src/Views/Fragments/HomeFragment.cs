@@ -226,6 +226,8 @@ namespace VALLAREN.UI.Droid.Views.Fragments
 
                 _bottomBar.SetOnTabClickListener(this);
                 _bottomBar.IgnoreScalingResize = false;
+                // The page bound before the pager had its adapter (a deep link or push) is shown now.
+                ViewPager.SetPage(ViewModel.NumberPage);
                 // NumberPage 0 is the search page, which shows no toolbar; OnPageSelected keeps
                 // the same rule.
                 if (toolbar != null && ViewModel.NumberPage == 0)

@@ -127,6 +127,7 @@ namespace Android.App
     {
         public string Title, Text;
         public PendingIntent ContentIntent;
+        public bool AutoCancel;
     }
 
     public class NotificationManager : Java.Lang.Object
