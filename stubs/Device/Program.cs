@@ -62,7 +62,7 @@ namespace Stubs.Device
             switch (w[0])
             {
                 case "screen": break;
-                case "tap": screen.Tap(Arg(1), false); break;
+                case "tap": screen.Tap(Arg(1), false, w.Length > 2 && w[2] == "end"); break;
                 case "longtap": screen.Tap(Arg(1), true); break;
                 case "type": screen.Type(Arg(1), Rest(line, 2)); break;
                 case "enter": screen.Enter(Arg(1)); break;

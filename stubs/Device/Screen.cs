@@ -149,13 +149,26 @@ namespace Stubs.Device
             return found ?? throw new UserError("no view " + id + " on screen");
         }
 
-        public void Tap(string id, bool longTap)
+        public void Tap(string id, bool longTap, bool end = false)
         {
             var dialog = Dialog.Showing.LastOrDefault() as AlertDialog;
             if (dialog != null && id.StartsWith("button") && int.TryParse(id.Substring(6), out var which)) { dialog.Click(-which); return; }
             var v = Find(id);
             if (longTap) { if (Reflect.Call(v, "PerformLongClick") == null) throw new UserError(id + " takes no long tap"); }
-            else v.PerformClick();
+            else if (!Touch(v, end)) v.PerformClick();
+        }
+
+        // A view that listens to touches sees one go down and up at its centre, or its right end; for
+        // that the device lays it across the screen (1080 px) with 48 px compound drawables. A touch
+        // not taken ends in a click.
+        static bool Touch(View v, bool end)
+        {
+            if (Reflect.Get(v, "Touch") == null && Reflect.Get(v, "onTouch") == null) return false;
+            if (v.Right == 0) v.Right = v.Width = 1080;
+            foreach (var d in (v as TextView)?.GetCompoundDrawables() ?? new global::Android.Graphics.Drawables.Drawable[0])
+                if (d != null && d.Bounds.Width() <= 0) d.SetBounds(0, 0, 48, 48);
+            var x = end ? v.Right - 1 : v.Right / 2;
+            return v.DispatchTouchEvent(new MotionEvent(MotionEventActions.Down, x, 10)) | v.DispatchTouchEvent(new MotionEvent(MotionEventActions.Up, x, 10));
         }
 
         public void Type(string id, string text)

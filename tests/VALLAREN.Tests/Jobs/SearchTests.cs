@@ -90,6 +90,30 @@ namespace VALLAREN.Tests.Jobs
             Assert.DoesNotContain("No jobs found", phone.Do("screen"));
         }
 
+        // The filter icon at the title's right end: by date within 200 mi of Edinburgh, the newer Manchester
+        // advert comes before the Edinburgh one (the server's relevance would put the title match first).
+        [Fact]
+        public void TheFilterSortsByDateWithinADistanceAndApplyingReturnsToTheResults()
+        {
+            using var phone = SearchForm();
+            phone.Do("type what_Search software");
+            phone.Do("type where_Search edinburgh");
+            phone.Do("enter where_Search");
+            Assert.DoesNotContain("Frontend Developer", Shows(phone, "You have seen all"));
+            phone.Do("tap action_bar_edittext end");
+            var filter = phone.Do("screen");
+            Has("radio_relevance RadioButton \"Relevance\" checked", filter);
+            Has("km TextView \"MI\"", filter);
+            phone.Do("tap radio_date");
+            phone.Do("type seekbar_value 200");
+            phone.Do("tap filter_button");
+            var results = Shows(phone, "\"Edinburgh\", adapter_advert_date");
+            Assert.DoesNotContain("filter_button", results);
+            var manchester = results.IndexOf(Row("Frontend Developer", "Acme Software", "Manchester"));
+            Assert.True(manchester > 0 && manchester < results.IndexOf(Row("Software Engineer", "Edinburgh Digital", "Edinburgh")), results);
+            Assert.DoesNotContain(Row("Java Developer", "Acme Software", "London"), results);
+        }
+
         [Fact]
         public void SavingFromTheTabAsksAnAnonymousUserToSignUpAndSharingSharesTheAdvert()
         {

@@ -974,11 +974,9 @@ namespace VALLAREN.UI.Droid.Views.Fragments
         void ActionBarEditText_Touch(object sender, View.TouchEventArgs e)
         {
             if (e.Event.Action == MotionEventActions.Down) {
-                // The left side works out to Right + width, because width * 2 - width = width. For
-                // example, Right = 1000 and a 48 px filter icon give a threshold of 1048. A touch
-                // at or beyond it opens filters, and any other touch opens the search form.
+                // A touch on the filter icon at the right end opens filters, and any other touch
+                // opens the search form.
                 if (e.Event.RawX >= (ActionBarEditText.Right
-                                     + ActionBarEditText.GetCompoundDrawables()[2].Bounds.Width() * 2
                                      - ActionBarEditText.GetCompoundDrawables()[2].Bounds.Width()))
                 {
                     ViewModel.GoToFilterCommand.Execute();

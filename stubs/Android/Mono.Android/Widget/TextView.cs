@@ -155,5 +155,12 @@ namespace Android.Widget
     {
         public RadioButton(Context context) : base(context, null) { }
         public RadioButton(Context context, IAttributeSet attrs) : base(context, attrs) { }
+        // A click checks it (never unchecks); its RadioGroup unchecks the others.
+        public override void Toggle()
+        {
+            if (Checked) return;
+            Checked = true;
+            if (Parent is RadioGroup g) for (int i = 0; i < g.ChildCount; i++) if (g.GetChildAt(i) is RadioButton b && b != this) b.Checked = false;
+        }
     }
 }
