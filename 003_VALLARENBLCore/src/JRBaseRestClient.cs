@@ -349,6 +349,8 @@ namespace VALLAREN.BL.Core
             return response;
         }
 
+        static readonly SemaphoreSlim _subscribeLock = new SemaphoreSlim(1, 1);
+
         /// <summary>
         /// Get a Jobseeker if exists, if doesnt exist creates it, persist it and return it
         /// It uses the Url for native apps
@@ -356,20 +358,30 @@ namespace VALLAREN.BL.Core
         /// <returns>The jobseeker.</returns>
         public virtual async Task<JobSeeker> GetOrSubscribeJobseeker(string country, string referrer = null)
         {
-            JobSeeker oJobseeker = await RepositoryFactory.GetJobSeekerRepository().GetJobSeekerByCountry(country).ConfigureAwait(false);
-
-            // The remote subscription runs only when no jobseeker is stored locally for the
-            // country.
-            JobSeeker retJobseeker = oJobseeker ?? await SubscribeUserRemotely(country, referrer, new JobSeeker(), "").ConfigureAwait(false);
-
-            // The push token is registered once per jobseeker. NotificationSynchronized stops
-            // repeat registration on later calls.
-            if (!string.IsNullOrEmpty(DeviceInfo.DeviceTokenForPush) && retJobseeker != null && !retJobseeker.NotificationSynchronized)
+            // The search and its promoted list ask at the same time; one at a time, so a first use
+            // subscribes one anonymous jobseeker rather than one each.
+            await _subscribeLock.WaitAsync().ConfigureAwait(false);
+            try
             {
-                await SendDataToJR(retJobseeker, country, DeviceInfo.DeviceTokenForPush, DeviceInfo.Platform);
-            }
+                JobSeeker oJobseeker = await RepositoryFactory.GetJobSeekerRepository().GetJobSeekerByCountry(country).ConfigureAwait(false);
 
-            return retJobseeker;
+                // The remote subscription runs only when no jobseeker is stored locally for the
+                // country.
+                JobSeeker retJobseeker = oJobseeker ?? await SubscribeUserRemotely(country, referrer, new JobSeeker(), "").ConfigureAwait(false);
+
+                // The push token is registered once per jobseeker. NotificationSynchronized stops
+                // repeat registration on later calls.
+                if (!string.IsNullOrEmpty(DeviceInfo.DeviceTokenForPush) && retJobseeker != null && !retJobseeker.NotificationSynchronized)
+                {
+                    await SendDataToJR(retJobseeker, country, DeviceInfo.DeviceTokenForPush, DeviceInfo.Platform);
+                }
+
+                return retJobseeker;
+            }
+            finally
+            {
+                _subscribeLock.Release();
+            }
         }
 
         public virtual async Task<JobSeeker> GetJobseeker(string country)
