@@ -1,7 +1,4 @@
-using System.Collections.Generic;
 using System.Linq;
-using System.Net.Http;
-using System.Net.Http.Headers;
 using System.Text.Json;
 using Xunit;
 
@@ -12,28 +9,11 @@ namespace VALLAREN.Tests.Jobs
         readonly Server _server;
         public AccountTests(Server server) { _server = server; }
 
-        const string Oauth = "/uk.jobportal.example/api/oauth";
-
-        // The last link mailed to that address.
-        string Link(string to) => JsonDocument.Parse(_server.Get("/outbox")).RootElement.EnumerateArray()
-            .Last(m => m.GetProperty("to").GetString() == to).GetProperty("link").GetString();
-
-        string Post(string path, string token, params (string, string)[] form)
-        {
-            using var http = new HttpClient();
-            var request = new HttpRequestMessage(HttpMethod.Post, _server.Url + Oauth + path) { Content = new FormUrlEncodedContent(form.ToDictionary(f => f.Item1, f => f.Item2)) };
-            if (token != null) request.Headers.Authorization = new AuthenticationHeaderValue("Bearer", token);
-            return http.Send(request).Content.ReadAsStringAsync().Result;
-        }
-
-        string Token(params (string, string)[] grant) =>
-            JsonDocument.Parse(Post("/token", null, grant.Append(("client_id", "test_id")).ToArray())).RootElement.GetProperty("access_token").GetString();
-
         // A confirmed e-mail account made on the server, as another phone would have made it.
         void Account(string email, string password)
         {
-            Post("/signup/" + email, Token(("grant_type", "authorization_code"), ("code", "test_code")), ("password", password));
-            Post("/jobseekers/confirmation", Token(("grant_type", "password"), ("username", email), ("password", password)), ("token", Link(email).Split("token=")[1]));
+            var link = _server.SignUp(email, password);
+            _server.Post(Server.Oauth + "/jobseekers/confirmation", _server.UserToken(email, password), ("token", link.Split("token=")[1]));
         }
 
         static string SignIn(Phone phone, string email, string password)
@@ -57,7 +37,7 @@ namespace VALLAREN.Tests.Jobs
                 phone.Do("tap signUp_btnDescrIn");
                 Assert.Contains("confirmEmail_txtTitle CustomTextView \"Check your e-mail\"", phone.Do("screen"));
 
-                var link = Link("ann@example.com");
+                var link = _server.Mail("ann@example.com");
                 Assert.StartsWith("https://uk.landerex.example/confirmation?token=", link);
                 phone.Do("open " + link);
                 Assert.Contains("description CustomTextView \"Your e-mail address is confirmed.\"", phone.Do("screen"));
@@ -99,7 +79,7 @@ namespace VALLAREN.Tests.Jobs
                 phone.Do("tap checkButton");
                 Assert.Contains("\"We have sent you an e-mail with a link to reset your password.\"", phone.Do("screen"));
 
-                phone.Do("open " + Link("bob@example.com"));
+                phone.Do("open " + _server.Mail("bob@example.com"));
                 Assert.Contains("title CustomTextView \"Choose a new password\"", phone.Do("screen"));
                 phone.Do("type password abc");
                 phone.Do("tap submit");

@@ -1,8 +1,5 @@
 using System.IO;
 using System.Linq;
-using System.Net.Http;
-using System.Net.Http.Headers;
-using System.Text.Json;
 using Xunit;
 
 namespace VALLAREN.Tests.Jobs
@@ -13,37 +10,15 @@ namespace VALLAREN.Tests.Jobs
         readonly Server server;
         public AlertTests(Server server) { this.server = server; }
 
-        const string Oauth = "/uk.jobportal.example/api/oauth";
-
-        string Post(string path, string token, params (string, string)[] form)
-        {
-            using var http = new HttpClient();
-            var request = new HttpRequestMessage(HttpMethod.Post, server.Url + path) { Content = new FormUrlEncodedContent(form.ToDictionary(f => f.Item1, f => f.Item2)) };
-            if (token != null) request.Headers.Authorization = new AuthenticationHeaderValue("Bearer", token);
-            return http.Send(request).Content.ReadAsStringAsync().Result;
-        }
-
-        string Token(params (string, string)[] form) =>
-            JsonDocument.Parse(Post(Oauth + "/token", null, form)).RootElement.GetProperty("access_token").GetString();
-
         // Signs up on the server with searches ("what|where"); returns the last link mailed to it.
-        string Account(string email, params string[] searches)
-        {
-            Post($"{Oauth}/signup/{email}", Token(("grant_type", "authorization_code"), ("code", "test_code")), ("password", "secret1"));
-            var token = Token(("grant_type", "password"), ("username", email), ("password", "secret1"));
-            foreach (var s in searches) Post(Oauth + "/statement/add", token, ("what", s.Split('|')[0]), ("where", s.Split('|')[1]));
-            return Mail(email);
-        }
-
-        string Mail(string to) => JsonDocument.Parse(server.Get("/outbox")).RootElement.EnumerateArray()
-            .Last(m => m.GetProperty("to").GetString() == to).GetProperty("link").GetString();
+        string Account(string email, params string[] searches) => server.SignUp(email, "secret1", searches);
 
         [Fact]
         public void JobAlertMailLinkOpensTheResultsOfTheSavedSearch()
         {
             Account("alert@example.com", "pilot|Leeds", "nurse|Manchester");
-            Post("/jobalerts/run", null);
-            var link = Mail("alert@example.com");
+            server.Post("/jobalerts/run", null);
+            var link = server.Mail("alert@example.com");
             using var phone = new Phone(server);
             phone.Do("tap onboarding_skip");
             phone.Do("open " + link);

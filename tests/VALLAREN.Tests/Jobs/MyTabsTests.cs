@@ -1,9 +1,7 @@
 using System;
-using System.Collections.Generic;
 using System.Linq;
 using System.Net.Http;
 using System.Net.Http.Headers;
-using System.Text.Json;
 using System.Text.RegularExpressions;
 using Xunit;
 
@@ -17,33 +15,15 @@ namespace VALLAREN.Tests.Jobs
         readonly Server server;
         public MyTabsTests(Server server) { this.server = server; }
 
-        string Post(string path, string token, params (string, string)[] form)
-        {
-            using var http = new HttpClient();
-            var request = new HttpRequestMessage(HttpMethod.Post, server.Url + path) { Content = new FormUrlEncodedContent(form.Select(f => new KeyValuePair<string, string>(f.Item1, f.Item2))) };
-            if (token != null) request.Headers.Authorization = new AuthenticationHeaderValue("Bearer", token);
-            return http.SendAsync(request).Result.Content.ReadAsStringAsync().Result;
-        }
-
-        string Token(params (string, string)[] form) =>
-            JsonDocument.Parse(Post("/uk.jobportal.example/api/oauth/token", null, form)).RootElement.GetProperty("access_token").GetString();
-
-        string UserToken(string email) => Token(("grant_type", "password"), ("username", email), ("password", "secret1"));
-
         string Searches(string email)
         {
             using var http = new HttpClient();
-            http.DefaultRequestHeaders.Authorization = new AuthenticationHeaderValue("Bearer", UserToken(email));
-            return http.GetStringAsync(server.Url + $"/uk.jobportal.example/api/oauth/jobseekers/{email}/searches").Result;
+            http.DefaultRequestHeaders.Authorization = new AuthenticationHeaderValue("Bearer", server.UserToken(email));
+            return http.GetStringAsync(server.Url + $"{Server.Oauth}/jobseekers/{email}/searches").Result;
         }
 
         // Signs up on the server with searches ("what|where"); returns the mailed confirmation link.
-        string SignedUp(string email, params string[] searches)
-        {
-            Post($"/uk.jobportal.example/api/oauth/signup/{email}", Token(("grant_type", "authorization_code"), ("code", "test_code")), ("password", "secret1"));
-            foreach (var s in searches) Post("/uk.jobportal.example/api/oauth/statement/add", UserToken(email), ("what", s.Split('|')[0]), ("where", s.Split('|')[1]));
-            return JsonDocument.Parse(server.Get("/outbox")).RootElement.EnumerateArray().Last(m => m.GetProperty("to").GetString() == email).GetProperty("link").GetString();
-        }
+        string SignedUp(string email, params string[] searches) => server.SignUp(email, "secret1", searches);
 
         // The phone skips onboarding and opens the confirmation link. Returns the phone's data folder.
         string SignedInPhone(string email, params string[] searches)
@@ -72,7 +52,7 @@ namespace VALLAREN.Tests.Jobs
         public void MySearchesShowsTheAccountsSearchesWithNewJobsAndDeletingOneRemovesItOnTheServer()
         {
             var dir = SignedInPhone("searches@example.com", "nurse|Manchester", "pilot|Leeds");
-            Post("/jobalerts/run", null);
+            server.Post("/jobalerts/run", null);
             using var phone = new Phone(server, dir);
             phone.Do("row BottomBar 1");
             var tab = phone.Do("screen");

@@ -5,9 +5,11 @@ using System.IO;
 using System.Linq;
 using System.Net;
 using System.Net.Http;
+using System.Net.Http.Headers;
 using System.Net.Sockets;
 using System.Reflection;
 using System.Text;
+using System.Text.Json;
 using System.Threading;
 using Xunit;
 
@@ -40,6 +42,35 @@ namespace VALLAREN.Tests.Jobs
         }
 
         public string Get(string path) => new HttpClient().GetStringAsync(Url + path).Result;
+
+        public const string Oauth = "/uk.jobportal.example/api/oauth";
+
+        public string Post(string path, string token, params (string, string)[] form)
+        {
+            using var http = new HttpClient();
+            var request = new HttpRequestMessage(HttpMethod.Post, Url + path) { Content = new FormUrlEncodedContent(form.ToDictionary(f => f.Item1, f => f.Item2)) };
+            if (token != null) request.Headers.Authorization = new AuthenticationHeaderValue("Bearer", token);
+            return http.Send(request).Content.ReadAsStringAsync().Result;
+        }
+
+        public string Token(params (string, string)[] grant) =>
+            JsonDocument.Parse(Post(Oauth + "/token", null, grant)).RootElement.GetProperty("access_token").GetString();
+
+        public string UserToken(string email, string password = "secret1") =>
+            Token(("grant_type", "password"), ("username", email), ("password", password));
+
+        // The last link mailed to that address.
+        public string Mail(string to) => JsonDocument.Parse(Get("/outbox")).RootElement.EnumerateArray()
+            .Last(m => m.GetProperty("to").GetString() == to).GetProperty("link").GetString();
+
+        // An e-mail account signed up on the server with saved searches ("what|where"), as another
+        // phone would make it; returns the link mailed to it.
+        public string SignUp(string email, string password, params string[] searches)
+        {
+            Post($"{Oauth}/signup/{email}", Token(("grant_type", "authorization_code"), ("code", "test_code")), ("password", password));
+            foreach (var s in searches) Post(Oauth + "/statement/add", UserToken(email, password), ("what", s.Split('|')[0]), ("where", s.Split('|')[1]));
+            return Mail(email);
+        }
 
         internal static Process Run(string project, string args, IDictionary<string, string> env)
         {
