@@ -25,13 +25,23 @@ namespace Plugin.Settings
         public static ISettings Current { get; } = new FileSettings();
     }
 
-    /// <summary>Values are kept as strings in "settings.json" under VALLAREN_DEVICE_DIR (default ".device"), read on each call.</summary>
+    /// <summary>Values are kept as strings in "settings.json" under VALLAREN_DEVICE_DIR (default ".device"), read when that folder changes.</summary>
     public class FileSettings : ISettings
     {
         static string FilePath => Path.GetFullPath(Path.Combine(Environment.GetEnvironmentVariable("VALLAREN_DEVICE_DIR") ?? ".device", "settings.json"));
 
-        Dictionary<string, string> Load() =>
-            File.Exists(FilePath) ? JsonConvert.DeserializeObject<Dictionary<string, string>>(File.ReadAllText(FilePath)) : new Dictionary<string, string>();
+        string _loadedPath;
+        Dictionary<string, string> _values;
+
+        Dictionary<string, string> Load()
+        {
+            if (_loadedPath != FilePath)
+            {
+                _loadedPath = FilePath;
+                _values = File.Exists(_loadedPath) ? JsonConvert.DeserializeObject<Dictionary<string, string>>(File.ReadAllText(_loadedPath)) : new Dictionary<string, string>();
+            }
+            return _values;
+        }
 
         T Get<T>(string key, T defaultValue, Func<string, T> parse)
         {
