@@ -448,7 +448,11 @@ namespace VALLAREN.BL.Core
                 }
                 TrackingPageView(resultNumber, pageUUID, items[0].VisitUUID, items[0].PostgresId, searchUrl, user).ConfigureAwait(false);
                 var multiTemplateListLocal = ViewModel.AdvertMultiTemplateList;
-                ViewModel.LocalyticsLogWithObjectParameter(LocalyticsEnum.ResultsPageView.ToString(), new LocalyticsAdvertListParameters() { What = ViewModel.Parameters.What, Where = ViewModel.Parameters.Where, Distance = ViewModel.Parameters.Distance, PromotedDisplayed = multiTemplateListLocal.Any(x => x.Type == MultiItemTemplateModel.MultiItemTemplate.PromotedView), SortBy = ViewModel.Parameters.SortBy, Source = ViewModel.Parameters.SourceMedium.ToLower(), ZeroResultDisplayed = multiTemplateListLocal.Any(x => x.Type == MultiItemTemplateModel.MultiItemTemplate.ZeroResultView) });
+                // The rows are added on the main thread, so the list is read there, after them.
+                MvxSingleton<IMvxMainThreadDispatcher>.Instance.RequestMainThreadAction(() =>
+                {
+                    ViewModel.LocalyticsLogWithObjectParameter(LocalyticsEnum.ResultsPageView.ToString(), new LocalyticsAdvertListParameters() { What = ViewModel.Parameters.What, Where = ViewModel.Parameters.Where, Distance = ViewModel.Parameters.Distance, PromotedDisplayed = multiTemplateListLocal.Any(x => x.Type == MultiItemTemplateModel.MultiItemTemplate.PromotedView), SortBy = ViewModel.Parameters.SortBy, Source = ViewModel.Parameters.SourceMedium.ToLower(), ZeroResultDisplayed = multiTemplateListLocal.Any(x => x.Type == MultiItemTemplateModel.MultiItemTemplate.ZeroResultView) });
+                });
             }
             MvxSingleton<IMvxMainThreadDispatcher>.Instance.RequestMainThreadAction(() =>
             {
@@ -508,11 +512,14 @@ namespace VALLAREN.BL.Core
 
             // If the list is still short after this page (6 rows or fewer) the next page is
             // requested at once so the screen fills; the 500 ms guard in LoadMoreAdverts still
-            // applies.
-            if (items != null && links != null && links.next != null && ViewModel.AdvertMultiTemplateList.Count <= 6)
+            // applies. The count is read on the main thread, once this page's rows are in.
+            MvxSingleton<IMvxMainThreadDispatcher>.Instance.RequestMainThreadAction(() =>
             {
-                LoadMoreAdverts();
-            }
+                if (items != null && links != null && links.next != null && ViewModel.AdvertMultiTemplateList.Count <= 6)
+                {
+                    LoadMoreAdverts();
+                }
+            });
 
             Mvx.Resolve<IProgressLoader>().Dismiss();
         }

@@ -105,7 +105,16 @@ namespace Stubs.Device
             var text = extras == null ? "" : string.Join(" ", extras.KeySet().OrderBy(k => k).Select(k => k + "=" + Show(extras.Get(k))));
             var tab = Type.GetType("Android.Support.CustomTabs.CustomTabsIntent, Stubs.Android")?.GetProperty("Shown")?.GetValue(null);
             if (tab != null && Reflect.Get(tab, "Intent") == intent && Reflect.Get(tab, "Actions") is System.Collections.IDictionary actions)
+            {
                 text = (text + " customtab: " + string.Join(" | ", actions.Keys.Cast<object>())).Trim();
+                // The bottom toolbar: its layout with the texts the app set.
+                if (Reflect.Get(tab, "Session") is object session && Reflect.Get(session, "SecondaryToolbarViews") is RemoteViews bar)
+                {
+                    var view = Inflation.Inflate(Application.Context, bar.LayoutId, null);
+                    foreach (var t in bar.Texts) ((TextView)view.FindViewById(t.Key)).Text = t.Value;
+                    text += " bar: " + Screen.RowText(view);
+                }
+            }
             return $"opened: {intent.Action} {intent.Data} {text}".TrimEnd();
         }
 

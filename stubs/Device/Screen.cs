@@ -120,7 +120,7 @@ namespace Stubs.Device
         // The rows of a list: its children, laid out by the device.
         static IEnumerable<View> Rows(View v) => Enumerable.Range(0, ((ViewGroup)v).ChildCount).Select(((ViewGroup)v).GetChildAt);
 
-        static string RowText(View row)
+        internal static string RowText(View row)
         {
             var parts = new List<string>();
             void Walk(View x)

@@ -49,7 +49,8 @@ namespace VALLAREN.Tests.Jobs
 
             phone.Do("row lstJobs 1");
             var opened = phone.Do("screen");
-            Assert.Matches("opened: android.intent.action.VIEW https://www.acme-software.example/jobs/1001\\?src=jobportal&k=\\S+ .*customtab: save \\| Share", opened);
+            Assert.Matches("opened: android.intent.action.VIEW https://www.acme-software.example/jobs/1001\\?src=jobportal&k=\\S+ .*customtab: save \\| Share"
+                + " bar: company_text_view \"Techtalent Academy\", tittle_text_view \"Java Developer Bootcamp Graduate\", location_text_view \"London\"", opened);
             phone.Do("customtab action_next_job_button");
             Has("opened: android.intent.action.VIEW https://www.techtalent.example/jobs/1022?src=jobportal", phone.Do("screen"));
 
@@ -112,6 +113,32 @@ namespace VALLAREN.Tests.Jobs
             var manchester = results.IndexOf(Row("Frontend Developer", "Acme Software", "Manchester"));
             Assert.True(manchester > 0 && manchester < results.IndexOf(Row("Software Engineer", "Edinburgh Digital", "Edinburgh")), results);
             Assert.DoesNotContain(Row("Java Developer", "Acme Software", "London"), results);
+        }
+
+        // A distance that leaves no result shows the filter's card: its buttons remove the filter or open it again.
+        [Fact]
+        public void AFilterThatFindsNothingShowsItsCardWhoseButtonsRemoveOrModifyIt()
+        {
+            using var phone = SearchForm();
+            phone.Do("type what_Search plumber");
+            phone.Do("type where_Search bristol");
+            phone.Do("enter where_Search");
+            Shows(phone, "RELATED JOBS");
+            phone.Do("tap action_bar_edittext end");
+            phone.Do("tap radio_date");
+            phone.Do("type seekbar_value 10");
+            phone.Do("tap filter_button");
+            var card = Shows(phone, "remove_filter_btn");
+            Has("[0] job_alert_tv_title \"No jobs within this distance\", job_alert_tv_body \"Try a larger distance or remove the filter.\", remove_filter_btn \"Remove filter\", modify_filter_btn \"Edit filter\"", card);
+            Assert.DoesNotContain("Web Developer", card);
+
+            phone.Do("tap modify_filter_btn");
+            Has("radio_date RadioButton \"Date\" checked", phone.Do("screen"));
+            phone.Do("back");
+            phone.Do("tap remove_filter_btn");
+            var results = Shows(phone, "Web Developer");
+            Has(Row("Web Developer", "Bristol Pixel", "Bristol"), results);
+            Assert.DoesNotContain("remove_filter_btn", results);
         }
 
         [Fact]
