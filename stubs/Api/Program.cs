@@ -77,7 +77,7 @@ object R(Acc a) => new
     jobSeekerSearches = a.Searches.Select(s => new { what = s.What, where = s.Where, radius = s.Radius }).ToList()
 };
 
-// Adverts of a country matching every word of `what` in title or company, and `where` in the location or,
+// Adverts of a country, not ended, matching every word of `what` in title or company, and `where` in the location or,
 // with a distance ("15km", "10mi", or a number in the country's unit), within that radius of the place.
 List<Advert> Match(string cc, string what, string where, string distance, bool promoted)
 {
@@ -86,7 +86,7 @@ List<Advert> Match(string cc, string what, string where, string distance, bool p
     var km = m.Success ? double.Parse(m.Groups[1].Value, CultureInfo.InvariantCulture)
         * (m.Groups[2].Value == "km" || m.Groups[2].Value == "" && cc is not ("uk" or "us" or "ie") ? 1 : 1.609344) : -1;
     var from = At(cc, where);
-    return adverts.Where(a => a.Country == cc && (a.Type == "PROMOTED") == promoted
+    return adverts.Where(a => a.Country == cc && (a.Type == "PROMOTED") == promoted && a.End >= DateTime.Today
         && words.All(w => Has(a.Title, w) || Has(a.Company, w))
         && (string.IsNullOrEmpty(where) || Has(a.Location, where) || from != null && At(cc, a.Location) is { } p && p.Km(from) <= km)).ToList();
 }
@@ -100,7 +100,7 @@ object Res(Advert a, long? saved = null) => new
 {
     id = a.Id.ToString(), advertId = a.Id.ToString(), title = a.Title, company = a.Company, website = a.Website, url = a.Url,
     location = a.Location, advert_type = a.Type, website_category = a.Category, publish_date = a.Pub.ToString("yyyyMMdd"),
-    import_date = a.Imp.ToString("yyyyMMdd"), saved = saved?.ToString(), expired = false
+    import_date = a.Imp.ToString("yyyyMMdd"), saved = saved?.ToString(), expired = a.End < DateTime.Today
 };
 IResult Serp(HttpContext c, bool promoted)
 {
@@ -367,11 +367,12 @@ app.MapPost("/jobalerts/run", () =>
 
 app.Run();
 
-// Published and Imported are days before today.
-record Advert(long Id, string Title, string Company, string Location, string Country, string Type, string Category, string Website, string Url, int Published, int Imported)
+// Published and Imported are days before today, Ends days after it (a past end: the advert has expired).
+record Advert(long Id, string Title, string Company, string Location, string Country, string Type, string Category, string Website, string Url, int Published, int Imported, int Ends)
 {
     public DateTime Pub => DateTime.Today.AddDays(-Published);
     public DateTime Imp => DateTime.Today.AddDays(-Imported);
+    public DateTime End => DateTime.Today.AddDays(Ends);
 }
 record Place(string Name, double Lat, double Lon)
 {

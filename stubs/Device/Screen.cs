@@ -78,6 +78,7 @@ namespace Stubs.Device
             var id = Id(v);
             string text = null;
             if (v is TextView tv) text = !string.IsNullOrEmpty(tv.Text) ? Quote(tv.Text) : !string.IsNullOrEmpty(tv.Hint) ? "hint " + Quote(tv.Hint) : null;
+            if (v is global::Android.Webkit.WebView web && web.Url != null) text = "url " + web.Url;
             if (v is TextInputLayout til && ((string.IsNullOrEmpty(til.Hint) ? "" : "hint " + Quote(til.Hint)) + (til.ErrorEnabled ? " error " + Quote(til.Error) : "")).Trim() is var t && t != "") text = t;
             var more = (v.Enabled ? "" : " disabled") + (v is CompoundButton cb && cb.Checked ? " checked" : "") + Items(v);
             if (v is ViewPager pager) more += $" page {pager.CurrentItem}";

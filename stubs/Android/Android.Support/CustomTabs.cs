@@ -76,8 +76,10 @@ namespace Android.Support.CustomTabs
     {
         internal CustomTabsClient() { }
 
-        // The device's browser serves custom tabs: the connection is told at once.
-        public static string GetPackageName(Context context, IList<string> packages) => "com.android.browser";
+        // The device's browser serves custom tabs, unless the phone is started with VALLAREN_NO_CUSTOM_TABS
+        // (no browser on it does); the connection is told at once.
+        public static string GetPackageName(Context context, IList<string> packages) =>
+            string.IsNullOrEmpty(System.Environment.GetEnvironmentVariable("VALLAREN_NO_CUSTOM_TABS")) ? "com.android.browser" : null;
 
         public static bool BindCustomTabsService(Context context, string packageName, CustomTabsServiceConnection connection)
         {

@@ -88,10 +88,12 @@ namespace VALLAREN.Tests.Jobs
         readonly Process _process;
         public readonly string DataDir;
 
-        public Phone(Server server, string dataDir = null)
+        public Phone(Server server, string dataDir = null, bool customTabs = true)
         {
             DataDir = dataDir ?? Directory.CreateTempSubdirectory("vallaren-device").FullName;
-            _process = Server.Run("stubs/Device", "", new Dictionary<string, string> { ["VALLAREN_DEVICE_DIR"] = DataDir, ["VALLAREN_API"] = server.Url });
+            var env = new Dictionary<string, string> { ["VALLAREN_DEVICE_DIR"] = DataDir, ["VALLAREN_API"] = server.Url };
+            if (!customTabs) env["VALLAREN_NO_CUSTOM_TABS"] = "1";
+            _process = Server.Run("stubs/Device", "", env);
         }
 
         // Sends a command and returns its answer: the lines up to the empty line, analytics left out.

@@ -19,7 +19,7 @@ namespace VALLAREN.Tests.Jobs
         }
 
         // The screen once it shows `text`: rows arrive one by one, and a busy machine may answer between them.
-        static string Shows(Phone phone, string text)
+        internal static string Shows(Phone phone, string text)
         {
             var screen = phone.Do("screen");
             for (int i = 0; i < 60 && !screen.Contains(text); i++) { Thread.Sleep(500); screen = phone.Do("screen"); }
