@@ -159,12 +159,13 @@ namespace Stubs.Device
             else if (!Touch(v, end)) v.PerformClick();
         }
 
-        // A view that listens to touches sees one go down and up at its centre, or its right end; for
+        // A view that listens to touches (or a text with links) sees one go down and up at its centre, or its right end; for
         // that the device lays it across the screen (1080 px) with 48 px compound drawables. A touch
         // not taken ends in a click.
         static bool Touch(View v, bool end)
         {
-            if (Reflect.Get(v, "Touch") == null && Reflect.Get(v, "onTouch") == null) return false;
+            if (Reflect.Get(v, "Touch") == null && Reflect.Get(v, "onTouch") == null
+                && !(v is TextView { MovementMethod: global::Android.Text.Method.LinkMovementMethod })) return false;
             if (v.Right == 0) v.Right = v.Width = 1080;
             foreach (var d in (v as TextView)?.GetCompoundDrawables() ?? new global::Android.Graphics.Drawables.Drawable[0])
                 if (d != null && d.Bounds.Width() <= 0) d.SetBounds(0, 0, 48, 48);

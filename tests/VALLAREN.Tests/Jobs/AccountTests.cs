@@ -46,6 +46,38 @@ namespace VALLAREN.Tests.Jobs
                 Assert.Contains("Email CustomTextView \"ann@example.com\"", SignIn(phone, "ann@example.com", "secret1"));
         }
 
+        // Unconfirmed, the profile tab resends the confirmation to the account's address; that link confirms it.
+        [Fact]
+        public void TheProfilesResendEmailMailsTheConfirmationAgain()
+        {
+            using var phone = new Phone(_server);
+            phone.Do("tap onboarding_signup");
+            phone.Do("type signUp_txtInputLayoutEmail dan@example.com");
+            phone.Do("type signIn_txtInputLayoutPassword secret1");
+            phone.Do("tap signUp_btnDescrIn");
+            phone.Do("tap confirmEmail_close");
+            phone.Do("row BottomBar 3");
+            Assert.Contains("ResendEmailConfirmationText CustomButtonView \"Resend e-mail\"", phone.Do("screen"));
+            int Mails() => JsonDocument.Parse(_server.Get("/outbox")).RootElement.EnumerateArray().Count(m => m.GetProperty("to").GetString() == "dan@example.com");
+            Assert.Equal(1, Mails());
+            phone.Do("tap ResendEmailConfirmationText");
+            Assert.Contains("confirmEmail_txtTitle CustomTextView \"Check your e-mail\"", phone.Do("screen"));
+            Assert.Equal(2, Mails());
+            phone.Do("open " + _server.Mail("dan@example.com"));
+            Assert.Contains("description CustomTextView \"Your e-mail address is confirmed.\"", phone.Do("screen"));
+        }
+
+        [Fact]
+        public void TheSignSheetsTermsLinkOpensTheTermsAndBackReturns()
+        {
+            using var phone = new Phone(_server);
+            phone.Do("tap onboarding_signup");
+            phone.Do("tap textView_baseHomeView_disclaimer");
+            Assert.Contains("versionText TextView \"Build v. 1.0\"", phone.Do("screen"));
+            phone.Do("back");
+            Assert.Contains("textView_baseHomeView_disclaimer CustomTextView", phone.Do("screen"));
+        }
+
         [Theory]
         [InlineData("facebook", "base_homeView_facebookButton")]
         [InlineData("google", "base_homeView_googleButton")]

@@ -1,7 +1,9 @@
 // Stand-in for Mono.Android (Android.Widget text views): TextView, EditText and Button keep their text,
-// hint, colours, drawables and typeface; setting the text raises TextChanged and calls the watchers.
+// hint, colours, drawables and typeface; setting the text raises TextChanged and calls the watchers; a
+// touch reaches a link of the text.
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using Android.Content;
 using Android.Content.Res;
 using Android.Graphics;
@@ -60,6 +62,15 @@ namespace Android.Widget
         public GravityFlags Gravity { get; set; }
         public InputTypes InputType { get; set; }
         public IMovementMethod MovementMethod { get; set; }
+        // With LinkMovementMethod a touch reaches the clickable span of the text, on its way up (nothing is
+        // laid out, so the first span of the text is the one under the finger).
+        public override bool OnTouchEvent(MotionEvent e)
+        {
+            if (!(MovementMethod is LinkMovementMethod) || !(text is SpannableStringBuilder s)) return base.OnTouchEvent(e);
+            var span = s.Spans.Select(x => x.What).OfType<Android.Text.Style.ClickableSpan>().FirstOrDefault();
+            if (span != null && e.Action == MotionEventActions.Up) span.OnClick(this);
+            return span != null;
+        }
         public bool ShowSoftInputOnFocus { get; set; } = true;
         public bool CursorVisible { get; private set; } = true;
         public void SetCursorVisible(bool visible) => CursorVisible = visible;
