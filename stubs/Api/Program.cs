@@ -86,7 +86,7 @@ List<Advert> Match(string cc, string what, string where, string distance, bool p
     var km = m.Success ? double.Parse(m.Groups[1].Value, CultureInfo.InvariantCulture)
         * (m.Groups[2].Value == "km" || m.Groups[2].Value == "" && cc is not ("uk" or "us" or "ie") ? 1 : 1.609344) : -1;
     var from = At(cc, where);
-    return adverts.Where(a => a.Country == cc && (a.Type == "PROMOTED") == promoted && a.End >= DateTime.Today
+    return adverts.Where(a => a.Country == cc && (a.Type == "PROMOTED") == promoted && !a.Ended
         && words.All(w => Has(a.Title, w) || Has(a.Company, w))
         && (string.IsNullOrEmpty(where) || Has(a.Location, where) || from != null && At(cc, a.Location) is { } p && p.Km(from) <= km)).ToList();
 }
@@ -100,7 +100,7 @@ object Res(Advert a, long? saved = null) => new
 {
     id = a.Id.ToString(), advertId = a.Id.ToString(), title = a.Title, company = a.Company, website = a.Website, url = a.Url,
     location = a.Location, advert_type = a.Type, website_category = a.Category, publish_date = a.Pub.ToString("yyyyMMdd"),
-    import_date = a.Imp.ToString("yyyyMMdd"), saved = saved?.ToString(), expired = a.End < DateTime.Today
+    import_date = a.Imp.ToString("yyyyMMdd"), saved = saved?.ToString(), expired = a.Ended
 };
 IResult Serp(HttpContext c, bool promoted)
 {
@@ -372,7 +372,7 @@ record Advert(long Id, string Title, string Company, string Location, string Cou
 {
     public DateTime Pub => DateTime.Today.AddDays(-Published);
     public DateTime Imp => DateTime.Today.AddDays(-Imported);
-    public DateTime End => DateTime.Today.AddDays(Ends);
+    public bool Ended => Ends < 0;
 }
 record Place(string Name, double Lat, double Lon)
 {
