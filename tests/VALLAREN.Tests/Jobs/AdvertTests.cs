@@ -64,13 +64,12 @@ namespace VALLAREN.Tests.Jobs
         public void AnExpiredSavedAdvertIsMarkedAndATapRemovesIt()
         {
             var link = server.SignUp("expired@example.com", "secret1");
-            using var http = new HttpClient();
-            http.DefaultRequestHeaders.Authorization = new AuthenticationHeaderValue("Bearer", server.UserToken("expired@example.com"));
-            var id = JsonDocument.Parse(http.GetStringAsync(server.Url + Server.Oauth + "/jobseekers/expired@example.com").Result)
+            var id = JsonDocument.Parse(server.Get(Server.Oauth + "/jobseekers/expired@example.com", server.UserToken("expired@example.com")))
                 .RootElement.GetProperty("JobSeeker").GetProperty("PostgresId").GetString();
+            var favourites = "/api.jobportal.example/favourite-jobs/";
+            using var http = new HttpClient();
             http.DefaultRequestHeaders.Authorization = new AuthenticationHeaderValue("Bearer", Jwt());
-            var favourites = server.Url + "/api.jobportal.example/favourite-jobs/";
-            http.PostAsync(favourites, new StringContent($"{{\"jobseekerId\":\"{id}\",\"advertId\":\"1030\",\"country\":\"uk\"}}")).Result.EnsureSuccessStatusCode();
+            http.PostAsync(server.Url + favourites, new StringContent($"{{\"jobseekerId\":\"{id}\",\"advertId\":\"1030\",\"country\":\"uk\"}}")).Result.EnsureSuccessStatusCode();
 
             using var phone = Confirmed(link);
             phone.Do("row BottomBar 2");
@@ -79,7 +78,7 @@ namespace VALLAREN.Tests.Jobs
             Assert.Contains("dialog: \"\" \"This job is no longer available. Remove it from your saved jobs?\"", phone.Do("screen"));
             phone.Do("tap button1");
             Assert.Contains("No saved jobs yet", phone.Do("screen"));
-            Assert.Equal("[]", http.GetStringAsync(favourites + "?jobseekerId=" + id).Result);
+            Assert.Equal("[]", server.Get(favourites + "?jobseekerId=" + id, Jwt()));
         }
     }
 }

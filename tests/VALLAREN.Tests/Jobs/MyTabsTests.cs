@@ -1,7 +1,5 @@
 using System;
 using System.Linq;
-using System.Net.Http;
-using System.Net.Http.Headers;
 using System.Text.RegularExpressions;
 using Xunit;
 
@@ -15,12 +13,7 @@ namespace VALLAREN.Tests.Jobs
         readonly Server server;
         public MyTabsTests(Server server) { this.server = server; }
 
-        string Searches(string email)
-        {
-            using var http = new HttpClient();
-            http.DefaultRequestHeaders.Authorization = new AuthenticationHeaderValue("Bearer", server.UserToken(email));
-            return http.GetStringAsync(server.Url + $"{Server.Oauth}/jobseekers/{email}/searches").Result;
-        }
+        string Searches(string email) => server.Get($"{Server.Oauth}/jobseekers/{email}/searches", server.UserToken(email));
 
         // Signs up on the server with searches ("what|where"); returns the mailed confirmation link.
         string SignedUp(string email, params string[] searches) => server.SignUp(email, "secret1", searches);

@@ -41,7 +41,12 @@ namespace VALLAREN.Tests.Jobs
                 }
         }
 
-        public string Get(string path) => new HttpClient().GetStringAsync(Url + path).Result;
+        public string Get(string path, string token = null)
+        {
+            using var http = new HttpClient();
+            if (token != null) http.DefaultRequestHeaders.Authorization = new AuthenticationHeaderValue("Bearer", token);
+            return http.GetStringAsync(Url + path).Result;
+        }
 
         public const string Oauth = "/uk.jobportal.example/api/oauth";
 
