@@ -417,6 +417,7 @@ namespace VALLAREN.UI.Droid.Adapter
                         {
                             ((ViewGroup)AdViews.ElementAtOrDefault(i).Parent).RemoveView(AdViews.ElementAtOrDefault(i));
                         }
+                        ((BannerViewDisplayHolder)holder).adContainer.RemoveAllViews();
                         ((BannerViewDisplayHolder)holder).adContainer.AddView(AdViews.ElementAtOrDefault(i));
                     }
                 }
@@ -431,10 +432,11 @@ namespace VALLAREN.UI.Droid.Adapter
 
                 h.title.Text = item.Title;
                 h.descr.Text = item.ViewDetails;
-                h.close.Click += (s, arg) =>
-                {
-                    _viewModel.CloseAlertZeroResultCommand.Execute();
-                };
+                if (!h.close.HasOnClickListeners)
+                    h.close.Click += (s, arg) =>
+                    {
+                        _viewModel.CloseAlertZeroResultCommand.Execute();
+                    };
             }
             else if (holder is AlertNoResultFilterViewHolder)
             {
@@ -445,8 +447,10 @@ namespace VALLAREN.UI.Droid.Adapter
                 // The button labels come from the view model's text source, not from the item.
                 h.removeFilter.Text = _viewModel.TextSource.GetText("RadiusZeroResultBtnDelete");
                 h.modifyFilter.Text = _viewModel.TextSource.GetText("RadiusZeroResultBtnEdit");
-                h.removeFilter.Click += (sender, e) => _viewModel.RemoveFilterCommand.Execute();
-                h.modifyFilter.Click += (sender, e) => _viewModel.GoToFilterCommand.Execute();
+                if (!h.removeFilter.HasOnClickListeners)
+                    h.removeFilter.Click += (sender, e) => _viewModel.RemoveFilterCommand.Execute();
+                if (!h.modifyFilter.HasOnClickListeners)
+                    h.modifyFilter.Click += (sender, e) => _viewModel.GoToFilterCommand.Execute();
 
             }
             else if (holder is SignSerpViewHolder)
@@ -468,16 +472,19 @@ namespace VALLAREN.UI.Droid.Adapter
                     h.alertIcon.SetBackgroundResource(Resource.Drawable.alert_serp_sign_img);
                 }
 
-                h.close.Click += (s, arg) =>
-                {
-                    _viewModel.CloseSignEmailAlertCommand.Execute();
-                };
+                bool firstBind = !h.close.HasOnClickListeners;
+                if (firstBind)
+                    h.close.Click += (s, arg) =>
+                    {
+                        _viewModel.CloseSignEmailAlertCommand.Execute();
+                    };
                 // This runs alongside the EmailListener handler the holder attached in its
                 // constructor. Both fire on one tap.
-                h.signUp.Click += (sender, e) =>
-                {
-                    ((HomeView)_context).HideSoftKeyboard();
-                };
+                if (firstBind)
+                    h.signUp.Click += (sender, e) =>
+                    {
+                        ((HomeView)_context).HideSoftKeyboard();
+                    };
 
             }
             else if (holder is SocialSerpViewHolder)
@@ -502,16 +509,19 @@ namespace VALLAREN.UI.Droid.Adapter
                 h.email.Hint = _viewModel.TextSource.GetText("EmailPlaceholder");
                 h.signUp.Text = _viewModel.TextSource.GetText("AddBtnText");
 
-                h.close.Click += (s, arg) =>
-                {
-                    _viewModel.CloseSignEmailAndSocialAlertCommand.Execute();
-                };
+                bool firstBind = !h.close.HasOnClickListeners;
+                if (firstBind)
+                    h.close.Click += (s, arg) =>
+                    {
+                        _viewModel.CloseSignEmailAndSocialAlertCommand.Execute();
+                    };
                 // As in the sign-up card, this adds keyboard hiding next to the holder's own email
                 // handler.
-                h.signUp.Click += (sender, e) =>
-                {
-                    ((HomeView)_context).HideSoftKeyboard();
-                };
+                if (firstBind)
+                    h.signUp.Click += (sender, e) =>
+                    {
+                        ((HomeView)_context).HideSoftKeyboard();
+                    };
 
                 h.facebook.Text = _viewModel.TextSource.GetText("SignInTitle") + " Facebook" + "  ";
                 h.google.Text = _viewModel.TextSource.GetText("SignInTitle") + " Google" + "  ";
@@ -523,10 +533,11 @@ namespace VALLAREN.UI.Droid.Adapter
                 var h = holder as WelcomeSerpViewHolder;
                 h.title.Text = item.Title;
                 h.descr.Text = item.ViewDetails;
-                h.close.Click += (s, arg) =>
-                {
-                    _viewModel.CloseWelcomeAlertCommand.Execute();
-                };
+                if (!h.close.HasOnClickListeners)
+                    h.close.Click += (s, arg) =>
+                    {
+                        _viewModel.CloseWelcomeAlertCommand.Execute();
+                    };
             }
             else if (holder is OpenEmailSerpViewHolder)
             {
@@ -534,14 +545,16 @@ namespace VALLAREN.UI.Droid.Adapter
                 h.title.Text = item.Title;
                 h.descr.Text = item.ViewDetails;
                 h.openEmail.Text = _viewModel.TextSource.GetText("OpenEmail");
-                h.close.Click += (s, arg) =>
-                {
-                    _viewModel.CloseOpenEmailAlertCommand.Execute();
-                };
-                h.openEmail.Click += (s, arg) =>
-                {
-                    _viewModel.OpenEmailCommand.Execute();
-                };
+                if (!h.close.HasOnClickListeners)
+                    h.close.Click += (s, arg) =>
+                    {
+                        _viewModel.CloseOpenEmailAlertCommand.Execute();
+                    };
+                if (!h.openEmail.HasOnClickListeners)
+                    h.openEmail.Click += (s, arg) =>
+                    {
+                        _viewModel.OpenEmailCommand.Execute();
+                    };
             }
             else if (holder is AlreadyRegisteredSerpViewHolder)
             {
@@ -550,10 +563,11 @@ namespace VALLAREN.UI.Droid.Adapter
                 h.descr.Text = item.ViewDetails;
                 h.login.Text = _viewModel.TextSource.GetText("SignIn");
 
-                h.login.Click += (s, arg) =>
-                {
-                    _viewModel.BaseGoToSignInCommand.Execute();
-                };
+                if (!h.login.HasOnClickListeners)
+                    h.login.Click += (s, arg) =>
+                    {
+                        _viewModel.BaseGoToSignInCommand.Execute();
+                    };
             }
             else if (holder is CompletedViewHolder)
             {
@@ -711,7 +725,7 @@ namespace VALLAREN.UI.Droid.Adapter
                 }
                 else if (forItemObject.Type == MultiItemTemplateModel.MultiItemTemplate.BannerViewNative)
                 {
-                    if (AdvertListAdapter.NativeAds.Count > 0)
+                    if (AdvertListAdapter.NativeAds != null && AdvertListAdapter.NativeAds.Count > 0)
                     {
 
                         // Only the first loaded ad decides the view type, so every native slot in

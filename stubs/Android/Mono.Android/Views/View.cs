@@ -91,6 +91,7 @@ namespace Android.Views
         public event EventHandler Click;
         public event EventHandler<TouchEventArgs> Touch;
         public void SetOnClickListener(IOnClickListener l) => onClick = l;
+        public bool HasOnClickListeners => Click != null || onClick != null;
         public virtual void SetOnTouchListener(IOnTouchListener l) => onTouch = l;
         public void SetOnKeyListener(IOnKeyListener l) => onKey = l;
         public virtual bool PerformClick()
