@@ -57,7 +57,7 @@ namespace VALLAREN.UI.Droid
                 string id = "";
                 try
                 {
-                    id = global::Android.Provider.Settings.Secure.AndroidId;
+                    id = global::Android.Provider.Settings.Secure.GetString(Application.Context.ContentResolver, global::Android.Provider.Settings.Secure.AndroidId);
                 }
                 catch (Exception ex) { }
                 return serial + id;
