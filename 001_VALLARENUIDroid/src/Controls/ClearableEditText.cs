@@ -99,13 +99,13 @@ namespace VALLAREN.UI.Droid.Controls
 				_modifyGraphicResource = false;
 			}
 
-			// Any tap on the field clears it while the right-hand icon shows, not only a tap on
-			// the icon; x and tapX are computed but not used.
+			// While the right-hand icon shows, a tap on the icon area (x past tapX) clears the
+			// field; other taps fall through.
 			if (this.GetCompoundDrawables()[2] != null)
 			{
 				var x = e.GetX();
 				var tapX = Width - PaddingRight - xD.IntrinsicWidth;
-				if(e.Action == MotionEventActions.Up) 
+				if(x > tapX && e.Action == MotionEventActions.Up) 
 				{
 					Text = "";
 					SetClearIconVisible (false, -1);
@@ -117,7 +117,8 @@ namespace VALLAREN.UI.Droid.Controls
 						listener.didClearText();
 					}
 				}
-				return true;
+				if (x > tapX)
+					return true;
 			}
 
 			if(l != null)

@@ -74,6 +74,18 @@ namespace VALLAREN.Tests.Jobs
             Assert.Equal(before, Searches());
         }
 
+        // The field's clear icon sits at its right end; a tap on the text itself keeps it.
+        [Fact]
+        public void OnlyTheClearIconEmptiesASearchField()
+        {
+            using var phone = SearchForm();
+            phone.Do("type what_Search developer");
+            phone.Do("tap what_Search");
+            Has("what_Search ClearableEditText \"developer\"", phone.Do("screen"));
+            phone.Do("tap what_Search end");
+            Has("what_Search ClearableEditText hint", phone.Do("screen"));
+        }
+
         [Fact]
         public void NoMatchShowsTheZeroResultAlertWithRelatedJobsThatCloses()
         {
