@@ -65,9 +65,9 @@ namespace VALLAREN.UI.Droid.Controls
 				GetLayoutManager().OnRestoreInstanceState(state);
 				var layoutManager = GetLayoutManager ();
 				if (layoutManager != null) {
-					int count = layoutManager.ChildCount;
-					// The position is kept only below the current child count, so positions past
-					// the attached rows are skipped.
+					int count = layoutManager.ItemCount;
+					// The position is kept only below the current item count, so positions past
+					// the adapter's items are skipped.
 					if (n != -1 && n < count) {
 						layoutManager.ScrollToPosition(n);
 					}
