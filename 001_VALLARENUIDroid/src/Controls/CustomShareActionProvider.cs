@@ -62,18 +62,17 @@ namespace VALLAREN.UI.Droid.Controls
 						targetedShareIntent.SetPackage(packageName);
 						targetIntents.Add(targetedShareIntent);
 						packageCount++;
-						// The chooser is set only when the third match is found; with fewer than
-						// three matches no share intent is set, and later matches never reach it.
-						if(packageCount == 3)
-						{
-							Intent chooserIntent = Intent.CreateChooser(targetedShareIntent, "Open in...");
-							// The extra targets show beside the chooser's own target, so the third
-							// one can appear twice.
-							chooserIntent.PutExtra(Intent.ExtraInitialIntents, targetIntents.ToArray());
-
-							base.SetShareIntent(chooserIntent);
-						}
 					}
+				}
+				// The chooser is set once all matches are found, with the last match as its target.
+				if(packageCount > 0)
+				{
+					Intent chooserIntent = Intent.CreateChooser((Intent)targetIntents[targetIntents.Count - 1], "Open in...");
+					// The extra targets show beside the chooser's own target, so the last
+					// one can appear twice.
+					chooserIntent.PutExtra(Intent.ExtraInitialIntents, targetIntents.ToArray());
+
+					base.SetShareIntent(chooserIntent);
 				}
 			}
 		}
