@@ -19,7 +19,7 @@ namespace VALLAREN.UI.Droid.Controls
         private Paint mLinePaint;
         private int mSpaceHeight;
 
-		private int underlineColor;
+		private int underlineColor = Color.ParseColor("#42eadb").ToArgb();
 
 		protected UnderlineTextView(System.IntPtr javaReference, JniHandleOwnership transfer)
             : base(javaReference, transfer)
@@ -46,8 +46,9 @@ namespace VALLAREN.UI.Droid.Controls
             : base(context, attrs, defStyle)
         {
 	        TypedArray ta = context.ObtainStyledAttributes(attrs, Resource.Styleable.CustomFonts);
-	        this.underlineColor = ta.GetColor(Resource.Styleable.CustomFonts_underlineColor, Resource.Color.ui_fonts_green);
+	        this.underlineColor = ta.GetColor(Resource.Styleable.CustomFonts_underlineColor, this.underlineColor);
 	        ta.Recycle();
+	        this.init(context);
         }
 
         private void init(Context context)
@@ -55,7 +56,7 @@ namespace VALLAREN.UI.Droid.Controls
             this.mLinePaint = new Paint();
             // The stroke scales with the text size, so a 30px font gives a 10px line.
             this.mLinePaint.StrokeWidth = this.TextSize / 3;
-            this.mLinePaint.Color = Color.ParseColor("#42eadb");
+            this.mLinePaint.Color = new Color(this.underlineColor);
 
             Paint.FontMetricsInt fm = this.Paint.GetFontMetricsInt();
             // The offset lifts each underline from the line bottom towards the baseline, so the

@@ -12,6 +12,7 @@ namespace Android.Graphics
         public Color(int argb) { this.argb = argb; }
         public Color(int r, int g, int b) { argb = 255 << 24 | (r & 255) << 16 | (g & 255) << 8 | b & 255; }
         public static implicit operator int(Color c) => c.argb;
+        public int ToArgb() => argb;
         public static Color ParseColor(string s)
         {
             var h = s.TrimStart('#');
