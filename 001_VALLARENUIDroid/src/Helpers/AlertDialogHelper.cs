@@ -79,9 +79,9 @@ namespace VALLAREN.UI.Droid.Helpers
 				commands.Add("OK", null);
 			}
 
-			// A non-null title requires the activity to be a HomeView; the cast fails for any
-			// other activity.
-			if (title != null)
+			// A non-null title is checked against the known texts only when the activity is a
+			// HomeView.
+			if (title != null && _context is global::VALLAREN.UI.Droid.Views.HomeView)
 			{
 				// For these titles, the field is marked invalid inline instead of showing a
 				// snackbar. If the active view is none of the handled views, nothing is shown.
@@ -128,7 +128,7 @@ namespace VALLAREN.UI.Droid.Helpers
 				}
 				return;
 			}
-			// This point is reached only when the title is null.
+			// This point is reached when the title is null or the activity is not a HomeView.
 			CreateSnakeBar(_context, title, message, commands, alertType);
 		}
 
