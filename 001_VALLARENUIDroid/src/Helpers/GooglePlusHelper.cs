@@ -33,14 +33,16 @@ namespace VALLAREN.UI.Droid.Helpers
 		public GoogleApiClient _googleApiClient { get; set; }
 		public static int REQUEST_CODE_RESOLUTION_SIGNIN = 9001;
 		private MvxCachingFragmentCompatActivity Context;
+		private static GoogleApiClient _previousClient;
+		private static MvxCachingFragmentCompatActivity _previousActivity;
 		public GooglePlusHelper()
 		{
 			Context = Mvx.Resolve<IMvxAndroidCurrentTopActivity>().Activity as MvxCachingFragmentCompatActivity;
 			var gso = new GoogleSignInOptions.Builder(GoogleSignInOptions.DefaultSignIn)
 			           .RequestEmail()
 			           .Build();
-			// On a fresh instance the client is still null here, so this call does nothing; it
-			// only has effect if the client was set before the constructor ran.
+			// Releases the client built by an earlier helper in this same activity, if any, so
+			// auto-manage can be enabled again below.
 			stopAutoManage();
 			// Auto-manage ties connect and disconnect to the activity's lifecycle, which is why
 			// the constructor never calls Connect itself.
@@ -51,6 +53,8 @@ namespace VALLAREN.UI.Droid.Helpers
 			                        .AddApi(AppInviteClass.API)
 			                        .AddOnConnectionFailedListener(this)
 			                        .Build();
+			_previousClient = _googleApiClient;
+			_previousActivity = Context;
 			FirebaseAnalytics.GetInstance(Context).SetAnalyticsCollectionEnabled(true);
 			// The invitation result is read into a local and dropped, so the callback has no
 			// visible effect.
@@ -60,10 +64,10 @@ namespace VALLAREN.UI.Droid.Helpers
 
 		private void stopAutoManage()
 		{
-			if (_googleApiClient != null)
+			if (_previousClient != null && ReferenceEquals(_previousActivity, Context))
 			{
-				_googleApiClient.StopAutoManage((FragmentActivity)(Context));
-				_googleApiClient.Disconnect();
+				_previousClient.StopAutoManage((FragmentActivity)(Context));
+				_previousClient.Disconnect();
 			}
 		}
 
