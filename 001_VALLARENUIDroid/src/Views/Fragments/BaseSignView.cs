@@ -492,7 +492,7 @@ namespace VALLAREN.UI.Droid.Views.Fragments
 
         void _countryBackButton_Click(object sender, EventArgs e)
         {
-            _popupCountryWindow.ShowAsDropDown(parentView);
+            _popupCountryWindow.ShowAsDropDown(_countryBackButton);
         }
 
         void _close_Click(object sender, EventArgs e)
