@@ -286,9 +286,9 @@ namespace VALLAREN.UI.Droid.Views.Fragments
 
         private void HandlePropertyChanged(object sender, System.ComponentModel.PropertyChangedEventArgs e)
         {
-            // Only the change to disconnected is handled. Reconnecting does not come through here,
-            // so CheckLayout's connected branch is not reached from this handler.
-            if (e.PropertyName.Equals("IsDisconnected") && ViewModel.IsDisconnected)
+            // Both the change to disconnected and the change back to connected are handled, so
+            // CheckLayout can show or hide the no-connection panel.
+            if (e.PropertyName.Equals("IsDisconnected"))
             {
 
                 CheckLayout(ViewModel.IsDisconnected);
