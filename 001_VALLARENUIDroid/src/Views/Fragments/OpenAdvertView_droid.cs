@@ -99,7 +99,7 @@ namespace VALLAREN.UI.Droid.Views.Fragments
                     mUploadMessage = uploadMsg;
                     Intent i = new Intent(Intent.ActionGetContent);
                     i.AddCategory(Intent.CategoryOpenable);
-                    i.SetType("file/*");
+                    i.SetType("*/*");
                     this.StartActivityForResult(Intent.CreateChooser(i, "File Chooser"), FILECHOOSER_RESULTCODE);
                 },
                 (uploadMsg, acceptType, capture) =>
@@ -107,7 +107,7 @@ namespace VALLAREN.UI.Droid.Views.Fragments
                     mUploadMessage = uploadMsg;
                     Intent i = new Intent(Intent.ActionGetContent);
                     i.AddCategory(Intent.CategoryOpenable);
-                    i.SetType("file/*");
+                    i.SetType("*/*");
                     this.StartActivityForResult(Intent.CreateChooser(i, "File Chooser"), FILECHOOSER_RESULTCODE);
                 });            
             
@@ -131,7 +131,8 @@ namespace VALLAREN.UI.Droid.Views.Fragments
                 {
                     if (c == Keycode.Back && _webView.CanGoBack())
                     {
-                        _webView.GoBack();
+                        if (e.Action == KeyEventActions.Down)
+                            _webView.GoBack();
                         return true;
                     }
                     return false;
