@@ -150,8 +150,8 @@ namespace VALLAREN.UI.Droid.Views.Fragments
         /// </summary>
         void ResendEmailText_Click(object sender, EventArgs e)
         {
-            // Resends using the email currently shown on screen, not the one from the view model.
-            ViewModel.LaunchLoginWithConfirmMessageEmailCommand.Execute(Email.Text);
+            // Resends using the email from the view model.
+            ViewModel.LaunchLoginWithConfirmMessageEmailCommand.Execute(ViewModel.EmailText);
         }
 
         /// <summary>
@@ -257,11 +257,10 @@ namespace VALLAREN.UI.Droid.Views.Fragments
         void SetImageProfile()
         {
             // Loads at 50x50 dip as a circle with a white 4-pixel border, and tries up to 3 more
-            // times 200 ms apart. Every photo shares the cache key "profile", so a new URL can
-            // show the cached old image.
+            // times 200 ms apart. Each photo URL is cached under its own key.
             ImageService.Instance.LoadUrl(ViewModel.PhotoURL)
             .DownSampleInDip(50, 50)
-            .CacheKey("profile")
+            .CacheKey(ViewModel.PhotoURL)
             .Transform(new CircleTransformation(4, "#FFFFFF"))
             .Retry(3, 200)
             .IntoAsync(ImageProfile);
