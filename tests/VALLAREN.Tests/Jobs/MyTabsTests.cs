@@ -55,10 +55,8 @@ namespace VALLAREN.Tests.Jobs
             phone.Do("longrow recentSearches_listView 1");
             Assert.Contains("actionmode: \"Pilot Leeds\" menu_delete", phone.Do("screen"));
             phone.Do("row recentSearches_listView 0");
-            tab = phone.Do("screen");
-            Assert.DoesNotContain("actionmode", tab);
-            Assert.Contains("recentSearches_listView MvxRecyclerView rows 2", tab);
-            phone.Do("longrow recentSearches_listView 1");
+            Assert.Contains("actionmode: \"Pilot Leeds\" menu_delete", phone.Do("screen"));
+            phone.Do("row recentSearches_listView 0");
             phone.Do("menu menu_delete");
             tab = phone.Do("screen");
             Assert.Contains("recentSearches_listView MvxRecyclerView rows 1", tab);

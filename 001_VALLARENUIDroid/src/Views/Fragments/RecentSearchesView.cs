@@ -407,10 +407,11 @@ namespace VALLAREN.UI.Droid.Views.Fragments
                 }
                 else
                 {
-                    // In action mode, any tap or long press on a selected row, or any tap while
-                    // long-press mode is active, ends the whole mode instead of toggling a single
-                    // row.
-                    if (isLongPressedActivated || Context._adapter.GetSelectedSearches(position).IsSelected)
+                    // In action mode, a tap or long press toggles the row, and the whole mode ends
+                    // once no row is left selected.
+                    Context.myToggleSelection(position, Context._adapter.GetSelectedSearches(position).SearchWhat + " "
+                        + Context._adapter.GetSelectedSearches(position).SearchWhere);
+                    if (Context._adapter.getSelectedItemCount() == 0)
                     {
                         Context.actionMode.Finish();
                         isLongPressedActivated = false;
