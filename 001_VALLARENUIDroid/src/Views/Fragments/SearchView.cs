@@ -138,8 +138,8 @@ namespace VALLAREN.UI.Droid.Views.Fragments
 
         private void _flag_Click(object sender, EventArgs e)
         {
-            // Opened below the popup's own inflated layout, not below the flag.
-            _popupCountryWindow.ShowAsDropDown(parentView);
+            // Opened below the flag.
+            _popupCountryWindow?.ShowAsDropDown(_flag);
         }
 
         private void _whatEditText_Click(object sender, EventArgs e)
@@ -217,7 +217,7 @@ namespace VALLAREN.UI.Droid.Views.Fragments
         }
         private void HandlePropertyChanged(object sender, PropertyChangedEventArgs e)
         {
-            if (e.PropertyName.Equals("IsDisconnected") && ViewModel.IsDisconnected)
+            if (e.PropertyName.Equals("IsDisconnected"))
             {
                 CheckLayout(ViewModel.IsDisconnected);
             }
