@@ -233,6 +233,12 @@ namespace VALLAREN.UI.Droid.Views
             base.OnPause();
         }
 
+        protected override void OnDestroy()
+        {
+            AndroidEnvironment.UnhandledExceptionRaiser -= AndroidEnvironmentUnhandledExceptionRaiser;
+            base.OnDestroy();
+        }
+
         public override bool OnKeyDown(Keycode keyCode, KeyEvent e)
         {
             // Only the first key-down of a held Back key is handled, so holding it does not pop
