@@ -47,11 +47,12 @@ namespace VALLAREN.BL.Core
 			catch (SQLiteException exception)
 			{
                 // A missing table is created on first write and the insert retried once; any other
-                // SQLite error is swallowed and the entity is not stored.
+                // SQLite error is rethrown to the caller.
                 if (exception.Message.Contains("no such table")) {
                     await Instance.CreateTableAsync<T>(CreateFlags.ImplicitPK | CreateFlags.AutoIncPK);
                     await Instance.InsertAsync(entity).ConfigureAwait(false);
                 }
+                else throw;
 			}
 		}
 
@@ -68,11 +69,12 @@ namespace VALLAREN.BL.Core
             catch (SQLiteException exception)
             {
                 // Same recovery as Insert: the table is created and the update retried once. Other
-                // SQLite errors are swallowed.
+                // SQLite errors are rethrown to the caller.
                 if (exception.Message.Contains("no such table")) {
                     await Instance.CreateTableAsync<T>(CreateFlags.ImplicitPK | CreateFlags.AutoIncPK);
                     await Instance.UpdateAsync(entity).ConfigureAwait(false);
                 }
+                else throw;
             }
         }
 
