@@ -201,9 +201,9 @@ namespace VALLAREN.BL.Core
                         // filter, whatever the caller passed.
                         _parameters.SortBy = Filters.RELEVANCE.ToString();
                         _parameters.Distance = "";
-                        // Where and What must be non-null here, or Trim throws.
-                        SearchWhereTerm = parameters.Where.Trim();
-                        SearchWhatTerm = parameters.What.Trim();
+                        // A null Where or What becomes an empty search term.
+                        SearchWhereTerm = parameters.Where?.Trim() ?? "";
+                        SearchWhatTerm = parameters.What?.Trim() ?? "";
                         _navigationFrom = parameters.From;
                         LoadAdvert();
                     }
