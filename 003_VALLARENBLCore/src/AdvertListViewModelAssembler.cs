@@ -819,7 +819,7 @@ namespace VALLAREN.BL.Core
             {
                 var result = await Utils.JobseekerService.GetJobSeekerByEmail(Settings.CurrentCountry, email);
 
-                if (result != null && result.Id > 0)
+                if (result == null || string.IsNullOrEmpty(result.PostgresId))
                 {
                     Utils.JobseekerService.MergeJobSeekerUserByEmail(Settings.CurrentCountry, new JobSeeker { Email = email, Password = "" }, "", "", true);
                     Mvx.GetSingleton<IAppsFlyerService>().TrackEvent(AppsFlyerEnum.SignUpEmail.ToString());

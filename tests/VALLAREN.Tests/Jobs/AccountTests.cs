@@ -46,6 +46,27 @@ namespace VALLAREN.Tests.Jobs
                 Assert.Contains("Email CustomTextView \"ann@example.com\"", SignIn(phone, "ann@example.com", "secret1"));
         }
 
+        // Signed out, saving a result offers sign-up below it: a new address is signed up and mailed, a known one is sent to sign in.
+        [Fact]
+        public void TheResultsSignUpCardSignsUpANewAddressAndSendsAKnownOneToSignIn()
+        {
+            Account("eve@example.com", "secret1");
+            foreach (var (email, card) in new[] { ("fay@example.com", "\"Verify your account\""), ("eve@example.com", "\"Account already exists\"") })
+            {
+                using var phone = new Phone(_server);
+                phone.Do("tap onboarding_skip");
+                phone.Do("tap editview_what");
+                phone.Do("type what_Search developer");
+                phone.Do("enter what_Search");
+                SearchTests.Shows(phone, "Ruby Developer");
+                phone.Do("tap adapter_advert_save");
+                phone.Do("type et_email " + email);
+                phone.Do("tap btn_cvitae_save");
+                Assert.Contains("[1] job_alert_tv_title " + card, SearchTests.Shows(phone, card));
+            }
+            Assert.StartsWith("https://uk.landerex.example/confirmation?token=", _server.Mail("fay@example.com"));
+        }
+
         // Unconfirmed, the profile tab resends the confirmation to the account's address; that link confirms it.
         [Fact]
         public void TheProfilesResendEmailMailsTheConfirmationAgain()
