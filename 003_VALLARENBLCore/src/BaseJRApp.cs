@@ -157,7 +157,21 @@ namespace VALLAREN.BL.Core
             // the token would end the subscription.
             _saveToken = messenger.Subscribe<FavouriteAdvertSaveMessage>(async (save) =>
             {
-                CheckAdvertToSave(save, saveReporter, saveReporterFavourite);
+                try
+                {
+                    await CheckAdvertToSave(save, saveReporter, saveReporterFavourite);
+                }
+                catch (Exception e)
+                {
+                    Mvx.TaggedError("BaseJRApp", "Saving advert failed: {0}", e);
+                    MvxSingleton<IMvxMainThreadDispatcher>.Instance.RequestMainThreadAction(() =>
+                    {
+                        if (save.ViewModel is AdvertListViewModel)
+                        {
+                            ((AdvertListViewModel)save.ViewModel).IsLoadingFinished = true;
+                        }
+                    });
+                }
             });
         }
 
@@ -190,7 +204,7 @@ namespace VALLAREN.BL.Core
 
                 // On Android the favourites view is closed first, so the sign-up screen is not
                 // shown underneath it.
-                if (Settings.IsAndroid)
+                if (Settings.IsAndroid && saveReporterFavourite.ViewModel != null)
                 {
                     //Close favourite view with settings animation
                     saveReporterFavourite.ViewModel.CloseCommand.ExecuteAsync(null);
