@@ -43,7 +43,7 @@ namespace VALLAREN.BL.Core
                     IsFromSerp = true;
                 }
 
-                this.SignUp(signupObject, "facebook",IsFromSerp);
+                await this.SignUp(signupObject, "facebook",IsFromSerp);
             }
         }
 
@@ -81,7 +81,7 @@ namespace VALLAREN.BL.Core
                     IsFromSerp = true;
                 }
 
-                this.SignUp(signupObject, "linkedin",IsFromSerp);
+                await this.SignUp(signupObject, "linkedin",IsFromSerp);
             }
         }
 
@@ -181,7 +181,7 @@ namespace VALLAREN.BL.Core
 
         public async Task SignUpWithCredentials(CredentialObjectView credential)
         {
-            this.SignUp(new CredentialObjectView(credential.Email, credential.Password));
+            await this.SignUp(new CredentialObjectView(credential.Email, credential.Password));
         }
 
         public async Task SignUp(CredentialObjectView credential)
@@ -283,7 +283,7 @@ namespace VALLAREN.BL.Core
                             }
                             else
                             {
-                                Utils.JobseekerService.MergeJobSeekerUserByEmail(Settings.CurrentCountry, new JobSeeker { Email = credential.Email }, "", "", false);
+                                await Utils.JobseekerService.MergeJobSeekerUserByEmail(Settings.CurrentCountry, new JobSeeker { Email = emailToSignIn }, "", "", false);
 
                                 Settings.IsCountryViewShowable = false;
                                 Settings.IsLoggedUser = true;
