@@ -1313,14 +1313,26 @@ namespace VALLAREN.BL.Core
             set
             {
                 _searchWhereTerm = value;
-                // On iOS, each change to the location term blocks until the country-scoped lookup
-                // returns and then replaces the whole list. A null or empty term is passed
-                // straight to the assembler.
+                // On iOS, each change to the location term starts the country-scoped lookup in the
+                // background, and when it returns for the still-current term it replaces the whole
+                // list on the main thread. A null or empty term is passed straight to the assembler.
                 if (Settings.IsIOS)
                 {
-                    ListLocations = new ObservableCollectionFast<AutoCompleteLocationsObjectView>(Task.Run(
-                                                async () => await _assembler.AutoCompleteLocations(Settings.CurrentCountry, _searchWhereTerm)).
-                                                    Result);
+                    var term = _searchWhereTerm;
+                    Task.Run(async () => await _assembler.AutoCompleteLocations(Settings.CurrentCountry, term))
+                        .ContinueWith(t =>
+                        {
+                            if (t.Status == TaskStatus.RanToCompletion && term == _searchWhereTerm)
+                            {
+                                MvxSingleton<IMvxMainThreadDispatcher>.Instance.RequestMainThreadAction(() =>
+                                {
+                                    if (term == _searchWhereTerm)
+                                    {
+                                        ListLocations = new ObservableCollectionFast<AutoCompleteLocationsObjectView>(t.Result);
+                                    }
+                                });
+                            }
+                        });
                 }
                 RaisePropertyChanged(() => SearchWhereTerm);
             }
