@@ -324,7 +324,7 @@ namespace VALLAREN.BL.Core
                         Layout_Type = "mobileapp-" + DeviceInfo.Platform.ToLower(),
                         PageViewUUID = PageViewUUID,
                         VisitUUID = VisitUUID,
-                        PostgresId = Convert.ToInt64(user.PostgresId),
+                        PostgresId = string.IsNullOrEmpty(user.PostgresId) ? 0 : Convert.ToInt64(user.PostgresId),
                         RequestUri = "",
                         UserIp = ""
                     });
