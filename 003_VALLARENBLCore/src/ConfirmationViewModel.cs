@@ -25,7 +25,7 @@ namespace VALLAREN.BL.Core
 
         public override async Task Initialize()
         {
-            _assembler.Assembly();
+            await _assembler.Assembly();
         }
 
         public override string PageViewName
