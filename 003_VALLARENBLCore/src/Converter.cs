@@ -62,7 +62,7 @@ namespace VALLAREN.BL.Core
 				// A single location string takes priority over the locations list. The &nbsp;
 				// markers are turned into commas, and only the first three comma-separated parts
 				// are kept.
-				var locations = advert.location ?? string.Join(", ", advert.locations);
+				var locations = advert.location ?? (advert.locations != null ? string.Join(", ", advert.locations) : "");
 				obj.Location = !string.IsNullOrEmpty(locations)
 					? Utils.ToTitleCase(string.Join(",", locations.Replace("&nbsp;", ", ").Split(',')
 						.ToList().Take(3)))
