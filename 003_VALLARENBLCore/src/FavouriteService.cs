@@ -24,18 +24,17 @@ namespace VALLAREN.BL.Core
 				new JProperty("jobseekerId", user.PostgresId),
 				new JProperty("advertId", long.Parse(advertToSave.Id))
 			};
-			// The POST is not awaited, so true only means the request was started, not that the
-			// save succeeded.
-			MakeRequestAsyncWithJWT(URLBuilder.BaseFavouriteAdvertApiUrl(), HttpMethod.Post, payload, null, "favourite-advert");
+			// The POST is awaited, so a failed request surfaces to the caller instead of returning true.
+			await MakeRequestAsyncWithJWT(URLBuilder.BaseFavouriteAdvertApiUrl(), HttpMethod.Post, payload, null, "favourite-advert").ConfigureAwait(false);
 			return true;
         }
 
         public async Task<bool> RemoveAdvert(string country, AdvertObjectView advertToSave)
         {
 			var user = await GetJobseeker(country).ConfigureAwait(false);
-			// The DELETE targets the base URL plus "<PostgresId>-<advertId>" and is not awaited,
-			// so true does not mean the advert was removed.
-			MakeRequestAsyncWithJWT(URLBuilder.BaseFavouriteAdvertApiUrl()+user.PostgresId+"-"+advertToSave.Id, HttpMethod.Delete, null, null, "favourite-advert");
+			// The DELETE targets the base URL plus "<PostgresId>-<advertId>" and is awaited,
+			// so a failed request surfaces to the caller instead of returning true.
+			await MakeRequestAsyncWithJWT(URLBuilder.BaseFavouriteAdvertApiUrl()+user.PostgresId+"-"+advertToSave.Id, HttpMethod.Delete, null, null, "favourite-advert").ConfigureAwait(false);
 			return true;
         }
 
