@@ -69,7 +69,7 @@ namespace VALLAREN.BL.Core {
         {
                 IsFromForgotButton = parameter.IsFromForgot;
                 Email = parameter.Email;
-                _assembler.Assembly ();
+                await _assembler.Assembly ();
         }
 
 
