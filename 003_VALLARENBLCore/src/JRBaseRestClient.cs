@@ -70,7 +70,7 @@ namespace VALLAREN.BL.Core
                 try
                 {
                     //Check in the repository
-                    data = await BlobCache.LocalMachine.GetObject<string>(keyCache + '|' + url).FirstAsync();
+                    data = await BlobCache.LocalMachine.GetObject<string>(keyCache + '|' + url).Catch(Observable.Return<string>(null)).FirstAsync();
 
                     //If it does not exist in the cache, make the request to the server
                     if (string.IsNullOrEmpty(data))
@@ -291,7 +291,7 @@ namespace VALLAREN.BL.Core
                 try
                 {
                     //Check in the repository
-                    data = await BlobCache.LocalMachine.GetObject<string>(keyCache + '|' + url).FirstAsync();
+                    data = await BlobCache.LocalMachine.GetObject<string>(keyCache + '|' + url).Catch(Observable.Return<string>(null)).FirstAsync();
 
                     //If it does not exist in the cache, make the request to the server
                     if (string.IsNullOrEmpty(data))

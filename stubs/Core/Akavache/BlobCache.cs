@@ -62,9 +62,14 @@ namespace Akavache
             lock (this) { Entries()[key] = new Entry { Type = type.FullName, Json = JsonConvert.SerializeObject(value), Expires = DateTimeOffset.Now + expiration }; Save(); }
         }
 
-        internal T Get<T>(string key)
+        internal bool TryGet<T>(string key, out T value)
         {
-            lock (this) return Entries().TryGetValue(key, out var entry) ? JsonConvert.DeserializeObject<T>(entry.Json) : default(T);
+            lock (this)
+            {
+                var found = Entries().TryGetValue(key, out var entry);
+                value = found ? JsonConvert.DeserializeObject<T>(entry.Json) : default(T);
+                return found;
+            }
         }
 
         internal List<T> GetAll<T>()
@@ -92,9 +97,9 @@ namespace Akavache
 
     public static class JsonSerializationMixin
     {
-        /// <summary>A missing or expired key yields the default value (null).</summary>
+        /// <summary>A missing or expired key ends the sequence with a KeyNotFoundException.</summary>
         public static IObservable<T> GetObject<T>(this IBlobCache blobCache, string key) =>
-            Observable.Return(((PersistentBlobCache)blobCache).Get<T>(key));
+            ((PersistentBlobCache)blobCache).TryGet(key, out T value) ? Observable.Return(value) : Observable.Throw<T>(new KeyNotFoundException(key));
 
         /// <summary>Every object stored with type T, whatever its key.</summary>
         public static IObservable<IEnumerable<T>> GetAllObjects<T>(this IBlobCache blobCache) =>
