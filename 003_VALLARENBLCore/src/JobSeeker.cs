@@ -212,12 +212,18 @@ namespace VALLAREN.BL.Core
 		}
 
 		/// <summary>
-		/// Hash is by Id while Equals ignores Id, so equal job seekers with different Ids get
-		/// different hashes; hash-based collections can keep both.
+		/// Hash is built from name, surname and email, the same fields that Equals compares.
 		/// </summary>
 		public override int GetHashCode()
 		{
-			return base.GetHashCode();
+			unchecked
+			{
+				int hash = 17;
+				hash = hash * 23 + (Name != null ? Name.GetHashCode() : 0);
+				hash = hash * 23 + (Surname != null ? Surname.GetHashCode() : 0);
+				hash = hash * 23 + (Email != null ? Email.GetHashCode() : 0);
+				return hash;
+			}
 		}
 	}
 }
