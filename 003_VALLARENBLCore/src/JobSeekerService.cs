@@ -302,7 +302,7 @@ namespace VALLAREN.BL.Core
                     // value goes first and a copy flagged with new jobs tends to survive.
                     var itemToDelete = localSearches.OrderBy(x => x.NewJob ?? "").FirstOrDefault(x => x.What == dupeList.Key.What && x.Where == dupeList.Key.Where);
                     if (itemToDelete != null)
-                        Utils.RepositoryFactory.GetJobSeekerStatementRepository().Delete(itemToDelete).ConfigureAwait(false);
+                        await Utils.RepositoryFactory.GetJobSeekerStatementRepository().Delete(itemToDelete).ConfigureAwait(false);
                 }
                 // True tells the caller to run another pass.
                 return true;
