@@ -95,11 +95,18 @@ namespace VALLAREN.BL.Core
 		}
 
 		/// <summary>
-		/// Hash comes from Id, which Equals does not compare.
+		/// Hash comes from what, where and the new-job flag, the fields Equals compares.
 		/// </summary>
 		public override int GetHashCode()
 		{
-			return base.GetHashCode();
+			unchecked
+			{
+				int hash = 17;
+				hash = hash * 31 + (What == null ? 0 : What.GetHashCode());
+				hash = hash * 31 + (Where == null ? 0 : Where.GetHashCode());
+				hash = hash * 31 + (NewJob == null ? 0 : NewJob.GetHashCode());
+				return hash;
+			}
 		}
 	}
 }
