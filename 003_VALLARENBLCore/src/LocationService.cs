@@ -47,8 +47,9 @@ namespace VALLAREN.BL.Core
                 // still parses.
                 Address[] possibleLocations = await this._geoCoder.GetAddressesAsync(Double.Parse(ipLocation["lat"].ToString().Replace(",", "."), CultureInfo.InvariantCulture),
                                                                               Double.Parse(ipLocation["lon"].ToString().Replace(",", "."), CultureInfo.InvariantCulture));
-                // Only the first geocoder match is used; with no usable match the raw IP response
-                // text is returned as the city.
+                // Only the first geocoder match is used; with no usable match an empty string
+                // is returned as the city.
+                city = "";
                 if (possibleLocations != null && possibleLocations.Length > 0 && possibleLocations[0] != null)
                 {
                     city = possibleLocations[0].Locality;
