@@ -15,9 +15,9 @@ namespace VALLAREN.BL.Core
         {
             // The job seeker is fetched first because the disable request authenticates with it.
             JobSeeker jobseeker = await GetOrSubscribeJobseeker(country, null).ConfigureAwait(false); 
-            // This call is not awaited, so stored data may be removed before the disable request
-            // completes, and its failures are not seen here.
-            MakePasswordAuthenticatedRequest(URLBuilder.BuildNotificationDisableApiUrl(country), jobseeker, HttpMethod.Post, country).ConfigureAwait(false);
+            // This call is awaited, so stored data is removed only after the disable request
+            // completes, and its failures surface here.
+            await MakePasswordAuthenticatedRequest(URLBuilder.BuildNotificationDisableApiUrl(country), jobseeker, HttpMethod.Post, country).ConfigureAwait(false);
             await RemoveJobSeekerData(country).ConfigureAwait(false);
         }
     }
