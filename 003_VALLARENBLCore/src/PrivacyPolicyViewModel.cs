@@ -271,7 +271,7 @@ namespace VALLAREN.BL.Core
         private async Task DoLogoutCommand()
         {
             Utils.LocalyticsApi.LogEvent(LocalyticsEnum.EventLogout.ToString());
-            _assembler.Logout();
+            await _assembler.Logout();
 
             if (Settings.IsIOS)
             {
