@@ -78,10 +78,9 @@ namespace VALLAREN.BL.Core
                 var sWhat = (SearchWhatTerm ?? "").Trim().ToLower();
                 var sWhere = (SearchWhereTerm ?? "").Trim().ToLower();
                 
-                // Compares against stored entries as they are, while new entries are stored
-                // title-cased, so an entry added here does not match a later search for the same
-                // terms.
-                var bAlreadyContains = ListRecentSearches.Any(jo => (jo.SearchWhat == sWhat) && (jo.SearchWhere == sWhere));
+                // Compares against stored entries ignoring case, since new entries are stored
+                // title-cased.
+                var bAlreadyContains = ListRecentSearches.Any(jo => string.Equals(jo.SearchWhat, sWhat, StringComparison.OrdinalIgnoreCase) && string.Equals(jo.SearchWhere, sWhere, StringComparison.OrdinalIgnoreCase));
                 
                 if(!bAlreadyContains)
                 {
