@@ -62,7 +62,14 @@ namespace VALLAREN.BL.Core
 
 		public override int GetHashCode()
 		{
-			return base.GetHashCode();
+			unchecked
+			{
+				int hash = 17;
+				hash = hash * 31 + (Type != null ? Type.GetHashCode() : 0);
+				hash = hash * 31 + (AccessToken != null ? AccessToken.GetHashCode() : 0);
+				hash = hash * 31 + (VisitUUID != null ? VisitUUID.GetHashCode() : 0);
+				return hash;
+			}
 		}
 	}
 }
