@@ -38,7 +38,7 @@ namespace VALLAREN.BL.Core
 
 		public string Filename
 		{
-			// Flag image name, for example "United Kingdom" gives "United-Kingdom.png".
+			// Flag image name from the country code, for example "uk" gives "uk.png".
 			get { return Code.Replace(" ", "-") + ".png" ; }
 		}
 
