@@ -202,10 +202,10 @@ namespace VALLAREN.BL.Core
                             client.DefaultRequestHeaders.TryAddWithoutValidation(header.Key, header.Value);
                         }
                     }
-                    // 20000 ms gives each request 20 seconds, after which the pending call throws
+                    // REQUEST_TIMEOUT (20000 ms) gives each request 20 seconds, after which the pending call throws
                     // and lands in the catch below.
-                    var ctHttpRequest = new CancellationTokenSource(20000);
-                    ctHttpRequest.CancelAfter(20000);
+                    var ctHttpRequest = new CancellationTokenSource(Constants.Commons.REQUEST_TIMEOUT);
+                    ctHttpRequest.CancelAfter(Constants.Commons.REQUEST_TIMEOUT);
 
                     try
                     {

@@ -717,8 +717,8 @@ namespace VALLAREN.UI.Droid.Adapter
 
             protected override int SelectItemViewType(MultiItemTemplateModel forItemObject)
             {
-                // Any template type not matched below falls back to 0, which equals VIEW_ITEM.
-                int type = 0;
+                // Any template type not matched below falls back to VIEW_ITEM.
+                int type = VIEW_ITEM;
                 if (forItemObject.Type == MultiItemTemplateModel.MultiItemTemplate.ItemView)
                 {
                     type = VIEW_ITEM;

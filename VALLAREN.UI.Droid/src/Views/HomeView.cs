@@ -606,7 +606,7 @@ namespace VALLAREN.UI.Droid.Views
                 Android.Support.V4.App.Fragment ft = this.SupportFragmentManager.FindFragmentById(Resource.Id.content_frame);
                 if (ft != null && ft is HomeFragment)
                 {
-                    ((HomeFragment)ft).ViewModel.NumberPage = 3;
+                    ((HomeFragment)ft).ViewModel.NumberPage = (int)HomeFragment.NavigationTab.Profile;
                 }
             }
             if (APP_URI.Contains("home"))
@@ -614,7 +614,7 @@ namespace VALLAREN.UI.Droid.Views
                 Android.Support.V4.App.Fragment ft = this.SupportFragmentManager.FindFragmentById(Resource.Id.content_frame);
                 if (ft != null && ft is HomeFragment)
                 {
-                    ((HomeFragment)ft).ViewModel.NumberPage = 0;
+                    ((HomeFragment)ft).ViewModel.NumberPage = (int)HomeFragment.NavigationTab.Search;
                 }
             }
             if (APP_URI.Contains("mysearches"))
@@ -622,7 +622,7 @@ namespace VALLAREN.UI.Droid.Views
                 Android.Support.V4.App.Fragment ft = this.SupportFragmentManager.FindFragmentById(Resource.Id.content_frame);
                 if (ft != null && ft is HomeFragment)
                 {
-                    ((HomeFragment)ft).ViewModel.NumberPage = 1;
+                    ((HomeFragment)ft).ViewModel.NumberPage = (int)HomeFragment.NavigationTab.RecentSearches;
                 }
             }
             if (APP_URI.Contains("favouritejob"))
@@ -630,7 +630,7 @@ namespace VALLAREN.UI.Droid.Views
                 Android.Support.V4.App.Fragment ft = this.SupportFragmentManager.FindFragmentById(Resource.Id.content_frame);
                 if (ft != null && ft is HomeFragment)
                 {
-                    ((HomeFragment)ft).ViewModel.NumberPage = 2;
+                    ((HomeFragment)ft).ViewModel.NumberPage = (int)HomeFragment.NavigationTab.Favourite;
                 }
             }
             if (APP_URI.Contains("adverts"))

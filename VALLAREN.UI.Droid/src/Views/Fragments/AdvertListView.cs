@@ -271,7 +271,7 @@ namespace VALLAREN.UI.Droid.Views.Fragments
         void SetErrorInputImageText()
         {
             what_search.SetCompoundDrawablesWithIntrinsicBounds(0, 0, Resource.Drawable.ic_error, 0);
-            where_search.SetCompoundDrawablesWithIntrinsicBounds(Resource.Drawable.icon_location, 0, 2130837848, 0); 
+            where_search.SetCompoundDrawablesWithIntrinsicBounds(Resource.Drawable.icon_location, 0, Resource.Drawable.where_error_icon, 0); 
         }
 
         public override void OnActivityResult(
@@ -591,7 +591,7 @@ namespace VALLAREN.UI.Droid.Views.Fragments
                                    .SetShowTitle(true)
                                    .SetCloseButtonIcon(BitmapFactory.DecodeResource(Resources, Resource.Drawable.arrow_back_customtabs))
                                    .SetStartAnimations(ParentActivity, Resource.Animation.tab_slide_in_user, Resource.Animation.tab_slide_out_user)
-                                   .SetExitAnimations(ParentActivity, 2131034112, 2131034115);
+                                   .SetExitAnimations(ParentActivity, Resource.Animator.accordion_left_in, Resource.Animator.accordion_right_out);
                     }
                     else
                     {
@@ -600,7 +600,7 @@ namespace VALLAREN.UI.Droid.Views.Fragments
                                    .SetShowTitle(true)
                                    .SetCloseButtonIcon(BitmapFactory.DecodeResource(Resources, Resource.Drawable.arrow_back_customtabs))
                                    .SetStartAnimations(ParentActivity, Resource.Animation.tab_slide_in_user, Resource.Animation.tab_slide_out_user)
-                                   .SetExitAnimations(ParentActivity, 2131034112, 2131034115);
+                                   .SetExitAnimations(ParentActivity, Resource.Animator.accordion_left_in, Resource.Animator.accordion_right_out);
                     }
 
                     prepareActionButton();
@@ -612,7 +612,7 @@ namespace VALLAREN.UI.Droid.Views.Fragments
                                    .SetShowTitle(true)
                                    .SetCloseButtonIcon(BitmapFactory.DecodeResource(Resources, Resource.Drawable.arrow_back_customtabs))
                                    .SetStartAnimations(ParentActivity, Resource.Animation.tab_slide_in_user, Resource.Animation.tab_slide_out_user)
-                                   .SetExitAnimations(ParentActivity, 2131034112, 2131034115);
+                                   .SetExitAnimations(ParentActivity, Resource.Animator.accordion_left_in, Resource.Animator.accordion_right_out);
                 }
 
                 // The share menu item is added for every advert type.

@@ -214,11 +214,11 @@ namespace VALLAREN.UI.Droid.Views.Fragments
                 // The bar labels stay lowercase, while the pager titles get the capitalised form.
                 _bottomBar.SetItems(menuItems);
 
-                _profileSearchBadge = new BottomBarBadge(ParentActivity, 3, Android.Graphics.Color.ParseColor("#ff206e"));
+                _profileSearchBadge = new BottomBarBadge(ParentActivity, (int)NavigationTab.Profile, Android.Graphics.Color.ParseColor("#ff206e"));
                 _profileSearchBadge.AutoHideWhenSelection = false;
                 _profileSearchBadge.AutoShowAfterUnSelection = true;
 
-                _recentSearchBadge = new CustomBottomBarBadge(ParentActivity, 1, Android.Graphics.Color.ParseColor("#ff206e"));
+                _recentSearchBadge = new CustomBottomBarBadge(ParentActivity, (int)NavigationTab.RecentSearches, Android.Graphics.Color.ParseColor("#ff206e"));
                 // The recent badge is created but not attached to the bar here; the flag records
                 // that it is not yet added.
                 IsBdageRecentAdded = false;
@@ -230,7 +230,7 @@ namespace VALLAREN.UI.Droid.Views.Fragments
                 ViewPager.SetPage(ViewModel.NumberPage);
                 // NumberPage 0 is the search page, which shows no toolbar; OnPageSelected keeps
                 // the same rule.
-                if (toolbar != null && ViewModel.NumberPage == 0)
+                if (toolbar != null && ViewModel.NumberPage == (int)NavigationTab.Search)
                 {
                     toolbar.Visibility = ViewStates.Gone;
                 }
@@ -378,7 +378,7 @@ namespace VALLAREN.UI.Droid.Views.Fragments
         {
             if (IsBdageRecentAdded)
             {
-                _bottomBar.RemoveBadgeAt(1);
+                _bottomBar.RemoveBadgeAt((int)NavigationTab.RecentSearches);
             }
 
         }
