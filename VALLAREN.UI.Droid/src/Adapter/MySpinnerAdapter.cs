@@ -138,8 +138,8 @@ namespace VALLAREN.UI.Droid.Adapter
                 _flag = view.FindViewById<ImageButton>(Resource.Id.NewResumeResumeCountryPopUpItemFlag);
                 _countryName = view.FindViewById<TextView>(Resource.Id.NewResumeResumeCountryPopUpItemCountryName);
                 // The font asset is loaded from disk again each time a holder is created.
-                Typeface novaCondensedMedium = Typeface.CreateFromAsset(_context.Assets, "fonts/Roboto-Medium.ttf");
-                _countryName.Typeface = Typeface.Create(novaCondensedMedium, TypefaceStyle.Normal);
+                Typeface robotoMedium = Typeface.CreateFromAsset(_context.Assets, "fonts/Roboto-Medium.ttf");
+                _countryName.Typeface = Typeface.Create(robotoMedium, TypefaceStyle.Normal);
                 
             }
             /// <summary>

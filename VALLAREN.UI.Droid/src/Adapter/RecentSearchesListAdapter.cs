@@ -152,12 +152,12 @@ namespace VALLAREN.UI.Droid.Adapter
         /// Reports whether the row one position after the given one is selected, comparing against
         /// position + 1.
         /// </summary>
-        public bool VerifyItemUnselected(int position)
+        public bool IsNextItemSelected(int position)
         {
-            List<int> selectedIndest = getSelectedItems();
+            List<int> selectedPositions = getSelectedItems();
             if (getSelectedItemCount() >= 1)
             {
-                foreach (int index in selectedIndest)
+                foreach (int index in selectedPositions)
                 {
                     if (index == position + 1)
                     {

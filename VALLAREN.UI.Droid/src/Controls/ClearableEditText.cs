@@ -22,13 +22,13 @@ namespace VALLAREN.UI.Droid.Controls
 		private Boolean _modifyGraphicResource = false;
 
 		private Boolean verifyEmail;
-		private Drawable xD;
+		private Drawable clearIcon;
 		private IListener listener;
 		private Context _context;
 		private Boolean leftPadding;
 		private Boolean changeBackgroundWhenError;
-		private View.IOnTouchListener l;
-		private View.IOnFocusChangeListener f;
+		private View.IOnTouchListener touchListener;
+		private View.IOnFocusChangeListener focusListener;
 
 		public void SetListener(IListener listener)
 		{
@@ -64,7 +64,7 @@ namespace VALLAREN.UI.Droid.Controls
 		/// </summary>
 		public override void SetOnTouchListener(View.IOnTouchListener l)
 		{
-			this.l = l;
+			this.touchListener = l;
 		}
 
 		/// <summary>
@@ -74,7 +74,7 @@ namespace VALLAREN.UI.Droid.Controls
 		public override View.IOnFocusChangeListener OnFocusChangeListener
 		{
 			set {
-				this.f = value;
+				this.focusListener = value;
 			}
 		}
 
@@ -104,7 +104,7 @@ namespace VALLAREN.UI.Droid.Controls
 			if (this.GetCompoundDrawables()[2] != null)
 			{
 				var x = e.GetX();
-				var tapX = Width - PaddingRight - xD.IntrinsicWidth;
+				var tapX = Width - PaddingRight - clearIcon.IntrinsicWidth;
 				if(x > tapX && e.Action == MotionEventActions.Up) 
 				{
 					Text = "";
@@ -121,10 +121,10 @@ namespace VALLAREN.UI.Droid.Controls
 					return true;
 			}
 
-			if(l != null)
+			if(touchListener != null)
 			{
 				SetClearIconVisible(!String.IsNullOrEmpty(Text), v.Id);
-				return l.OnTouch(v, e);
+				return touchListener.OnTouch(v, e);
 			}
 			return false;
 		}
@@ -148,8 +148,8 @@ namespace VALLAREN.UI.Droid.Controls
 				if (verifyEmail && changeBackgroundWhenError)
 					IsValidEmail (this.Text);
 			}
-			if (f != null)
-				f.OnFocusChange (v, hasFocus);
+			if (focusListener != null)
+				focusListener.OnFocusChange (v, hasFocus);
 		}
 
 		public void OnTextChanged(EditText view, String text)
@@ -173,22 +173,22 @@ namespace VALLAREN.UI.Droid.Controls
 			{
 				if (IsValidEmail(this.Text))
 				{
-					if ( (xD as BitmapDrawable).Bitmap != (ContextCompat.GetDrawable(_context, getDefaultOkIconId()) as BitmapDrawable).Bitmap)	
+					if ( (clearIcon as BitmapDrawable).Bitmap != (ContextCompat.GetDrawable(_context, getDefaultOkIconId()) as BitmapDrawable).Bitmap)	
 					{
-						xD = ContextCompat.GetDrawable(_context, getDefaultOkIconId());
-						xD.Bounds = new Rect(0, 0, xD.IntrinsicWidth, xD.IntrinsicHeight);
+						clearIcon = ContextCompat.GetDrawable(_context, getDefaultOkIconId());
+						clearIcon.Bounds = new Rect(0, 0, clearIcon.IntrinsicWidth, clearIcon.IntrinsicHeight);
 					}
 				}
-				else if ( (xD as BitmapDrawable).Bitmap != (ContextCompat.GetDrawable(_context, getDefaultKoIconId()) as BitmapDrawable).Bitmap)	
+				else if ( (clearIcon as BitmapDrawable).Bitmap != (ContextCompat.GetDrawable(_context, getDefaultKoIconId()) as BitmapDrawable).Bitmap)	
 				{
-					xD = ContextCompat.GetDrawable(_context, getDefaultKoIconId());
-					xD.Bounds = new Rect(0, 0, xD.IntrinsicWidth, xD.IntrinsicHeight);
+					clearIcon = ContextCompat.GetDrawable(_context, getDefaultKoIconId());
+					clearIcon.Bounds = new Rect(0, 0, clearIcon.IntrinsicWidth, clearIcon.IntrinsicHeight);
 				}
 			}
 		}
 
 		/// <summary>
-		/// Order matters: xD must exist and have bounds before SetClearIconVisible runs, and the
+		/// Order matters: clearIcon must exist and have bounds before SetClearIconVisible runs, and the
 		/// base setters register this object as the only real listener.
 		/// </summary>
 		private void init(Context context, IAttributeSet attrs)
@@ -202,14 +202,14 @@ namespace VALLAREN.UI.Droid.Controls
 
 			_context = context;
 			// An icon set as drawableRight in the layout is used instead of the default cross.
-			xD = GetCompoundDrawables() [2];
+			clearIcon = GetCompoundDrawables() [2];
 
-			if (xD == null) 
+			if (clearIcon == null) 
 			{
-				xD = ContextCompat.GetDrawable (_context, getDefaultClearIconId());
+				clearIcon = ContextCompat.GetDrawable (_context, getDefaultClearIconId());
 			}
-			xD.Bounds = new Rect(0, 0, xD.IntrinsicWidth, xD.IntrinsicHeight);
-			xD.SetColorFilter (new Color ((int)defaultBackground), PorterDuff.Mode.SrcAtop);
+			clearIcon.Bounds = new Rect(0, 0, clearIcon.IntrinsicWidth, clearIcon.IntrinsicHeight);
+			clearIcon.SetColorFilter (new Color ((int)defaultBackground), PorterDuff.Mode.SrcAtop);
 			SetClearIconVisible(false, -1);
 			base.SetOnTouchListener(this);
 			base.OnFocusChangeListener = this;
@@ -222,7 +222,7 @@ namespace VALLAREN.UI.Droid.Controls
 		/// </summary>
 		protected void SetClearIconVisible(Boolean visible, Int32 id)
 		{
-			var x = visible ? xD : null;
+			var x = visible ? clearIcon : null;
 			SetCompoundDrawables(GetCompoundDrawables()[0], GetCompoundDrawables()[1], x, GetCompoundDrawables()[3]);
 
 			if (-1 != id && id == Resource.Id.ProfileEmailEdit) 

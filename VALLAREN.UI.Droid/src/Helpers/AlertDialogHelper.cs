@@ -366,7 +366,7 @@ namespace VALLAREN.UI.Droid.Helpers
 			alert.Show();
 		}
 
-		public static void CreateResendEmailDialog(Android.App.Activity _context, string massage)
+		public static void CreateResendEmailDialog(Android.App.Activity _context, string message)
 		{
 			LayoutInflater factory = (LayoutInflater)_context.GetSystemService(Context.LayoutInflaterService);
 			var view = factory.Inflate(Resource.Layout.CustomDialog, null);
@@ -377,7 +377,7 @@ namespace VALLAREN.UI.Droid.Helpers
 
 			imageIcon.SetImageResource(Resource.Drawable.Info_Circle);
 
-			txtDialog.Text = massage;
+			txtDialog.Text = message;
 			button2.Visibility = ViewStates.Gone;
 
 			button1.Click += (sender, e) =>

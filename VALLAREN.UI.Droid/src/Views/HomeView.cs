@@ -476,7 +476,7 @@ namespace VALLAREN.UI.Droid.Views
 
                     // Registration runs again when the server flag is off or the app version
                     // changed, since an old registration may no longer be valid after an upgrade.
-                    if (CheckForStillValidRegistration(appVersionName))
+                    if (IsRegistrationNeeded(appVersionName))
                     {
                         LogMsg("InitializeNotificationSystem, Register to GCM");
                         GcmClient.SetRegisteredOnServer(_context, false);
@@ -505,9 +505,9 @@ namespace VALLAREN.UI.Droid.Views
             /// Based by suggestion
             /// http://stackoverflow.com/questions/19472163/android-gcm-checkdevice-and-checkmanifest-results-in-error
             /// </summary>
-            /// <returns><c>true</c>, if for still valid registration was checked, <c>false</c> otherwise.</returns>
+            /// <returns><c>true</c> when the app is not registered on the server or its version changed, so it must register again.</returns>
             /// <param name="currentAppVersion">Current app version.</param>
-            private bool CheckForStillValidRegistration(string currentAppVersion)
+            private bool IsRegistrationNeeded(string currentAppVersion)
             {
                 var regId = GcmClient.GetRegistrationId(_context);
                 LogMsg("InitializeNotificationSystem, regId: " + regId);

@@ -166,23 +166,23 @@ namespace VALLAREN.UI.Droid.Views.Fragments
         #endregion
 
         /// <summary>
-        /// Show if profile is to be shown with badge
+        /// Hides the profile badge when the account needs no confirmation
         /// </summary>
         void CheckProfileBadge()
         {
-            bool showProfileBadge;
-            // Email logins show the badge only once confirmed; any other login id always shows it.
+            bool hideProfileBadge;
+            // Email logins hide the badge only once confirmed; any other login id always hides it.
             if(Validator.IsEmail(ViewModel.UserEmailOrIdLogged))
             {
-                showProfileBadge = ViewModel.IsConfirmed ? true : false; 
+                hideProfileBadge = ViewModel.IsConfirmed ? true : false; 
             }
             else
             { 
-                showProfileBadge = true; 
+                hideProfileBadge = true; 
             }
-            // The badge is only ever switched on here, never turned off.
-            if (showProfileBadge)
-                ((HomeFragment)ParentFragment).UpdateProfileBadge(showProfileBadge, 1);
+            // The badge is only ever switched off here, never turned on.
+            if (hideProfileBadge)
+                ((HomeFragment)ParentFragment).UpdateProfileBadge(hideProfileBadge, 1);
         }
 
         /// <summary>
