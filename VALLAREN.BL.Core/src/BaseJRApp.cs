@@ -31,9 +31,9 @@ namespace VALLAREN.BL.Core
 
         IMvxMessenger SignMessenger;
 
-        IProgressLoader IProgressLoader;
+        IProgressLoader _progressLoader;
 
-        IOnBackAndroid IOnBackAndroid;
+        IOnBackAndroid _onBackAndroid;
 
         /// <summary>
         /// The order matters. Plugins must load before the JSON text provider is built, and
@@ -51,7 +51,7 @@ namespace VALLAREN.BL.Core
 
             InitialiseServices();
 
-            ProgreessLoader();
+            InitialiseProgressLoader();
 
             BackAndroid();
 
@@ -359,14 +359,14 @@ namespace VALLAREN.BL.Core
         }
         #region initialises
 
-        void ProgreessLoader()
+        void InitialiseProgressLoader()
         {
-            IProgressLoader = Mvx.Resolve<IProgressLoader>();
+            _progressLoader = Mvx.Resolve<IProgressLoader>();
         }
 
         void BackAndroid()
         {
-            IOnBackAndroid = Mvx.Resolve<IOnBackAndroid>();
+            _onBackAndroid = Mvx.Resolve<IOnBackAndroid>();
         }
 
         void InitialiseErrorSystem()

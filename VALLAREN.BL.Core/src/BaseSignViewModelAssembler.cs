@@ -114,7 +114,7 @@ namespace VALLAREN.BL.Core
 
                     JobSeeker result = await Utils.JobseekerService.SignInWithCredential(Settings.CurrentCountry, user.Email, "", false);
 
-                    bool AlreadyExists = false;
+                    bool subscribeUser = false;
                     if (result != null && !string.IsNullOrEmpty(result.PostgresId))
                     {
                         Utils.LocalyticsApi.LogEvent("SignIn" + LocalyticsEnum.Detection.ToString() + source, dictionary);
@@ -130,10 +130,10 @@ namespace VALLAREN.BL.Core
                     else
                     {
                         Utils.LocalyticsApi.LogEvent(@"SignUp" + LocalyticsEnum.Detection.ToString() + source, dictionary);
-                        AlreadyExists = true;
+                        subscribeUser = true;
                     }
 
-                    await Utils.JobseekerService.MergeJobSeekerUserByEmail(Settings.CurrentCountry, user, "", source, AlreadyExists);
+                    await Utils.JobseekerService.MergeJobSeekerUserByEmail(Settings.CurrentCountry, user, "", source, subscribeUser);
 
                     Mvx.GetSingleton<IAppsFlyerService>().TrackEvent(AppsFlyerEnum.SignUpSocial.ToString());
                     Mvx.GetSingleton<IFirebaseService>().TrackEvent("Completed_Registration");

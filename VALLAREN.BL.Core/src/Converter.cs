@@ -124,14 +124,14 @@ namespace VALLAREN.BL.Core
 			var coursesAdvertObjectViews = new List<AdvertObjectView>();
 			if (results != null && results.courses != null)
 			{
-				foreach (var courses in results.courses)
+				foreach (var course in results.courses)
 				{
 					var obj = new AdvertObjectView();
-					obj.Title = courses.title;
+					obj.Title = course.title;
 					// A null excerpt throws here.
-					obj.ClickInfo = courses.excerpt.Replace("<span class=\"highlight\">", "").Replace("</span>", "");
+					obj.ClickInfo = course.excerpt.Replace("<span class=\"highlight\">", "").Replace("</span>", "");
 					obj.Website = "Reed.co.uk";
-					obj.Url = $"{courses.url}?utm_source=landerex&utm_medium=aggregator" +
+					obj.Url = $"{course.url}?utm_source=landerex&utm_medium=aggregator" +
 					          $"&utm_campaign=courses-mobile-app&extlinksource=landerex";
 
 					obj.IsCourses = true;

@@ -405,10 +405,10 @@ namespace VALLAREN.BL.Core
             param.Add("shortUrl", shortUrl);
 
             var loggedJobseeker = await GetOrSubscribeJobseeker(country).ConfigureAwait(false);
-            var credentials = await MakePasswordAuthenticatedRequest(URLBuilder.BuildJobseekerStatementGetApiUrl(country),
+            var statementsResponse = await MakePasswordAuthenticatedRequest(URLBuilder.BuildJobseekerStatementGetApiUrl(country),
                 loggedJobseeker, HttpMethod.Post, country, new FormUrlEncodedContent(param), "my-searches", 60, false, false).ConfigureAwait(false);
 
-            var jobseekerSearch = JsonConvert.DeserializeObject<JobSeekerSearch>(credentials);
+            var jobseekerSearch = JsonConvert.DeserializeObject<JobSeekerSearch>(statementsResponse);
 
             return jobseekerSearch;
         }
@@ -485,7 +485,7 @@ namespace VALLAREN.BL.Core
                     String importDate = ""; Parser.ParseQueryString(links.first).TryGetValue("import_date", out importDate);
                     // An import_date starting with "gte" on the first link means the search
                     // covered only recent adverts.
-                    var autoExpandRadiusRequested = !String.IsNullOrEmpty(importDate) && importDate.Contains("gte");
+                    var isRecentImport = !String.IsNullOrEmpty(importDate) && importDate.Contains("gte");
 
                     //set the next url for return my-jobs sorted by date.
                     if (String.IsNullOrEmpty(links.next) && !String.IsNullOrEmpty(importDate) && importDate.Contains("gte"))
@@ -495,7 +495,7 @@ namespace VALLAREN.BL.Core
                         links.next = links.first.Replace("import_date=gte:", "import_date=lt:");
                     }
 
-                    adverts = Converter.AdvertToObjectView(searchResult.results, user.PostgresId, visitUUID, pageNumber, apiToken, userId, what, where, isPromoted, autoExpandRadiusRequested, sortBy, radius, false, isZeroResult);
+                    adverts = Converter.AdvertToObjectView(searchResult.results, user.PostgresId, visitUUID, pageNumber, apiToken, userId, what, where, isPromoted, isRecentImport, sortBy, radius, false, isZeroResult);
                 }
             }
 

@@ -77,11 +77,11 @@ namespace VALLAREN.BL.Core
             var localSearches = await Utils.JobseekerService.GetLocalSearches(country);
             // Picks the most clicked search that has a What term, breaking ties by the earliest
             // LastSearchDateTime; none means no courses load.
-            var lastLocalSearch = localSearches.OrderByDescending(x => x.Clicks).ThenBy(x => x.LastSearchDateTime).FirstOrDefault(x => !String.IsNullOrEmpty(x.What));
-            if (lastLocalSearch != null)
+            var mostClickedSearch = localSearches.OrderByDescending(x => x.Clicks).ThenBy(x => x.LastSearchDateTime).FirstOrDefault(x => !String.IsNullOrEmpty(x.What));
+            if (mostClickedSearch != null)
             {
                 // ConfigureAwait(false) may resume off the UI thread, hence the dispatcher below.
-                var listCoursesRaw = await Mvx.Resolve<ISearchService>().GetCoursesWithAllInfo(lastLocalSearch.What, lastLocalSearch.Where).ConfigureAwait(false);
+                var listCoursesRaw = await Mvx.Resolve<ISearchService>().GetCoursesWithAllInfo(mostClickedSearch.What, mostClickedSearch.Where).ConfigureAwait(false);
 
                 MvxSingleton<IMvxMainThreadDispatcher>.Instance.RequestMainThreadAction(() =>
                 {

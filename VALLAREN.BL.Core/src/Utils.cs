@@ -77,22 +77,22 @@ namespace VALLAREN.BL.Core
                 return sURL;
             }
 
-            var sQueryStringKeyPos = iKeyOffset + iQueryStringPos;
-            var iAmpersandOffset = sURL.Substring(sQueryStringKeyPos).IndexOf('&');
+            var iQueryStringKeyPos = iKeyOffset + iQueryStringPos;
+            var iAmpersandOffset = sURL.Substring(iQueryStringKeyPos).IndexOf('&');
 
             // For the last parameter, everything from the character before the key is cut, which
             // drops the '?' or '&' in front of it. For example, "a?x=1&k=2" with "k" gives
             // "a?x=1".
             if (iAmpersandOffset == -1)
             {
-                result = sURL.Substring(0, Math.Max(sQueryStringKeyPos - 1, 0));
+                result = sURL.Substring(0, Math.Max(iQueryStringKeyPos - 1, 0));
             }
             else
             {
                 // For a parameter in the middle, removes the key through its trailing '&'. For
                 // example, "a?k=2&x=1" with "k" gives "a?x=1".
-                var gg = iAmpersandOffset + sQueryStringKeyPos + 1;
-                result = sURL.Remove(sQueryStringKeyPos, gg - sQueryStringKeyPos);
+                var iRemoveEnd = iAmpersandOffset + iQueryStringKeyPos + 1;
+                result = sURL.Remove(iQueryStringKeyPos, iRemoveEnd - iQueryStringKeyPos);
             }
 
             return result;
