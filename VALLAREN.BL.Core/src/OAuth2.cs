@@ -111,8 +111,8 @@ namespace VALLAREN.BL.Core
 					
 					user.AccessToken = jsonResponse[ACCESS_TOKEN_KEY].ToString();
                     user.ExpireDateTime = (jsonResponse.TryGetValue("expires_in", out JToken expires_in)) ? 
-                        DateTime.UtcNow.AddSeconds(Convert.ToInt32(expires_in.ToObject<Int32>()) - 60) : 
-                                                                                                              DateTime.UtcNow.AddSeconds(Convert.ToInt32(59 * 60));
+                        DateTime.UtcNow.AddSeconds(expires_in.ToObject<Int32>() - 60) : 
+                                                                                                              DateTime.UtcNow.AddSeconds(59 * 60);
 
 					if(jsonResponse.TryGetValue(VISIT_UUID, out JToken vuuid))
 					{

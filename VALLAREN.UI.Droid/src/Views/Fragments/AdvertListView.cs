@@ -104,7 +104,7 @@ namespace VALLAREN.UI.Droid.Views.Fragments
             // model after its view is gone.
             ViewModel.PropertyChanged += HandlePropertyChanged;
             IsAdsError = false;
-            ((LocalyticsApi)Mvx.GetSingleton<ILocalyticsApi>()).TagScreen(Tag, false);
+            Mvx.GetSingleton<ILocalyticsApi>().TagScreen(Tag, false);
             this.HasOptionsMenu = true;
             AppBarLayout = view.FindViewById<Android.Support.Design.Widget.AppBarLayout>(Resource.Id.appbar_layout);
             // StateListAnimator exists only from Lollipop on. SearchMode and InverseSearchMode use
@@ -549,7 +549,7 @@ namespace VALLAREN.UI.Droid.Views.Fragments
             // rows are redrawn so any change made in the tab shows.
             if(returnFromChromeTabs)
             {
-                ((LocalyticsApi)Mvx.GetSingleton<ILocalyticsApi>()).TagScreen(Tag, false);
+                Mvx.GetSingleton<ILocalyticsApi>().TagScreen(Tag, false);
                 Mvx.GetSingleton<ILocalyticsApi>().LogEvent(LocalyticsEnum.GoToResultPageFromAdvertPage.ToString());
                 returnFromChromeTabs = false;
                 adapter.NotifyDataSetChanged();

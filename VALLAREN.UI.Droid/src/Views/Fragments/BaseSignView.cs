@@ -385,7 +385,7 @@ namespace VALLAREN.UI.Droid.Views.Fragments
             {
                 var fragment = Adapter.Fragments.ElementAt(e.Tab.Position);
 
-                ((LocalyticsApi)Mvx.GetSingleton<ILocalyticsApi>()).TagScreen(Tag, fragment.FragmentType != typeof(SignInFragment));
+                Mvx.GetSingleton<ILocalyticsApi>().TagScreen(Tag, fragment.FragmentType != typeof(SignInFragment));
             }
         }
 

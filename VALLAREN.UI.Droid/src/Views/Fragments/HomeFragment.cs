@@ -279,8 +279,7 @@ namespace VALLAREN.UI.Droid.Views.Fragments
         {
             _bottomBar.SelectTabAtPosition(position, true);
             ViewModel.TrackViewPage(position);
-            // Direct cast; it throws if the registered ILocalyticsApi is not a LocalyticsApi.
-            LocalyticsApi localytics = (LocalyticsApi)Mvx.GetSingleton<ILocalyticsApi>();
+            ILocalyticsApi localytics = Mvx.GetSingleton<ILocalyticsApi>();
 
             if (position == (int)NavigationTab.Search)
             {

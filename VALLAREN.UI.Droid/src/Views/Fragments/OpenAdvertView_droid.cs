@@ -54,7 +54,7 @@ namespace VALLAREN.UI.Droid.Views.Fragments
         public override View OnCreateView(LayoutInflater inflater, ViewGroup container, Bundle savedInstanceState)
         {
             View view = base.OnCreateView(inflater, container, savedInstanceState);
-            ((LocalyticsApi)Mvx.GetSingleton<ILocalyticsApi>()).TagScreen(this.Tag, false);
+            Mvx.GetSingleton<ILocalyticsApi>().TagScreen(this.Tag, false);
             // Needed for OnCreateOptionsMenu and OnPrepareOptionsMenu to be called for this
             // fragment.
             HasOptionsMenu = true;

@@ -39,7 +39,7 @@ namespace VALLAREN.UI.Droid.Views.Fragments
         public override View OnCreateView(LayoutInflater inflater, ViewGroup container, Bundle savedInstanceState)
         {
             var view = base.OnCreateView(inflater, container, savedInstanceState);
-            ((LocalyticsApi)Mvx.GetSingleton<ILocalyticsApi>()).TagScreen(this.Tag, false);
+            Mvx.GetSingleton<ILocalyticsApi>().TagScreen(this.Tag, false);
             container1 = view.FindViewById<RelativeLayout>(Resource.Id.stepOneContainer);
             container2 = view.FindViewById<RelativeLayout>(Resource.Id.stepTwoContainer);
             container3 = view.FindViewById<RelativeLayout>(Resource.Id.stepThreeContainer);
