@@ -117,7 +117,7 @@ namespace Com.Linkedin.Platform {
 		}
 
 		/// <summary>
-		/// Cached ID for getInstance; no member in this class reads it.
+		/// Cached ID for getInstance, read by GetInstance in LISessionManager.Methods.cs.
 		/// </summary>
 		static IntPtr id_getInstance_Landroid_content_Context_;
 

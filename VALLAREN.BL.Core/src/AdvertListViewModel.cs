@@ -253,7 +253,7 @@ namespace VALLAREN.BL.Core
         #region Assembler Calls
 
         /// <summary>
-        /// Assembly runs synchronously, and any exception goes back to the caller.
+        /// Assembly is started without waiting for it, so its exceptions do not reach this catch.
         /// </summary>
         public async Task LoadAdvert()
         {

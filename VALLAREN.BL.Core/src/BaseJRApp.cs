@@ -102,8 +102,8 @@ namespace VALLAREN.BL.Core
         static string ResolveLanguage(string language)
         {
             // Only the part before the first dash is matched, case-insensitively. For example
-            // "fr-CA" becomes "fr" and then "fr-FR". Languages not listed return the initial value
-            // unchanged.
+            // "fr-CA" becomes "fr" and then "fr-FR". Languages not listed return an empty
+            // string.
             string userLanguage = language.Split('-')[0].ToLower();
             string updatedLanguage = "";
 

@@ -54,7 +54,7 @@ namespace VALLAREN.BL.Core
         }
 
         /// <summary>
-        /// Uses cache to prevent additional calls to server, when using CachedRequestService, beware of making calls with when any user is interacting.
+        /// Uses cache to prevent additional calls to server, beware of making calls with when any user is interacting.
         /// </summary>
         public async Task<string> MakeRequestAsyncWithJWT(string url, HttpMethod method, Newtonsoft.Json.Linq.JObject metadata = null, HttpContent content = null,
             string keyCache = "DEFAULT_REGION", int minutesToCache = 60, bool showPopupMessage = false, bool withLoadingMessage = false, bool useExplicitContentHeader = false, bool useAuthentication = true)
@@ -277,7 +277,7 @@ namespace VALLAREN.BL.Core
         }
 
         /// <summary>
-        /// Uses cache to prevent additional calls to server. When using CachedRequestService, beware of making calls with when any user is interacting.
+        /// Uses cache to prevent additional calls to server. Beware of making calls with when any user is interacting.
         /// </summary>
         public virtual async Task<string> MakePasswordAuthenticatedRequest(string url, JobSeeker user, HttpMethod method, string country, HttpContent content = null, 
             string keyCache = "DEFAULT_REGION",

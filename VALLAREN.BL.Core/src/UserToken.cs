@@ -32,7 +32,7 @@ namespace VALLAREN.BL.Core
 		}
 
         /// <summary>
-        /// Page view id given by GA.
+        /// Visit id (vuuid) given by the token endpoint.
         /// </summary>
         public string VisitUUID
         {

@@ -531,7 +531,7 @@ namespace VALLAREN.UI.Droid
 			
 			/// <summary>
 			/// customFont, resizeText, emailVerify, xColor, changeViewWhenError and
-			/// paddingLeftCustom sit at the top of the range (0x7F01029C to 0x7F0102A1), next to
+			/// paddingLeftCustom sit at the top of the range (0x7F0101FC to 0x7F010201), next to
 			/// the Mvx attributes. They are attribute ids only; the views that read them are not in
 			/// this class.
 			/// </summary>

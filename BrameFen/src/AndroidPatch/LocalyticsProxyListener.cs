@@ -116,7 +116,7 @@ namespace BrameFen.AndroidPatch {
 			// A single JValue on the stack is enough for the one object argument. It lives only
 			// for the duration of this call.
 			JValue* __args = stackalloc JValue [1];
-			// A null listener becomes a null Java reference. The remove paths above use this to
+			// A null listener becomes a null Java reference. The remove paths below use this to
 			// unregister.
 			__args [0] = new JValue (p0);
 			// Only an instance whose runtime type is exactly this class makes a virtual call. A

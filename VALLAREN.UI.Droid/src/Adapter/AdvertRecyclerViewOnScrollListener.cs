@@ -58,8 +58,8 @@ namespace VALLAREN.UI.Droid.Adapter
                     }
                 }
                 // Fires when fewer than 5 items remain past the last visible one, and only when
-                // the adapter holds more than 5 items. With 20 items, position 15 triggers it,
-                // because 15 + 5 > 20.
+                // the adapter holds more than 5 items. With 20 items, position 16 triggers it,
+                // because 16 + 5 > 20.
                 if (!loading && (visibleItemCount + VISIBLE_THRESHOLD) > totalItemCount && Adapter.ItemCount> VISIBLE_THRESHOLD)
                 {
                     // This throws when no handler has subscribed.

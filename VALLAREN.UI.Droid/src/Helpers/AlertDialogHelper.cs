@@ -199,7 +199,7 @@ namespace VALLAREN.UI.Droid.Helpers
 			var button1 = view.FindViewById<CustomButtonView>(Resource.Id.btnCancel);
 			var button2 = view.FindViewById<CustomButtonView>(Resource.Id.btnOk);
 
-			// The alert type is matched on its name string, so Warning and Error share the same
+			// The alert type is matched on its name string; Warning and Error share the same
 			// icon.
 			if (ErrorMessage.AlertType.Warning.ToString().Equals(alertType.ToString()))
 			{

@@ -56,7 +56,7 @@ namespace VALLAREN.UI.Droid.Views.Fragments
 
 
 
-            // text sizes
+            // texts
             CustomizeText();
             ButtonsClickListener();
 
