@@ -55,8 +55,8 @@ namespace VALLAREN.Tests.Jobs
             phone.Do("longrow recentSearches_listView 1");
             Assert.Contains("actionmode: \"Pilot Leeds\" menu_delete", phone.Do("screen"));
             phone.Do("row recentSearches_listView 0");
-            Assert.Contains("actionmode: \"Pilot Leeds\" menu_delete", phone.Do("screen"));
             phone.Do("row recentSearches_listView 0");
+            Assert.Contains("actionmode: \"Pilot Leeds\" menu_delete", phone.Do("screen"));
             phone.Do("menu menu_delete");
             tab = phone.Do("screen");
             Assert.Contains("recentSearches_listView MvxRecyclerView rows 1", tab);

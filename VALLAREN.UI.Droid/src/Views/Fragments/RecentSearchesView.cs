@@ -237,15 +237,16 @@ namespace VALLAREN.UI.Droid.Views.Fragments
         }
 
         /// <summary>
-        /// The action bar title is set only when the first item is selected. Later selections keep
-        /// that title.
+        /// The action bar title names the search while exactly one row is selected, also after a
+        /// deselect leaves one.
         /// </summary>
-        public void myToggleSelection(int idx, string title)
+        public void myToggleSelection(int idx)
         {
             _adapter.toggleSelection(idx);
             if (_adapter.getSelectedItemCount() == 1)
             {
-                actionMode.Title = title;
+                var search = _adapter.GetSelectedSearches(_adapter.getSelectedItems()[0]);
+                actionMode.Title = search.SearchWhat + " " + search.SearchWhere;
 
             }
         }
@@ -401,16 +402,14 @@ namespace VALLAREN.UI.Droid.Views.Fragments
 
                     isLongPressedActivated = true;
                     {
-                        Context.myToggleSelection(position, Context._adapter.GetSelectedSearches(position).SearchWhat + " "
-                            + Context._adapter.GetSelectedSearches(position).SearchWhere);
+                        Context.myToggleSelection(position);
                     }
                 }
                 else
                 {
                     // In action mode, a tap or long press toggles the row, and the whole mode ends
                     // once no row is left selected.
-                    Context.myToggleSelection(position, Context._adapter.GetSelectedSearches(position).SearchWhat + " "
-                        + Context._adapter.GetSelectedSearches(position).SearchWhere);
+                    Context.myToggleSelection(position);
                     if (Context._adapter.getSelectedItemCount() == 0)
                     {
                         Context.actionMode.Finish();
