@@ -18,8 +18,8 @@ namespace VALLAREN.UI.Droid
     {
         public async Task<Address[]> GetAddressesAsync(double latitude, double longitude)
         {
-            var activity = Mvx.Resolve<IMvxAndroidGlobals>().ApplicationContext;
-            var geocoder = new Geocoder(activity);
+            var context = Mvx.Resolve<IMvxAndroidGlobals>().ApplicationContext;
+            var geocoder = new Geocoder(context);
 
             // Asks for at most 10 results; the returned array may be empty when nothing matches.
             var addresses = await geocoder.GetFromLocationAsync(latitude, longitude, 10);
@@ -29,8 +29,8 @@ namespace VALLAREN.UI.Droid
 
         public async Task<Address[]> GetAddressesAsync(string addressString)
         {
-            var activity = Mvx.Resolve<IMvxAndroidGlobals>().ApplicationContext;
-            var geocoder = new Geocoder(activity);
+            var context = Mvx.Resolve<IMvxAndroidGlobals>().ApplicationContext;
+            var geocoder = new Geocoder(context);
 
             var addresses = await geocoder.GetFromLocationNameAsync(addressString, 10);
 

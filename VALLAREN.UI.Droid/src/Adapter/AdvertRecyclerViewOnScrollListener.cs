@@ -44,10 +44,10 @@ namespace VALLAREN.UI.Droid.Adapter
             // Only downward scrolls can ask for more items.
             if (dy > 0)
             {
-                int visibleItemCount = 0;
+                int lastVisiblePosition = 0;
                 int totalItemCount = LayoutManager.ItemCount;
                 // This holds the last visible position and not a count of visible items.
-                visibleItemCount = LayoutManager.FindLastVisibleItemPosition();
+                lastVisiblePosition = LayoutManager.FindLastVisibleItemPosition();
                 
                 if (loading)
                 {
@@ -60,7 +60,7 @@ namespace VALLAREN.UI.Droid.Adapter
                 // Fires when fewer than 5 items remain past the last visible one, and only when
                 // the adapter holds more than 5 items. With 20 items, position 16 triggers it,
                 // because 16 + 5 > 20.
-                if (!loading && (visibleItemCount + VISIBLE_THRESHOLD) > totalItemCount && Adapter.ItemCount> VISIBLE_THRESHOLD)
+                if (!loading && (lastVisiblePosition + VISIBLE_THRESHOLD) > totalItemCount && Adapter.ItemCount> VISIBLE_THRESHOLD)
                 {
                     // This throws when no handler has subscribed.
                     LoadMoreEvent(this, EventArgs.Empty);

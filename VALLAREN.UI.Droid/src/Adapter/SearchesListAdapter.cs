@@ -91,11 +91,11 @@ namespace VALLAREN.UI.Droid.Adapter
             return vh;
         }
 
-        private void OnClick(JobSeekerSearchesObjectView advert)
+        private void OnClick(JobSeekerSearchesObjectView search)
         {
             // With no subscriber, the click is dropped.
             if (ItemClickListener != null)
-                ItemClickListener(this, advert);
+                ItemClickListener(this, search);
         }
     }
 }

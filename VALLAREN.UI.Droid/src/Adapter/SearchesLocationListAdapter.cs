@@ -71,11 +71,11 @@ namespace VALLAREN.UI.Droid.Adapter
             return vh;
         }
 
-        private void OnClick(AutoCompleteLocationsObjectView advert)
+        private void OnClick(AutoCompleteLocationsObjectView location)
         {
             // Clicks are ignored when no handler is attached.
             if (ItemClickListener != null)
-                ItemClickListener(this, advert);
+                ItemClickListener(this, location);
         }
     }
 }

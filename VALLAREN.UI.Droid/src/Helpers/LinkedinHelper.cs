@@ -84,8 +84,8 @@ namespace VALLAREN.UI.Droid.Helpers
 				{
 					// The response goes to the fragment currently in content_frame. If that
 					// fragment is not an IApiListener, null is passed as the callback.
-					var FragmentTransactionCallback = Context.SupportFragmentManager.FindFragmentById(Resource.Id.content_frame) as IApiListener;
-					APIHelper.GetInstance(Context).GetRequest(Context, url, FragmentTransactionCallback);
+					var apiListener = Context.SupportFragmentManager.FindFragmentById(Resource.Id.content_frame) as IApiListener;
+					APIHelper.GetInstance(Context).GetRequest(Context, url, apiListener);
 				}
 			}
 		}

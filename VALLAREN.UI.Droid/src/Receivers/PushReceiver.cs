@@ -219,10 +219,10 @@ namespace VALLAREN.UI.Droid.Receivers
 
 		private async Task ExecuteAction(HomeView context, Intent intent)
 		{
-			IJobSeekerService jsMapper = Mvx.Resolve<IJobSeekerService>();
-			if (jsMapper != null && (ACTION_SAVE.Equals(intent.Action) || ACTION_SHARE.Equals(intent.Action)))
+			IJobSeekerService jobSeekerService = Mvx.Resolve<IJobSeekerService>();
+			if (jobSeekerService != null && (ACTION_SAVE.Equals(intent.Action) || ACTION_SHARE.Equals(intent.Action)))
 			{
-				JobSeeker js = await jsMapper.GetJobSeekerLocallyByCountry(Settings.CurrentCountry);
+				JobSeeker js = await jobSeekerService.GetJobSeekerLocallyByCountry(Settings.CurrentCountry);
 
 				AdvertListView advertListFragment = context.SupportFragmentManager.FindFragmentById(Resource.Id.content_frame) as AdvertListView;
 
@@ -241,7 +241,7 @@ namespace VALLAREN.UI.Droid.Receivers
 					}
 				}
 			}
-			else if (jsMapper != null && ACTION_NEXT.Equals(intent.Action))
+			else if (jobSeekerService != null && ACTION_NEXT.Equals(intent.Action))
 			{
 				if (context.SupportFragmentManager.FindFragmentById(Resource.Id.content_frame) is AdvertListView)
 				{

@@ -381,14 +381,14 @@ namespace VALLAREN.UI.Droid.Views
                 this.APP_URI = deepLink.ToString();
 
                 // Call the App Indexing API
-                Indexable recipeToIndex = new IndexableBuilder()
+                Indexable advertListToIndex = new IndexableBuilder()
                          .SetName("AdvertList")
                          .SetUrl(this.APP_URI)
                          .Build();
 
                 // Routing to the linked section happens in OnSuccess after this update finishes;
                 // if the update fails the link is only logged.
-                var task = FirebaseAppIndex.Instance.Update(recipeToIndex);
+                var task = FirebaseAppIndex.Instance.Update(advertListToIndex);
                 task.AddOnSuccessListener(this, this);
                 task.AddOnFailureListener(this, this);
             }

@@ -342,8 +342,8 @@ namespace VALLAREN.UI.Droid.Views.Fragments
 
         public RemoteViews CreateRemoteViews()
         {
-            var resources = ParentActivity.PackageName;
-            var remoteViews = new RemoteViews(resources, Resource.Layout.remote_view_custom_tab);
+            var packageName = ParentActivity.PackageName;
+            var remoteViews = new RemoteViews(packageName, Resource.Layout.remote_view_custom_tab);
 
             // Requires ListAdvertNext to hold at least one advert; an empty list throws here. The
             // tab's bottom bar shows that first advert as the "next job".
@@ -557,17 +557,17 @@ namespace VALLAREN.UI.Droid.Views.Fragments
             base.OnResume();
         }
 
-        void OnSearchClick(object sender, JobSeekerSearchesObjectView advert)
+        void OnSearchClick(object sender, JobSeekerSearchesObjectView search)
         {
-            what_search.Text = advert.SearchWhat;
+            what_search.Text = search.SearchWhat;
             // The caret is placed after the chosen suggestion.
-            what_search.SetSelection(advert.SearchWhat.Length);
+            what_search.SetSelection(search.SearchWhat.Length);
         }
 
-        void OnLocationClickListener(object sender, AutoCompleteLocationsObjectView advert)
+        void OnLocationClickListener(object sender, AutoCompleteLocationsObjectView location)
         {
-            where_search.Text = advert.Location;
-            where_search.SetSelection(advert.Location.Length);
+            where_search.Text = location.Location;
+            where_search.SetSelection(location.Location.Length);
         }
 
         void OnItemClick(object sender, AdvertObjectView advert)
@@ -723,37 +723,37 @@ namespace VALLAREN.UI.Droid.Views.Fragments
             // GetTextToShowOnTitle packs the title as "what|where". Split always yields at least
             // one element, so index 0 is safe, and a missing second part becomes "".
             var textSplit = textToShow.Split('|');
-            var textHasWhat = textSplit[0];
-            var textHasWhere = textSplit.Length > 1 ? textSplit[1] : "";
-            var lenghtTextHasWhat = 0;
+            var whatText = textSplit[0];
+            var whereText = textSplit.Length > 1 ? textSplit[1] : "";
+            var whatTextLength = 0;
 
             // Split never yields null elements, so this block always runs. An empty "what" appends
             // nothing and leaves the length at 0.
-            if (textHasWhat != null)
+            if (whatText != null)
             {
                 Typeface font = Typeface.CreateFromAsset(ParentActivity.Assets, "fonts/Roboto-Medium.ttf");
-                ssb.Append(BaseFragment.UppercaseFirst(textHasWhat));
-                lenghtTextHasWhat = ssb.Length();
-                ssb.SetSpan(new CustomTypefaceSpan("", font), 0, lenghtTextHasWhat, SpanTypes.ExclusiveInclusive);
+                ssb.Append(BaseFragment.UppercaseFirst(whatText));
+                whatTextLength = ssb.Length();
+                ssb.SetSpan(new CustomTypefaceSpan("", font), 0, whatTextLength, SpanTypes.ExclusiveInclusive);
             }
 
-            if (!TextUtils.IsEmpty(textHasWhere))
+            if (!TextUtils.IsEmpty(whereText))
             {
                 Typeface font = Typeface.CreateFromAsset(ParentActivity.Assets, "fonts/Roboto-Italic.ttf");
-                if (!TextUtils.IsEmpty(textHasWhat))
+                if (!TextUtils.IsEmpty(whatText))
                 {
-                    ssb.Append(" | " + BaseFragment.UppercaseFirst(textHasWhere + " "));
+                    ssb.Append(" | " + BaseFragment.UppercaseFirst(whereText + " "));
                     // " | " puts a space at index L, "|" at L+1 and a space at L+2, so the italic
                     // span starts at the second space. For example, "Dev" (L = 3) gives "Dev |
                     // Madrid ", and the italic span covers 5..13.
-                    ssb.SetSpan(new CustomTypefaceSpan("", font), lenghtTextHasWhat + 2, ssb.Length(), SpanTypes.ExclusiveInclusive);
+                    ssb.SetSpan(new CustomTypefaceSpan("", font), whatTextLength + 2, ssb.Length(), SpanTypes.ExclusiveInclusive);
                 }
                 else
                 {
-                    ssb.Append(BaseFragment.UppercaseFirst(textHasWhere + " "));
+                    ssb.Append(BaseFragment.UppercaseFirst(whereText + " "));
                     // With no "what" text the length is 0, so the italic span covers the whole
                     // string.
-                    ssb.SetSpan(new CustomTypefaceSpan("", font), lenghtTextHasWhat, ssb.Length(), SpanTypes.ExclusiveInclusive);
+                    ssb.SetSpan(new CustomTypefaceSpan("", font), whatTextLength, ssb.Length(), SpanTypes.ExclusiveInclusive);
                 }
             }
             
@@ -783,10 +783,10 @@ namespace VALLAREN.UI.Droid.Views.Fragments
         /// <summary>
         /// Adds each loaded content ad to the adapter's pool and redraws the list.
         /// </summary>
-        private class CustomNativeContentAd : Java.Lang.Object, NativeContentAd.IOnContentAdLoadedListener
+        private class ContentAdLoadedListener : Java.Lang.Object, NativeContentAd.IOnContentAdLoadedListener
         {
             AdvertListView _advertListView;
-            public CustomNativeContentAd(AdvertListView AdvertListView)
+            public ContentAdLoadedListener(AdvertListView AdvertListView)
             {
                 this._advertListView = AdvertListView;
             }
@@ -835,10 +835,10 @@ namespace VALLAREN.UI.Droid.Views.Fragments
                         
                 if (requestContentAds)
                 {
-                    builder1.ForContentAd(new CustomNativeContentAd(this));
-                    builder2.ForContentAd(new CustomNativeContentAd(this));
-                    builder3.ForContentAd(new CustomNativeContentAd(this));
-                    builder4.ForContentAd(new CustomNativeContentAd(this));
+                    builder1.ForContentAd(new ContentAdLoadedListener(this));
+                    builder2.ForContentAd(new ContentAdLoadedListener(this));
+                    builder3.ForContentAd(new ContentAdLoadedListener(this));
+                    builder4.ForContentAd(new ContentAdLoadedListener(this));
                 }
 
                 var adLoader1 = builder1.WithAdListener(new CustomAdListener()).Build();

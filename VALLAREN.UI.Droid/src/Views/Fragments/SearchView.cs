@@ -124,16 +124,16 @@ namespace VALLAREN.UI.Droid.Views.Fragments
                 _popupCountryWindow.AnimationStyle = Resource.Style.PopupCountrySlideAnimation;
                 _popupCountryWindow.OutsideTouchable = true;
                 _popupCountryWindow.Touchable = true;
-                MySpinnerAdapter _adapter = new MySpinnerAdapter(ParentActivity, this, (MvvmCross.Binding.Droid.BindingContext.IMvxAndroidBindingContext)BindingContext, ViewModel);
+                MySpinnerAdapter countryAdapter = new MySpinnerAdapter(ParentActivity, this, (MvvmCross.Binding.Droid.BindingContext.IMvxAndroidBindingContext)BindingContext, ViewModel);
                 var _listView = new ListView(ParentActivity);
-                _listView.Adapter = _adapter;
+                _listView.Adapter = countryAdapter;
                 _popupCountryWindow.ContentView = _listView;
             }
         }
 
-        private void OnItemClick(object sender, JobSeekerSearchesObjectView advert)
+        private void OnItemClick(object sender, JobSeekerSearchesObjectView search)
         {
-            ViewModel.ShowAdvertListViewCommand.Execute(advert);
+            ViewModel.ShowAdvertListViewCommand.Execute(search);
         }
 
         private void _flag_Click(object sender, EventArgs e)
