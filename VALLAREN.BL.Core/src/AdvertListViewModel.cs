@@ -88,21 +88,21 @@ namespace VALLAREN.BL.Core
         public string GetTextToShowOnTitle(bool applyZeroResultLogic = true)
         {
             //HEADER TITLE
-            var wText = "";
+            var whatText = "";
             if (_parameters != null)
             {
                 if (!string.IsNullOrEmpty(_parameters?.What))
                 {
-                    wText = _parameters.What.ToUpper();
+                    whatText = _parameters.What.ToUpper();
                 }
             }
 
-            var wText2 = "";
+            var whereText = "";
             if (_parameters != null)
             {
                 if (!string.IsNullOrEmpty(_parameters?.Where))
                 {
-                    wText2 = _parameters.Where.Trim().ToTitleCase();
+                    whereText = _parameters.Where.Trim().ToTitleCase();
                 }
             }
 
@@ -132,11 +132,11 @@ namespace VALLAREN.BL.Core
             }
             else
             {
-                headerTitle = wText + " | " + wText2;
+                headerTitle = whatText + " | " + whereText;
                 // Drops the separator when one side is empty: What "" and Where "Lisboa" give " |
                 // Lisboa", which becomes "Lisboa"; What "DEV" and Where "" give "DEV".
-                headerTitle = headerTitle.Trim().StartsWith("|") ? wText2 : headerTitle;
-                headerTitle = headerTitle.Trim().EndsWith("|") ? wText : headerTitle;
+                headerTitle = headerTitle.Trim().StartsWith("|") ? whereText : headerTitle;
+                headerTitle = headerTitle.Trim().EndsWith("|") ? whatText : headerTitle;
             }
 
             return headerTitle;

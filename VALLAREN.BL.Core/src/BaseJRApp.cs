@@ -256,13 +256,13 @@ namespace VALLAREN.BL.Core
 
                 if (((FavouriteAdvertViewModelAssembler)saveReporterFavourite).ViewModel is FavouriteAdvertViewModel)
                 {
-                    FavouriteAdvertViewModel saveFavouriteReporter = ((FavouriteAdvertViewModelAssembler)saveReporterFavourite).ViewModel;
+                    FavouriteAdvertViewModel favouriteViewModel = ((FavouriteAdvertViewModelAssembler)saveReporterFavourite).ViewModel;
 
                     // The flag is flipped back so an unconfirmed user's ad is not shown as saved.
                     // The reminder appears only when an e-mail is stored.
                     save.AdvertObjectView.IsFavourite = !save.AdvertObjectView.IsFavourite;
                     if(jobSeeker.Email != null)
-                        _errorReporter.ReportError(null, (saveFavouriteReporter).TextSource.GetText("ConfirmationVerifyAlert"), ErrorMessage.AlertType.Info);
+                        _errorReporter.ReportError(null, (favouriteViewModel).TextSource.GetText("ConfirmationVerifyAlert"), ErrorMessage.AlertType.Info);
                 }
             }
             else
@@ -329,16 +329,16 @@ namespace VALLAREN.BL.Core
                           {
                               //signup serp from favourite but user not verify email
 
-                              var jobTitle = AdvertReporter.ViewModel.AdvertMultiTemplateList.Select((v, i) => new { element = v, index = i })
+                              var signUpAlert = AdvertReporter.ViewModel.AdvertMultiTemplateList.Select((v, i) => new { element = v, index = i })
                                                          .FirstOrDefault(x => x.element.Item != null && (x.element.Type == MultiItemTemplateModel.MultiItemTemplate.EmailAndSocialViewAlert
                                                          || x.element.Type == MultiItemTemplateModel.MultiItemTemplate.SocialViewAlert
                                                          || x.element.Type == MultiItemTemplateModel.MultiItemTemplate.AlreadyRegisteredAlert
                                                          || x.element.Type == MultiItemTemplateModel.MultiItemTemplate.EmailViewAlert));
 
-                              if (jobTitle != null && jobTitle.index >= 0)
+                              if (signUpAlert != null && signUpAlert.index >= 0)
                               {
-                                  AdvertReporter.ViewModel.AdvertMultiTemplateList.RemoveAt(jobTitle.index);
-                                  AdvertReporter.ViewModel.AdvertMultiTemplateList.Insert(jobTitle.index, new MultiItemTemplateModel()
+                                  AdvertReporter.ViewModel.AdvertMultiTemplateList.RemoveAt(signUpAlert.index);
+                                  AdvertReporter.ViewModel.AdvertMultiTemplateList.Insert(signUpAlert.index, new MultiItemTemplateModel()
                                   {
                                       Item = new AdvertObjectView()
                                       {

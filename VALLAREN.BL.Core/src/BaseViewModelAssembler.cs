@@ -149,18 +149,18 @@ namespace VALLAREN.BL.Core
                 {
                     if (url.Contains("resetpassword"))
                     {
-                        string refreshToken = "";
+                        string resetPasswordToken = "";
                         foreach (KeyValuePair<string, string> kvp in parameters)
                         {
                             if (!kvp.Key.Contains("resetpassword"))
                                 break;
                             else
                             {
-                                refreshToken = kvp.Value;
+                                resetPasswordToken = kvp.Value;
                                 break;
                             }
                         }
-                        ViewModel.BaseGoToChoosePasswordCommand.ExecuteAsync(refreshToken);
+                        ViewModel.BaseGoToChoosePasswordCommand.ExecuteAsync(resetPasswordToken);
                     }
                     else
                     {

@@ -241,38 +241,38 @@ namespace VALLAREN.BL.Core
         public async Task<ObservableCollectionFast<JobSeekerSearchesObjectView>> MergeMySearchesAndNewJob(string country, ObservableCollectionFast<JobSeekerSearchesObjectView> listRemoteSearchesWithNew)
         {
             ObservableCollectionFast<JobSeekerSearchesObjectView> results = new ObservableCollectionFast<JobSeekerSearchesObjectView>();
-            bool isBlockedDeleteDuplicates = false;
+            bool duplicatesRemoved = false;
             // Each pass deletes at most one item per duplicate group, so passes repeat until none
             // are found. A group of three copies needs two passes.
             do
             {
-                isBlockedDeleteDuplicates = await RemoveDuplicatedJobSeekerStatement(country);
+                duplicatesRemoved = await RemoveDuplicatedJobSeekerStatement(country);
             }
-            while (isBlockedDeleteDuplicates);
+            while (duplicatesRemoved);
             List<JobSeekerStatement> localSearches = await GetLocalSearches(country).ConfigureAwait(false);
-            foreach (var j in localSearches)
+            foreach (var localSearch in localSearches)
             {
-                foreach (var i in listRemoteSearchesWithNew)
+                foreach (var remoteSearch in listRemoteSearchesWithNew)
                 {
                     // What and where are matched without regard to case.
-                    if (j.What.ToLower() == i.SearchWhat.ToLower() && j.Where.ToLower() == i.SearchWhere.ToLower())
+                    if (localSearch.What.ToLower() == remoteSearch.SearchWhat.ToLower() && localSearch.Where.ToLower() == remoteSearch.SearchWhere.ToLower())
                     {                    //skip items already updated today
                         // Only day and month are compared. A statement touched on the same
                         // calendar day of an earlier year is also treated as updated today.
-                        if ((DateTime.UtcNow.Day == j.LastUpdateDateTime.Day) && (DateTime.UtcNow.Month == j.LastUpdateDateTime.Month))
+                        if ((DateTime.UtcNow.Day == localSearch.LastUpdateDateTime.Day) && (DateTime.UtcNow.Month == localSearch.LastUpdateDateTime.Month))
                         {
                             continue;
                         }
-                        j.NewJob = i.NewJob;
-                        j.LastUpdateDateTime = DateTime.UtcNow;
-                        Utils.RepositoryFactory.GetJobSeekerStatementRepository().Update(j).ConfigureAwait(false);
+                        localSearch.NewJob = remoteSearch.NewJob;
+                        localSearch.LastUpdateDateTime = DateTime.UtcNow;
+                        Utils.RepositoryFactory.GetJobSeekerStatementRepository().Update(localSearch).ConfigureAwait(false);
                         // Only the first matching remote entry is applied to a local statement.
                         break;
                     }
                 }
                 // Every local statement is returned whether or not a remote entry matched it,
                 // carrying the possibly updated NewJob.
-                results.Add(new JobSeekerSearchesObjectView(j.Id, j.What, j.Where, j.NewJob));
+                results.Add(new JobSeekerSearchesObjectView(localSearch.Id, localSearch.What, localSearch.Where, localSearch.NewJob));
             }
 
             //renov date
@@ -586,13 +586,13 @@ namespace VALLAREN.BL.Core
                 // cleanup that follows.
                 MergeJobSeekerUserByEmail(country, retValue, "", "", false);
                 //remove duplicates
-                bool isBlockedDeleteDuplicates = false;
+                bool duplicatesRemoved = false;
                 // The cleanup repeats until a pass finds no duplicate group.
                 do
                 {
-                    isBlockedDeleteDuplicates = await RemoveDuplicatedJobSeekerStatement(country);
+                    duplicatesRemoved = await RemoveDuplicatedJobSeekerStatement(country);
                 }
-                while (isBlockedDeleteDuplicates);
+                while (duplicatesRemoved);
             }
             // Success means only that the server answered with a non-empty body.
             return !string.IsNullOrEmpty(response);

@@ -33,7 +33,7 @@ namespace VALLAREN.BL.Core
 
         public async Task<UserToken> UpdateAccessToken(Authentication_Type type, string country, string username = null, string password = null)
 		{
-            UserToken user = await MakeAuthenticationRequest(type,
+            UserToken token = await MakeAuthenticationRequest(type,
 															 country,
                                                              username,
                                                              password,
@@ -41,24 +41,24 @@ namespace VALLAREN.BL.Core
 															 CLIENT_SECRET,
 															 REDIRECT_URI,
                                                              CODE).ConfigureAwait(false);
-			if(user!=null)
+			if(token!=null)
 			{
-				user.Country = country;
-				user.Username = username;
-				user.Type = type.ToString().ToLower();
-				if(user.AccessToken!=null)
+				token.Country = country;
+				token.Username = username;
+				token.Type = type.ToString().ToLower();
+				if(token.AccessToken!=null)
 				{
-					Utils.RepositoryFactory.GetUserTokenRepository().Insert(user).ConfigureAwait(false);
+					Utils.RepositoryFactory.GetUserTokenRepository().Insert(token).ConfigureAwait(false);
 				}
 			}
 
-            return user;
+            return token;
 		}
 
 		private async Task<UserToken> MakeAuthenticationRequest(Authentication_Type authentication_type, string country, string username=null, string password = null, string clientid = "test_id", string clientsecret = "test_secret", string redirectUri = "test_secret", string code = "test_code")
 		{
-            UserToken user = new UserToken();
-            user.Type = authentication_type.ToString().ToLower();
+            UserToken token = new UserToken();
+            token.Type = authentication_type.ToString().ToLower();
             string url = URLBuilder.BuildTokeResourceApiUrl(country);
 
             MediaTypeWithQualityHeaderValue headers = new MediaTypeWithQualityHeaderValue("application/json");
@@ -109,14 +109,14 @@ namespace VALLAREN.BL.Core
 
                 if (jsonResponse != null){
 					
-					user.AccessToken = jsonResponse[ACCESS_TOKEN_KEY].ToString();
-                    user.ExpireDateTime = (jsonResponse.TryGetValue("expires_in", out JToken expires_in)) ? 
+					token.AccessToken = jsonResponse[ACCESS_TOKEN_KEY].ToString();
+                    token.ExpireDateTime = (jsonResponse.TryGetValue("expires_in", out JToken expires_in)) ? 
                         DateTime.UtcNow.AddSeconds(expires_in.ToObject<Int32>() - 60) : 
                                                                                                               DateTime.UtcNow.AddSeconds(59 * 60);
 
 					if(jsonResponse.TryGetValue(VISIT_UUID, out JToken vuuid))
 					{
-						user.VisitUUID = vuuid.ToObject<string>();
+						token.VisitUUID = vuuid.ToObject<string>();
 					}
                 }
 			}
@@ -129,7 +129,7 @@ namespace VALLAREN.BL.Core
             }
 
 
-            return user;
+            return token;
 		}
 
 		public async Task<string> MakeAuthenticateRequest(string url, HttpMethod method, Authentication_Type authentication_type, string country, HttpContent content = null, string username = null, string password = null, bool showPopupMessage = false, bool withLoadingMessage = false)
