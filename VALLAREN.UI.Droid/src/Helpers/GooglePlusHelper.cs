@@ -33,16 +33,15 @@ namespace VALLAREN.UI.Droid.Helpers
 		public GoogleApiClient _googleApiClient { get; set; }
 		public static int REQUEST_CODE_RESOLUTION_SIGNIN = 9001;
 		private MvxCachingFragmentCompatActivity Context;
-		private static GoogleApiClient _previousClient;
-		private static MvxCachingFragmentCompatActivity _previousActivity;
 		public GooglePlusHelper()
 		{
 			Context = Mvx.Resolve<IMvxAndroidCurrentTopActivity>().Activity as MvxCachingFragmentCompatActivity;
 			var gso = new GoogleSignInOptions.Builder(GoogleSignInOptions.DefaultSignIn)
 			           .RequestEmail()
 			           .Build();
-			// Releases the client built by an earlier helper in this same activity, if any, so
-			// auto-manage can be enabled again below.
+			// Releases the client built by the earlier helper (SocialLoginHelper still holds it
+			// while this one is built) in this same activity, if any, so auto-manage can be
+			// enabled again below.
 			stopAutoManage();
 			// Auto-manage ties connect and disconnect to the activity's lifecycle, which is why
 			// the constructor never calls Connect itself.
@@ -53,8 +52,6 @@ namespace VALLAREN.UI.Droid.Helpers
 			                        .AddApi(AppInviteClass.API)
 			                        .AddOnConnectionFailedListener(this)
 			                        .Build();
-			_previousClient = _googleApiClient;
-			_previousActivity = Context;
 			FirebaseAnalytics.GetInstance(Context).SetAnalyticsCollectionEnabled(true);
 			// The invitation result is read into a local and dropped, so the callback has no
 			// visible effect.
@@ -64,10 +61,11 @@ namespace VALLAREN.UI.Droid.Helpers
 
 		private void stopAutoManage()
 		{
-			if (_previousClient != null && ReferenceEquals(_previousActivity, Context))
+			var previous = SocialLoginHelper.gplusHelper;
+			if (previous?._googleApiClient != null && ReferenceEquals(previous.Context, Context))
 			{
-				_previousClient.StopAutoManage((FragmentActivity)(Context));
-				_previousClient.Disconnect();
+				previous._googleApiClient.StopAutoManage((FragmentActivity)(Context));
+				previous._googleApiClient.Disconnect();
 			}
 		}
 
