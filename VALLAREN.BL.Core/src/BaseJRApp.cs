@@ -164,6 +164,11 @@ namespace VALLAREN.BL.Core
                 catch (Exception e)
                 {
                     Mvx.TaggedError("BaseJRApp", "Saving advert failed: {0}", e);
+                }
+                finally
+                {
+                    // Runs after every branch, and after a failure, so the list's loading state
+                    // always ends.
                     MvxSingleton<IMvxMainThreadDispatcher>.Instance.RequestMainThreadAction(() =>
                     {
                         if (save.ViewModel is AdvertListViewModel)
@@ -275,14 +280,6 @@ namespace VALLAREN.BL.Core
                     saveReporterFavourite.SaveAdvert(save.AdvertObjectView);
                 }
             }
-            // Runs after every branch, so the list's loading state always ends.
-            MvxSingleton<IMvxMainThreadDispatcher>.Instance.RequestMainThreadAction(() =>
-            {
-                if (save.ViewModel is AdvertListViewModel)
-                {
-                    ((AdvertListViewModel)save.ViewModel).IsLoadingFinished = true;
-                }
-            });
 
         }
 
