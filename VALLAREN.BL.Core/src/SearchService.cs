@@ -80,7 +80,7 @@ namespace VALLAREN.BL.Core
                 parameters.Add("import_date", "lt:" + previouseClickDate.ToString("yyyyMMdd"));
 
                 result = await GetAdvertsWithAutoExpandRadius(country, URLBuilder.BuildSerpApiUrl(country, parameters),
-                    what, where, pageNumber, new Dictionary<string, string>(parameters), false).ConfigureAwait(false);
+                    what, where, pageNumber, new Dictionary<string, string>(parameters), false, isFromFilter).ConfigureAwait(false);
 
                 // Results found through a user-chosen radius skip the saved-search and fallback
                 // steps below.
@@ -132,7 +132,7 @@ namespace VALLAREN.BL.Core
                     result = await GetAdvertsWithAutoExpandRadius(country, URLBuilder.BuildSerpApiUrl(country, parameters),
                         what, where, pageNumber, new Dictionary<string, string>(parameters)).ConfigureAwait(false);
                     var distance = "";
-                    Parser.ParseQueryString(result.Item1.self).TryGetValue("distance", out distance);
+                    Parser.ParseQueryString(result.Item1?.self ?? "").TryGetValue("distance", out distance);
                     // The distance comes from the self link of the last response, such as "30km"
                     // or "20mi". The last two characters are cut off to keep the number, so "30km"
                     // becomes "30" and "20mi" becomes "20".
@@ -157,7 +157,7 @@ namespace VALLAREN.BL.Core
                             result = await GetAdvertsWithAutoExpandRadius(country, URLBuilder.BuildSerpApiUrl(country, parameters),
                             what, where, pageNumber, new Dictionary<string, string>(parameters)).ConfigureAwait(false);
                             var distance = "";
-                            Parser.ParseQueryString(result.Item1.self).TryGetValue("distance", out distance);
+                            Parser.ParseQueryString(result.Item1?.self ?? "").TryGetValue("distance", out distance);
                             // The location is saved only if IsAValidLocation accepts it, so the
                             // saved search is stored without an unrecognised place.
                             SaveSearch(country, what, (await IsAValidLocation(where, country)) ? where : "", String.IsNullOrEmpty(distance) ? "" : distance.Remove(distance.Length - 2));
@@ -188,7 +188,7 @@ namespace VALLAREN.BL.Core
                     if ((await IsAValidLocation(where, country)))
                     {
                         var distance = "";
-                        Parser.ParseQueryString(result.Item1.self).TryGetValue("distance", out distance);
+                        Parser.ParseQueryString(result.Item1?.self ?? "").TryGetValue("distance", out distance);
                         SaveSearch(country, what, where, String.IsNullOrEmpty(distance) ? "" : distance.Remove(distance.Length - 2));
                     }
                 }
@@ -495,7 +495,7 @@ namespace VALLAREN.BL.Core
                         links.next = links.first.Replace("import_date=gte:", "import_date=lt:");
                     }
 
-                    adverts = Converter.AdvertToObjectView(searchResult.results, user.PostgresId, visitUUID, pageNumber, apiToken, userId, what, where, isPromoted, isRecentImport, sortBy, radius, false, isZeroResult);
+                    adverts = Converter.AdvertToObjectView(searchResult.results, user?.PostgresId, visitUUID, pageNumber, apiToken, userId, what, where, isPromoted, isRecentImport, sortBy, radius, false, isZeroResult);
                 }
             }
 

@@ -153,6 +153,43 @@ namespace VALLAREN.Tests.Jobs
             Assert.DoesNotContain("remove_filter_btn", results);
         }
 
+        // After its job alerts were opened, a user's search is first asked for the adverts imported since, then for older ones;
+        // the older ones stay within the filter's distance too (Stockport is some 8 miles from Salford).
+        [Fact]
+        public void AFilterKeepsItsDistanceForTheOlderAdvertsOfAUserWhoOpenedJobAlerts()
+        {
+            var link = _server.SignUp("alerted@example.com", "secret1");
+            using var phone = new Phone(_server);
+            phone.Do("tap onboarding_skip");
+            phone.Do("open " + link);
+            for (int i = 0; i < 2; i++) _server.Post(Server.Oauth + "/notification/jobalert/open", _server.UserToken("alerted@example.com"));
+            phone.Do("back");
+            phone.Do("tap editview_what");
+            phone.Do("type what_Search practitioner");
+            phone.Do("type where_Search salford");
+            phone.Do("enter where_Search");
+            Has(Row("Nurse Practitioner", "Stockport Health Centre", "Stockport"), Shows(phone, "You have seen all"));
+            phone.Do("tap action_bar_edittext end");
+            phone.Do("type seekbar_value 5");
+            phone.Do("tap filter_button");
+            Assert.DoesNotContain("Nurse Practitioner", Shows(phone, "No jobs within this distance"));
+        }
+
+        // The server stops answering: the search ends with its message, without an error on the way.
+        [Fact]
+        public void ASearchTheServerNoLongerAnswersEndsWithTheTimeoutMessage()
+        {
+            var server = new Server();
+            using var phone = new Phone(server);
+            phone.Do("tap onboarding_skip");
+            server.Dispose();
+            phone.Do("tap editview_what");
+            phone.Do("type what_Search nurse");
+            var search = phone.Do("enter what_Search");
+            Has("The server took too long to answer", Shows(phone, "snackbar"));
+            Assert.DoesNotContain("ERROR", search);
+        }
+
         [Fact]
         public void SavingFromTheTabAsksAnAnonymousUserToSignUpAndSharingSharesTheAdvert()
         {
