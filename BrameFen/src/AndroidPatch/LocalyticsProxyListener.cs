@@ -337,9 +337,9 @@ namespace BrameFen.AndroidPatch {
 		}
 
 		/// <summary>
-		/// Shared by the six messaging events. The last remove passes null to
-		/// SetMessagingProxyListener. Any other messaging listener set directly through
-		/// SetMessagingProxyListener is replaced by the implementor on the next add.
+		/// Shared by the six messaging events and the two delegate properties. The last remove
+		/// passes null to SetMessagingProxyListener. Any other messaging listener set directly
+		/// through SetMessagingProxyListener is replaced by the implementor on the next add.
 		/// </summary>
 		WeakReference weak_implementor_SetMessagingProxyListener;
 		public event EventHandler LocalyticsDidDismissInAppMessage {
@@ -445,21 +445,20 @@ namespace BrameFen.AndroidPatch {
 		}
 
 		/// <summary>
-		/// This reference is separate from weak_implementor_SetMessagingProxyListener, so the
-		/// delegate property and the messaging events never share an implementor.
+		/// The delegate properties use the implementor the messaging events share, the one set as
+		/// the messaging proxy listener, so their handlers and the events' are called together.
 		/// </summary>
-		WeakReference weak_implementor_LocalyticsWillShowPlacesPushNotification;
-
 		IMessagingProxyListenerImplementor ImplLocalyticsWillShowPlacesPushNotification {
 			get {
-				// Returns null both before the first set and after the implementor has been
+				// Returns null both before the first set or add and after the implementor has been
 				// collected.
-				return weak_implementor_LocalyticsWillShowPlacesPushNotification == null ? null : weak_implementor_LocalyticsWillShowPlacesPushNotification.Target as IMessagingProxyListenerImplementor;
+				return weak_implementor_SetMessagingProxyListener == null ? null : weak_implementor_SetMessagingProxyListener.Target as IMessagingProxyListenerImplementor;
 			}
 			set {
 				// trackResurrection is true, so Target stays readable while the implementor is
-				// awaiting finalization.
-				weak_implementor_LocalyticsWillShowPlacesPushNotification = new WeakReference (value, true);
+				// awaiting finalization. The Java listener keeps it.
+				weak_implementor_SetMessagingProxyListener = new WeakReference (value, true);
+				SetMessagingProxyListener (value);
 			}
 		}
 
@@ -473,8 +472,8 @@ namespace BrameFen.AndroidPatch {
 				return h == null ? null : h.LocalyticsWillShowPlacesPushNotificationHandler;
 
 			}
-			// The first set creates an implementor and stores it weakly. Later sets replace only
-			// the handler on that same implementor while it is alive.
+			// A set before any messaging event creates the implementor and registers it. Later
+			// sets replace only the handler on that same implementor while it is alive.
 			set {
 				var h = ImplLocalyticsWillShowPlacesPushNotification;
 				if (h == null) {
@@ -485,20 +484,19 @@ namespace BrameFen.AndroidPatch {
 			}
 		}
 
-		WeakReference weak_implementor_LocalyticsWillShowPushNotification;
-
 		IMessagingProxyListenerImplementor ImplLocalyticsWillShowPushNotification {
 			get {
-				return weak_implementor_LocalyticsWillShowPushNotification == null ? null : weak_implementor_LocalyticsWillShowPushNotification.Target as IMessagingProxyListenerImplementor;
+				return weak_implementor_SetMessagingProxyListener == null ? null : weak_implementor_SetMessagingProxyListener.Target as IMessagingProxyListenerImplementor;
 			}
 			set {
-				weak_implementor_LocalyticsWillShowPushNotification = new WeakReference (value, true);
+				weak_implementor_SetMessagingProxyListener = new WeakReference (value, true);
+				SetMessagingProxyListener (value);
 			}
 		}
 
 		/// <summary>
-		/// This follows the same pattern as LocalyticsWillShowPlacesPushNotification, with its own
-		/// weak reference and its own implementor.
+		/// This follows the same pattern as LocalyticsWillShowPlacesPushNotification, on the same
+		/// implementor.
 		/// </summary>
 		public MessagingProxyLocalyticsWillShowPushNotificationHandler LocalyticsWillShowPushNotification {
 			get {

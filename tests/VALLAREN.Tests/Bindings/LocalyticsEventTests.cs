@@ -20,5 +20,22 @@ namespace VALLAREN.Tests.Bindings
             Assert.Same(proxy, sender);
             Assert.Contains("localytics tagEvent SearchLaunched {Type=Linkedin}", Analytics.Records);
         }
+
+        [Fact]
+        public void APushShownByTheSdkReachesTheWillShowPushNotificationHandler()
+        {
+            var proxy = new LocalyticsProxyListener();
+            PushCampaign shown = null;
+            proxy.LocalyticsShouldShowPushNotification += (s, e) => { };
+            proxy.LocalyticsWillShowPushNotification = (builder, campaign) => { shown = campaign; return builder; };
+            System.GC.Collect();
+            System.GC.WaitForPendingFinalizers();
+
+            var data = new Android.OS.Bundle();
+            data.PutString("message", "3 new jobs");
+            new GcmListenerService().OnMessageReceived("localytics", data);
+
+            Assert.NotNull(shown);
+        }
     }
 }
