@@ -542,7 +542,8 @@ namespace VALLAREN.UI.Droid.Views.Fragments
 
         public override void OnResume()
         {
-            // Subscribed on every resume and removed only in OnDestroyView.
+            // Subscribed once however often the fragment resumes, and removed in OnDestroyView.
+            ViewModel.Parameters.PropertyChanged -= HandlePropertyTitleChanged;
             ViewModel.Parameters.PropertyChanged += HandlePropertyTitleChanged;
 
             // On return from a tab, the screen is tagged and the return event logged once, and
@@ -918,7 +919,7 @@ namespace VALLAREN.UI.Droid.Views.Fragments
         //Facebook GraphAPI Event start
         public void OnCompleted(JSONObject p0, GraphResponse p1)
         {
-            if (p1 != null)
+            if (p1 != null && p1.JSONObject != null)
             {
                 var advertSignUpView = new SignUpObjectView();
 

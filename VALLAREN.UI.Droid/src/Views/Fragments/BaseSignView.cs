@@ -614,6 +614,7 @@ namespace VALLAREN.UI.Droid.Views.Fragments
 
         public void OnCompleted(JSONObject p0, GraphResponse p1)
         {
+            if (p1.JSONObject == null) return;
             var signUpObject = new SignUpObjectView();
 
             if (p1.JSONObject.Has("first_name")) { signUpObject.Name = (string)p1.JSONObject.Get("first_name"); }
