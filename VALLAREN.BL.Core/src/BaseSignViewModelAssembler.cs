@@ -143,6 +143,7 @@ namespace VALLAREN.BL.Core
                     {
                         if (Settings.IsIOS)
                         {
+                            Settings.IsLoggedUser = true;
                             if (Settings.IsSearchViewShowable)
                             {
                                 ViewModel.DoForcedClose();

@@ -127,8 +127,8 @@ namespace VALLAREN.BL.Core
         }
 
         /// <summary>
-        /// Always deletes index 0, count times, because each removal shifts the remaining items
-        /// down.
+        /// Deletes from the last index down, so each queued removal still finds its item where it
+        /// was, whether or not the removals before it have run.
         /// </summary>
         public void DeleteAllRecentSearch()
         {
@@ -136,7 +136,7 @@ namespace VALLAREN.BL.Core
 
             for (int i = 0; i < count; i++)
             {
-                DeleteRecentSearch(0);
+                DeleteRecentSearch(count - 1 - i);
             }
         }
     }
