@@ -448,17 +448,11 @@ namespace BrameFen.AndroidPatch {
 		/// The delegate properties use the implementor the messaging events share, the one set as
 		/// the messaging proxy listener, so their handlers and the events' are called together.
 		/// </summary>
-		IMessagingProxyListenerImplementor ImplLocalyticsWillShowPlacesPushNotification {
+		IMessagingProxyListenerImplementor ImplMessagingProxyListener {
 			get {
 				// Returns null both before the first set or add and after the implementor has been
 				// collected.
 				return weak_implementor_SetMessagingProxyListener == null ? null : weak_implementor_SetMessagingProxyListener.Target as IMessagingProxyListenerImplementor;
-			}
-			set {
-				// trackResurrection is true, so Target stays readable while the implementor is
-				// awaiting finalization. The Java listener keeps it.
-				weak_implementor_SetMessagingProxyListener = new WeakReference (value, true);
-				SetMessagingProxyListener (value);
 			}
 		}
 
@@ -468,29 +462,18 @@ namespace BrameFen.AndroidPatch {
 		/// </summary>
 		public MessagingProxyLocalyticsWillShowPlacesPushNotificationHandler LocalyticsWillShowPlacesPushNotification {
 			get {
-				var h = ImplLocalyticsWillShowPlacesPushNotification;
+				var h = ImplMessagingProxyListener;
 				return h == null ? null : h.LocalyticsWillShowPlacesPushNotificationHandler;
 
 			}
-			// A set before any messaging event creates the implementor and registers it. Later
-			// sets replace only the handler on that same implementor while it is alive.
+			// As for the events, a set before any other creates the implementor and registers it.
+			// Later sets replace only the handler on that same implementor while it is alive.
 			set {
-				var h = ImplLocalyticsWillShowPlacesPushNotification;
-				if (h == null) {
-					h = new IMessagingProxyListenerImplementor (this);
-					ImplLocalyticsWillShowPlacesPushNotification = h;
-				}
-				h.LocalyticsWillShowPlacesPushNotificationHandler = value;
-			}
-		}
-
-		IMessagingProxyListenerImplementor ImplLocalyticsWillShowPushNotification {
-			get {
-				return weak_implementor_SetMessagingProxyListener == null ? null : weak_implementor_SetMessagingProxyListener.Target as IMessagingProxyListenerImplementor;
-			}
-			set {
-				weak_implementor_SetMessagingProxyListener = new WeakReference (value, true);
-				SetMessagingProxyListener (value);
+				global::Java.Interop.EventHelper.AddEventHandler<global::BrameFen.AndroidPatch.IMessagingProxyListener, global::BrameFen.AndroidPatch.IMessagingProxyListenerImplementor>(
+						ref weak_implementor_SetMessagingProxyListener,
+						__CreateIMessagingProxyListenerImplementor,
+						SetMessagingProxyListener,
+						(w) => w.LocalyticsWillShowPlacesPushNotificationHandler = value);
 			}
 		}
 
@@ -500,25 +483,23 @@ namespace BrameFen.AndroidPatch {
 		/// </summary>
 		public MessagingProxyLocalyticsWillShowPushNotificationHandler LocalyticsWillShowPushNotification {
 			get {
-				var h = ImplLocalyticsWillShowPushNotification;
+				var h = ImplMessagingProxyListener;
 				return h == null ? null : h.LocalyticsWillShowPushNotificationHandler;
 
 			}
 			// A null value is stored as the handler. It does not clear or recreate the
 			// implementor.
 			set {
-				var h = ImplLocalyticsWillShowPushNotification;
-				if (h == null) {
-					h = new IMessagingProxyListenerImplementor (this);
-					ImplLocalyticsWillShowPushNotification = h;
-				}
-				h.LocalyticsWillShowPushNotificationHandler = value;
+				global::Java.Interop.EventHelper.AddEventHandler<global::BrameFen.AndroidPatch.IMessagingProxyListener, global::BrameFen.AndroidPatch.IMessagingProxyListenerImplementor>(
+						ref weak_implementor_SetMessagingProxyListener,
+						__CreateIMessagingProxyListenerImplementor,
+						SetMessagingProxyListener,
+						(w) => w.LocalyticsWillShowPushNotificationHandler = value);
 			}
 		}
 
 		/// <summary>
-		/// This is used only by the messaging events. The delegate properties construct their
-		/// implementors directly.
+		/// Creates the implementor the messaging events and the delegate properties share.
 		/// </summary>
 		IMessagingProxyListenerImplementor __CreateIMessagingProxyListenerImplementor ()
 		{
